@@ -17,6 +17,8 @@ using Ionic.Zip;
 using DirectoryInfo = TKFP.IO.DirectoryInfo;
 using FileInfo = TKFP.IO.FileInfo;
 using FileSystemInfo = TKFP.IO.FileSystemInfo;
+using TalnoNex;
+using UnderConstruction_Form = TalnoNex.UnderMaintenance_Form;
 
 
 namespace TORDADOR

@@ -114,9 +114,9 @@ namespace TalnoNex
     public enum enm_Extension
     {
         /// <summary>
-        /// Extension names double as member names, and their order gives 0 to 3.
+        /// Extension names double as member names, and their order gives 0 to 3; later names follow on.
         /// </summary>
-        eee, mmm, ddd, zzz
+        eee, mmm, ddd, zzz, xxx, DLL, MDB
     }
 
     #endregion

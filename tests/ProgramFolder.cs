@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// The program folder the code reads (Application.StartupPath: this test output folder, where the console
+/// runner is started). Whatever a test adds there is removed afterwards and the Language folder is put back.
+/// </summary>
+public sealed class ProgramFolder : IDisposable
+{
+    public readonly string Path = Application.StartupPath;
+    private readonly HashSet<string> m_before;
+    private readonly string m_languageBackup;
+
+    public ProgramFolder()
+    {
+        m_before = new HashSet<string>(Directory.GetFileSystemEntries(Path));
+        m_languageBackup = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "lang_" + Guid.NewGuid().ToString("N"));
+        CopyFolder(File("Language"), m_languageBackup);
+    }
+
+    public string File(params string[] parts)
+    {
+        return System.IO.Path.Combine(new[] { Path }.Concat(parts).ToArray());
+    }
+
+    public static void CopyFolder(string from, string to)
+    {
+        Directory.CreateDirectory(to);
+        foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+        {
+            string target = System.IO.Path.Combine(to, file.Substring(from.Length + 1));
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(target));
+            System.IO.File.Copy(file, target, true);
+        }
+    }
+
+    public void Dispose()
+    {
+        foreach (string entry in Directory.GetFileSystemEntries(Path).Where(e => !m_before.Contains(e)))
+        {
+            if (Directory.Exists(entry)) Directory.Delete(entry, true); else System.IO.File.Delete(entry);
+        }
+        Directory.Delete(File("Language"), true);
+        CopyFolder(m_languageBackup, File("Language"));
+        Directory.Delete(m_languageBackup, true);
+    }
+}
