@@ -1,3 +1,4 @@
+extern alias tordador;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -9,6 +10,7 @@ using System.Text;
 using System.Windows.Forms;
 using Ionic.Zip;
 using Xunit;
+using tordador::TORDADOR;
 
 /// <summary>
 /// 001_TORDADOR: the update job as Program.Main starts it, against a loopback FTP server.
@@ -86,8 +88,8 @@ public class TordadorTests
         Directory.CreateDirectory(folder.File("Help"));
         UiRunner ui = new UiRunner();
         if (answer != null) ui.Answer = answer;
-        ui.OnForm = form => { if (form is TORDADOR.FTP_Form) UiRunner.Click(form, "button1"); else if (onDialog != null) onDialog(form); };
-        MethodInfo main = typeof(TORDADOR.FTP_Form).Assembly.GetType("TORDADOR.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
+        ui.OnForm = form => { if (form is FTP_Form) UiRunner.Click(form, "button1"); else if (onDialog != null) onDialog(form); };
+        MethodInfo main = typeof(FTP_Form).Assembly.GetType("TORDADOR.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
         ui.Run(() => main.Invoke(null, new object[] { new[] { "FTPArg.xml" } }));
         Assert.False(File.Exists(folder.File("FTPArg.xml")));
         return ui;

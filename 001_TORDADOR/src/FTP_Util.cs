@@ -242,7 +242,7 @@ namespace TORDADOR {
         }
 
         // パスの結合
-        private static string PathCombine(string[] ps_Path) {
+        public static string PathCombine(params string[] ps_Path) {
 
             // Expects at least one element; an empty array throws IndexOutOfRangeException.
             string sRtn = ps_Path[0];

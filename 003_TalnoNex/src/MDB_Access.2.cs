@@ -4,9 +4,7 @@ using System.Data.OleDb;
 using System.Data.Odbc;
 using System.Windows.Forms;
 
-using ClsMessage;
 using ClsSTC_GLB;
-using C1.Win.C1Report;
 
 namespace TalnoNex
 {

@@ -5,9 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
 
-using ClsDTL_dat        = TalnoNex.clsDAT_Read;
-using ClsSTC_GLB        = TalnoNex.ClsStatic;
-using ClsJST            = TalnoNex.ClsJanSpc;
 
 namespace TalnoNex
 {

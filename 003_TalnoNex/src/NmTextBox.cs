@@ -578,7 +578,7 @@ namespace TalnoNex
                         if (!regex.IsMatch(TalnoNex.Utils.DeleteLocalGroupSeparator(this.Text)))
                             errorMessage = Utils.get_ErrorMessage(ErrorMessageType.NotIntegerError, new string[0]);
                         else if (this.usedLimit && (Convert.ToDecimal(this.Text) > this.maxValue || Convert.ToDecimal(this.Text) < this.minValue))
-                            errorMessage = Utils.get_ErrorMessage(ErrorMessageType.ML10093, new[] { this.minValue.ToString(), this.maxValue.ToString() });
+                            errorMessage = Utils.get_ErrorMessage(ErrorMessageType.HiLowLimitError, new[] { this.minValue.ToString(), this.maxValue.ToString() });
                         else
                         {
                             ret = true;
@@ -636,7 +636,7 @@ namespace TalnoNex
                         }
                         regex = new System.Text.RegularExpressions.Regex(num);
                         if (!regex.IsMatch(this.Text))
-                            errorMessage = Utils.get_ErrorMessage(ErrorMessageType.NotValueWithDecimalPoint, new[] { decimalPlace.ToString() });
+                            errorMessage = Utils.get_ErrorMessage(ErrorMessageType.DecimalPointError, new[] { decimalPlace.ToString() });
                         else
                         {
                             if (decimalPlace != 0)
@@ -647,7 +647,7 @@ namespace TalnoNex
                                 this.Text = Convert.ToDecimal(this.Text).ToString(format);
                             }
                             if (this.usedLimit && (Convert.ToDecimal(this.Text) > this.maxValue || Convert.ToDecimal(this.Text) < this.minValue))
-                                errorMessage = Utils.get_ErrorMessage(ErrorMessageType.ML10093, new[] { this.minValue.ToString(), this.maxValue.ToString() });
+                                errorMessage = Utils.get_ErrorMessage(ErrorMessageType.HiLowLimitError, new[] { this.minValue.ToString(), this.maxValue.ToString() });
                             else
                             {
                                 ret = true;

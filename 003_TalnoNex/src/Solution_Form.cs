@@ -782,21 +782,21 @@ namespace TalnoNex
 			if (NumericTextBox(1).Text.Trim() == "")
 			{
 				ls_Message = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(149);
-				Utils.ShowErrorMessage(ErrorMessageType.ValueNothing, ls_Message);
+				Utils.ShowErrorMessage(ErrorMessageType.EmptyInputValue, ls_Message);
 				NumericTextBox(1).Focus();
 				return false;
 			}
 			else if (NumericTextBox(2).Text.Trim() == "")
 			{
 				ls_Message = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(152);
-				Utils.ShowErrorMessage(ErrorMessageType.ValueNothing, ls_Message);
+				Utils.ShowErrorMessage(ErrorMessageType.EmptyInputValue, ls_Message);
 				NumericTextBox(2).Focus();
 				return false;
 			}
 			else if (NumericTextBox(4).Text.Trim() == "")
 			{
 				ls_Message = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(153);
-				Utils.ShowErrorMessage(ErrorMessageType.ValueNothing, ls_Message);
+				Utils.ShowErrorMessage(ErrorMessageType.EmptyInputValue, ls_Message);
 				NumericTextBox(4).Focus();
 				return false;
 			}

@@ -1441,8 +1441,8 @@ namespace TalnoNex
         {
             string strReturn = "";
             double dbTemp = STC_GLB.Cnvrt_Double(ps_Val);
-            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
-            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
+            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
+            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
             switch (iStdUnit)
             {
                 case 0:
@@ -1481,8 +1481,8 @@ namespace TalnoNex
 
             string strReturn = "";
             double dbTemp = STC_GLB.Cnvrt_Double(ps_Val);
-            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
-            int iPref = STC_GLB.Cnvrt_int(0, p_dtPrefRow[Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
+            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
+            int iPref = STC_GLB.Cnvrt_int(0, p_dtPrefRow[Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
             switch (iStdUnit)
             {
                 case 0:
@@ -1515,8 +1515,8 @@ namespace TalnoNex
         {
             double dbVal = 0.0;
             double dbTemp = STC_GLB.Cnvrt_Double(ps_Val);
-            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
-            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
+            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
+            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
             switch (iStdUnit)
             {
                 case 0:
@@ -1549,8 +1549,8 @@ namespace TalnoNex
         {
             double dbVal = 0.0;
             double dbTemp = STC_GLB.Cnvrt_Double(ps_Val);
-            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
-            int iPref = STC_GLB.Cnvrt_int(0, p_dtPrefRow[Utils._strPref[(int)enm_Preference.eum_Co2Emission]].ToString());
+            int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
+            int iPref = STC_GLB.Cnvrt_int(0, p_dtPrefRow[Utils._strPref[(int)enm_Preference.enm_CO2_Emission]].ToString());
             switch (iStdUnit)
             {
                 case 0:

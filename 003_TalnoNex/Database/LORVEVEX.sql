@@ -1,0 +1,84 @@
+-- The program's database: the tables the code reads and writes, with the master rows the jobs need.
+-- The build makes LORVEVEX.mdb (the file STC_GLB.mgo_Ini names) from this text.
+
+-- Language: messages of the current language, and the captions of each screen's controls.
+CREATE TABLE M_Language (Msg_No INTEGER PRIMARY KEY, Message TEXT);
+CREATE TABLE M_LanguageMap (Disp_No INTEGER, Kind INTEGER, GroupNO INTEGER, xIndex INTEGER, Msg_No INTEGER,
+  UnitNo1 INTEGER DEFAULT 0, UnitNo2 INTEGER DEFAULT 0, PRIMARY KEY (Disp_No, Kind, GroupNO, xIndex));
+CREATE TABLE Mtm_MS07 (cfKind INTEGER, Line_Idx INTEGER, cfInt1 INTEGER);
+
+-- Preferences (one row, xIndex 1) and the energy sources compared with the heat pump.
+CREATE TABLE Preference (xIndex INTEGER PRIMARY KEY, Language INTEGER, Brand INTEGER, Temperature INTEGER, Surface INTEGER,
+  Volume INTEGER, Capacity INTEGER, Dimension INTEGER, Energy INTEGER, Gas_Energy INTEGER, Weight INTEGER, CO2_Emission INTEGER,
+  District INTEGER, WordFldr TEXT, DataFldr TEXT, LangUpdate TEXT, AgreeDay TEXT, Staff TEXT, Company TEXT, eMail TEXT,
+  ZLH_Temp REAL, ZLC_Temp REAL, Min_Pcnt_HP REAL, LCID INTEGER, Electric_Cost_Low REAL, Electric_Cost_Hi REAL,
+  Electric_ConnectCost REAL, Separate_HP INTEGER, Electric_Cost_Low_HP REAL, Electric_Cost_Hi_HP REAL,
+  NightSetback_Temp_Heet REAL, NightSetback_Temp_Cool REAL, Sort_Order TEXT);
+INSERT INTO Preference VALUES (1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '', '', '', '', 15, 25, 0, 2057,
+  0.15, 0.25, 0, 0, 0.15, 0.25, 0, 0, '0');
+CREATE TABLE Pref_EnrgySources (Kind INTEGER PRIMARY KEY, UnitPrice REAL, BoilerEffic REAL, CnvrtCoeff REAL, CO2Emission REAL, ConnectCost REAL);
+
+-- Display digits per unit, input limits per screen, currency rounding, default wet-bulb temperatures.
+CREATE TABLE M_Digit (PrefKind INTEGER, Unit_CD INTEGER, xLength INTEGER, DecimalDigit INTEGER, PRIMARY KEY (PrefKind, Unit_CD));
+INSERT INTO M_Digit VALUES (3, 0, 5, 1), (3, 1, 5, 1), (4, 0, 7, 1), (4, 1, 7, 1), (5, 0, 7, 0), (5, 1, 7, 1),
+  (6, 0, 7, 2), (6, 1, 9, 0), (6, 2, 9, 0), (6, 3, 7, 2), (7, 0, 7, 0), (7, 1, 7, 1), (8, 0, 9, 0), (8, 1, 9, 0),
+  (8, 2, 9, 0), (8, 3, 9, 0), (10, 0, 7, 0), (10, 1, 7, 0), (11, 0, 7, 3), (11, 1, 7, 3), (12, 0, 5, 1);
+CREATE TABLE M_DigitLimit (Disp_No INTEGER, GroupNO INTEGER, xIndex INTEGER, Unit_CD INTEGER, SubUnit_CD INTEGER,
+  MaxValue REAL, MinValue REAL, PRIMARY KEY (Disp_No, GroupNO, xIndex, Unit_CD, SubUnit_CD));
+CREATE TABLE M_CultureInfo (LCID INTEGER PRIMARY KEY, Rounding INTEGER);
+INSERT INTO M_CultureInfo VALUES (1033, 2), (2057, 2), (1031, 2), (1036, 2), (1040, 2);
+CREATE TABLE M_DefaultWBT (HC_Kind TEXT, DBTemp REAL, WBTemp REAL, PRIMARY KEY (HC_Kind, DBTemp));
+CREATE TABLE M_ControllerMS (Kind INTEGER, CntrllrID INTEGER, Message TEXT, Pict_FileName TEXT, PRIMARY KEY (Kind, CntrllrID));
+
+-- The open project.
+CREATE TABLE D_Project (xIndex INTEGER PRIMARY KEY, PRJ_Name TEXT, ManageNo TEXT, ClientName TEXT, Address TEXT, Tel TEXT,
+  Fax TEXT, e_mail TEXT, Customer TEXT, Installer TEXT, Consultant TEXT, Construct TEXT, instllation_Date TEXT,
+  Commission_Start TEXT, Remarks TEXT, Staff TEXT, NewPrjct INTEGER, Company TEXT, your_mail TEXT);
+INSERT INTO D_Project (xIndex, PRJ_Name, NewPrjct) VALUES (1, '', 1);
+CREATE TABLE D_LORVEVEXInfo (xIndex INTEGER PRIMARY KEY, Country_Code TEXT, Town_Code TEXT, CO2Emission REAL, PE_fuctor REAL,
+  Climate_Zone INTEGER, Type_ID TEXT, DHW INTEGER, Application INTEGER, ReqHC REAL, ReqTC REAL, Hydraulic_ID TEXT,
+  Outdoor_ID TEXT, TankID TEXT, Series_ID TEXT, PS TEXT, Surface REAL, Emitter INTEGER, FTH_Low REAL, FTH_High REAL,
+  FTC_Low REAL, FTC_High REAL, LORVEVEX_ID INTEGER);
+CREATE TABLE D_Controllers (CntrllrID INTEGER PRIMARY KEY, CntrllrNos INTEGER);
+CREATE TABLE D_Update (UpdKind TEXT, UpdDay TEXT);
+CREATE TABLE M_Uoption_Class (Uoption_Class INTEGER PRIMARY KEY, Option_Cname TEXT);
+CREATE TABLE M_Uoption (Uoption_Class INTEGER, Uoption_Item INTEGER, Option_Msg TEXT, Custom_CD TEXT, Mondatory INTEGER,
+  Discon_Flg INTEGER, PRIMARY KEY (Uoption_Class, Uoption_Item));
+CREATE TABLE D_UserOption (Uoption_Class INTEGER, Uoption_Item INTEGER, Nos INTEGER, PRIMARY KEY (Uoption_Class, Uoption_Item));
+CREATE TABLE T_HP_AddCCapa (LORVEVEX_ID INTEGER, HC_Kind TEXT, Month INTEGER, OutTemp REAL, Load REAL, HP_Capa REAL,
+  Add_Capa REAL, Hours REAL);
+
+-- Estimation.
+CREATE TABLE D_BasicInfo (xIndex INTEGER PRIMARY KEY, Master_Info INTEGER, Use_OtherCmpny_Data INTEGER, Use_OtherCmpny_Sim INTEGER,
+  Tax_Div INTEGER, Delivery_Pos TEXT, Delivery_date TEXT, Payment_Condition TEXT, Expiry_Date TEXT, Remarks TEXT, Tax_rate REAL,
+  Rounding INTEGER, Decimal_PointNumber INTEGER, Inputformat INTEGER, cmp_Name TEXT, cmp_ZipCode TEXT, cmp_Address TEXT,
+  cmp_Phone TEXT, cmp_Fax TEXT, cmp_url TEXT, Logo_Path TEXT, Discount_Limit REAL, Discount_Limit_Lock INTEGER, OutdrSepaName INTEGER);
+CREATE TABLE D_Est_Header_Footer (HF_Kind TEXT, HF_No INTEGER, output_chek BOOLEAN, item_Data TEXT, F_Data TEXT,
+  PRIMARY KEY (HF_Kind, HF_No));
+CREATE TABLE D_Estination (Material_Kind INTEGER, Unit_ID TEXT, ModelCD TEXT, Item TEXT, Custun_Code TEXT, Remarks TEXT,
+  Quantity INTEGER, Price REAL, PRIMARY KEY (Material_Kind, Unit_ID));
+CREATE TABLE D_Est_UnitPrice (Material_Kind INTEGER, Unit_ID TEXT, ModelCD TEXT, Item TEXT, Type TEXT, Custun_Code TEXT,
+  Family_Name TEXT, Remarks TEXT,
+  Unit_Price0 REAL, Unit_Price1 REAL, Unit_Price2 REAL, Unit_Price3 REAL, Unit_Price4 REAL, Unit_Price5 REAL,
+  Discount_Rate0 REAL, Discount_Rate1 REAL, Discount_Rate2 REAL, Discount_Rate3 REAL, Discount_Rate4 REAL, Discount_Rate5 REAL,
+  Discount_amount0 REAL, Discount_amount1 REAL, Discount_amount2 REAL, Discount_amount3 REAL, Discount_amount4 REAL, Discount_amount5 REAL,
+  Price0 REAL, Price1 REAL, Price2 REAL, Price3 REAL, Price4 REAL, Price5 REAL, Discon_Flg INTEGER,
+  PRIMARY KEY (Material_Kind, Unit_ID));
+CREATE TABLE D_Est_DispInfo (ItemNo INTEGER PRIMARY KEY, Lock INTEGER);
+CREATE TABLE D_Operator (User_Index INTEGER PRIMARY KEY, User_Name TEXT);
+CREATE TABLE D_Est_Out_PWD (User_Index INTEGER PRIMARY KEY, PWD TEXT);
+CREATE TABLE D_Est_Lock (User_Index INTEGER, ItemNo INTEGER, Lock INTEGER, PRIMARY KEY (User_Index, ItemNo));
+
+-- Temperatures: the hourly data, its banded averages, and each town's monthly minimum and maximum.
+CREATE TABLE T_temperature (Year INTEGER, Month INTEGER, Day INTEGER, Hour INTEGER, Temperature REAL);
+CREATE TABLE T_Tmpre_CSV (Point_CD TEXT, Year INTEGER, Month INTEGER, Day INTEGER, Hour INTEGER, Temperature REAL);
+CREATE TABLE T_Ave_Temp (Month INTEGER, Hour INTEGER, subHour INTEGER, AveTemp REAL, RndTemp REAL, Temperature REAL,
+  AddHour INTEGER, DayNight INTEGER);
+CREATE TABLE M_Temp_MinMax (Country_Code TEXT, Town_Code TEXT, Month INTEGER, dspMonth TEXT, Temp_Min REAL, Temp_Max REAL,
+  DispOrder INTEGER, PRIMARY KEY (Country_Code, Town_Code, Month));
+
+-- Captions of the main menu (display 10): its title, the screen buttons (kind 5 = button, group 1),
+-- the Menu button (group 2) and the menu's own buttons (group 3).
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 0, 0, 1, 1300),
+  (10, 5, 1, 1, 1301), (10, 5, 1, 2, 1302), (10, 5, 1, 3, 1303), (10, 5, 1, 4, 1304), (10, 5, 1, 5, 1305), (10, 5, 1, 6, 1306),
+  (10, 5, 2, 1, 1307), (10, 5, 3, 9, 1308);

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ClsSTC_GLB;
+
+namespace TalnoNex
+{
+    /// <summary>
+    /// The start form: sets up the database, the preferences, the language table and the project's
+    /// state, and leads to the screens.
+    /// </summary>
+    public class LORVEVEX_Menu_Form : Form
+    {
+        private XMLFileAccess XML = null;
+
+        public LORVEVEX_Menu_Form()
+        {
+            InitializeComponent();
+            Start_Up();
+            STC_GLB.mgf_mForm = this;
+            disp_Controls_Caption();
+        }
+
+        /// <summary>
+        /// Preferences from the settings file (the database's when there is none), the database of the
+        /// district, the language file into the language table, then the project's state.
+        /// </summary>
+        private void Start_Up()
+        {
+            Utils.ReadConfig();
+            int li_District = 0;
+            if (Utils._dtPrefernce.Rows.Count > 0 && Utils._dtPrefernce.Columns.Contains("District"))
+            {
+                li_District = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0]["District"].ToString());
+            }
+            STC_GLB.mgo_Ini.ChangeMDB(li_District);
+            STC_GLB.mgo_Dba = new MDB_Access();
+            if (Utils._dtPrefernce.Rows.Count == 0 || !Utils._dtPrefernce.Columns.Contains("Language"))
+            {
+                Utils._dtPrefernce = STC_GLB.mgo_Dba.Get_Preference();
+            }
+
+            UnitConversion UC = new UnitConversion();
+            UC.CompareLanguageXML();
+            UC.CompareLanguageXMLDay();
+
+            XML = new XMLFileAccess();
+            XML.initStaticValue(true);
+        }
+
+        /// <summary>Captions: the menu's buttons are group 3 of the menu display's language map.</summary>
+        private void disp_Controls_Caption()
+        {
+            this.Text = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Menu_Form, 0, 0, 1);
+            foreach (Button btn in flp_Buttons.Controls)
+            {
+                btn.Text = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Menu_Form, 5, 3, (int)btn.Tag);
+            }
+        }
+
+        private void btn_Exit_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void LORVEVEX_Menu_Form_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            STC_GLB.mgo_Dba.Close();
+        }
+
+        private FlowLayoutPanel flp_Buttons;
+        private Button btn_Exit;
+
+        /// <summary>A menu button; its caption is item pi_CaptionNo of the menu's group 3.</summary>
+        private Button Add_Button(string ps_Name, int pi_CaptionNo, EventHandler p_Click)
+        {
+            Button btn = new Button();
+            btn.Name = ps_Name;
+            btn.Tag = pi_CaptionNo;
+            btn.Size = new System.Drawing.Size(220, 36);
+            btn.Font = new System.Drawing.Font("Arial", 11F, System.Drawing.FontStyle.Bold);
+            btn.Click += p_Click;
+            flp_Buttons.Controls.Add(btn);
+            return btn;
+        }
+
+        private void InitializeComponent()
+        {
+            this.flp_Buttons = new FlowLayoutPanel();
+            this.SuspendLayout();
+            this.flp_Buttons.Dock = DockStyle.Fill;
+            this.flp_Buttons.FlowDirection = FlowDirection.TopDown;
+            this.flp_Buttons.Padding = new Padding(20);
+            this.flp_Buttons.Name = "flp_Buttons";
+            this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));
+            this.ClientSize = new System.Drawing.Size(270, 420);
+            this.Controls.Add(this.flp_Buttons);
+            this.FormBorderStyle = FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Icon = TalnoNex.Properties.Resources.About;
+            this.Name = "LORVEVEX_Menu_Form";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.FormClosed += new FormClosedEventHandler(this.LORVEVEX_Menu_Form_FormClosed);
+            this.ResumeLayout(false);
+        }
+    }
+}

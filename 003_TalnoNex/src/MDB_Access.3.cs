@@ -1,0 +1,363 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Data.OleDb;
+using System.Windows.Forms;
+using ClsSTC_GLB;
+
+namespace TalnoNex
+{
+    /// <summary>
+    /// The connection and query plumbing, and the readers of the tables.
+    /// </summary>
+    public partial class MDB_Access
+    {
+        /// <summary>Opens the database file that STC_GLB.mgo_Ini names.</summary>
+        public MDB_Access()
+        {
+            cnnect = new OleDbConnection(STC_GLB.mgo_Ini.mgs_Access);
+            cnnect.Open();
+        }
+
+        public void Close()
+        {
+            cnnect.Close();
+        }
+
+        /// <summary>Runs an action query; the rows it touched, below 0 on error.</summary>
+        public int executeQuery(string ps_Query, params object[] po_Params)
+        {
+            try
+            {
+                using (OleDbCommand cmd = MakeCommand(ps_Query, po_Params))
+                {
+                    return cmd.ExecuteNonQuery();
+                }
+            }
+            catch (Exception ex)
+            {
+                SubMessageOut(1, "executeQuery: " + ex.Message + " [" + ps_Query + "]");
+                return -1;
+            }
+        }
+
+        /// <summary>Fills the table from a query; the number of rows, below 0 on error.</summary>
+        public int executeSelectQuery(string ps_Query, ref DataTable pdt_Tbl, params object[] po_Params)
+        {
+            pdt_Tbl = new DataTable();
+            try
+            {
+                using (OleDbCommand cmd = MakeCommand(ps_Query, po_Params))
+                using (OleDbDataAdapter da = new OleDbDataAdapter(cmd))
+                {
+                    return da.Fill(pdt_Tbl);
+                }
+            }
+            catch (Exception ex)
+            {
+                SubMessageOut(1, "executeSelectQuery: " + ex.Message + " [" + ps_Query + "]");
+                return -1;
+            }
+        }
+
+        /// <summary>A query's rows as a new table named ps_Name (empty on error).</summary>
+        private DataTable SelectTable(string ps_Name, string ps_Query, params object[] po_Params)
+        {
+            DataTable dt = null;
+            executeSelectQuery(ps_Query, ref dt, po_Params);
+            dt.TableName = ps_Name;
+            return dt;
+        }
+
+        /// <summary>Inserts the row's values of the columns the table has.</summary>
+        private int InsertRow(string ps_Table, DataRow p_Row)
+        {
+            DataTable dt = SelectTable(ps_Table, "SELECT * FROM " + ps_Table + " WHERE 0 = 1");
+            List<string> ll_Cols = new List<string>();
+            List<object> ll_Vals = new List<object>();
+            foreach (DataColumn col in dt.Columns)
+            {
+                if (!p_Row.Table.Columns.Contains(col.ColumnName)) continue;
+                ll_Cols.Add("[" + col.ColumnName + "]");
+                ll_Vals.Add(p_Row[col.ColumnName]);
+            }
+            string ls_Query = "INSERT INTO " + ps_Table + " (" + string.Join(", ", ll_Cols) + ") VALUES (" +
+                string.Join(", ", ll_Cols.Select(c => "?")) + ")";
+            return executeQuery(ls_Query, ll_Vals.ToArray());
+        }
+
+        /// <summary>Replaces the table's rows with the given table's (a null or empty table only clears it).</summary>
+        private int ReplaceRows(string ps_Table, DataTable pdt_Tbl)
+        {
+            int ret = executeQuery("DELETE FROM " + ps_Table);
+            if (pdt_Tbl == null) return ret;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                if (dr.RowState == DataRowState.Deleted) continue;
+                ret = InsertRow(ps_Table, dr);
+                if (ret < 0) break;
+            }
+            return ret;
+        }
+
+        #region language
+        public string Get_Language(int pi_MsgNo)
+        {
+            DataTable dt = SelectTable("M_Language", "SELECT Message FROM M_Language WHERE Msg_No = ?", pi_MsgNo);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Message"].ToString() : "";
+        }
+
+        /// <summary>The caption of a screen's control: display number, control kind, group, index.</summary>
+        public string Get_Language(int pi_DispNo, int pi_Kind, int pi_GroupNo, int pi_Index)
+        {
+            DataTable dt = Get_LanguageMap(pi_DispNo, pi_Kind, pi_GroupNo, pi_Index);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Message"].ToString() : "";
+        }
+
+        public DataTable Get_Language()
+        {
+            return SelectTable("Language", "SELECT Msg_No, Message FROM M_Language ORDER BY Msg_No");
+        }
+
+        private const string gs_LanguageMap = "SELECT M.Disp_No, M.Kind, M.GroupNO, M.xIndex, M.Msg_No, M.UnitNo1, M.UnitNo2, " +
+            "IFNULL(L.Message, '') AS Message FROM M_LanguageMap M LEFT JOIN M_Language L ON L.Msg_No = M.Msg_No ";
+
+        public DataTable Get_LanguageDataTable(int pi_DispNo)
+        {
+            return SelectTable("LanguageMap", gs_LanguageMap + "WHERE M.Disp_No = ? ORDER BY M.Kind, M.GroupNO, M.xIndex", pi_DispNo);
+        }
+
+        public DataTable Get_LanguageMap(int pi_DispNo, int pi_Kind, int pi_GroupNo)
+        {
+            return SelectTable("LanguageMap", gs_LanguageMap + "WHERE M.Disp_No = ? AND M.Kind = ? AND M.GroupNO = ? ORDER BY M.xIndex",
+                pi_DispNo, pi_Kind, pi_GroupNo);
+        }
+
+        public DataTable Get_LanguageMap(int pi_DispNo, int pi_Kind, int pi_GroupNo, int pi_Index)
+        {
+            return SelectTable("LanguageMap", gs_LanguageMap + "WHERE M.Disp_No = ? AND M.Kind = ? AND M.GroupNO = ? AND M.xIndex = ?",
+                pi_DispNo, pi_Kind, pi_GroupNo, pi_Index);
+        }
+        #endregion
+
+        #region preferences and unit tables
+        public DataTable Get_Preference()
+        {
+            return SelectTable("Prefernce", "SELECT * FROM Preference WHERE xIndex = 1");
+        }
+
+        public DataTable Get_DigitTable()
+        {
+            return SelectTable("M_Digit", "SELECT * FROM M_Digit");
+        }
+
+        public DataRow Get_DigitTable(enm_Preference pe_Pref, int pi_UnitCD)
+        {
+            DataTable dt = SelectTable("M_Digit", "SELECT * FROM M_Digit WHERE PrefKind = ? AND Unit_CD = ?", (int)pe_Pref, pi_UnitCD);
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
+
+        /// <summary>Input limits of a screen's group: xIndex, Unit_CD, SubUnit_CD, MaxValue, MinValue.</summary>
+        public DataTable Get_DigitTable(int pi_DispNo, int pi_GroupNo)
+        {
+            return SelectTable("M_DigitLimit", "SELECT * FROM M_DigitLimit WHERE Disp_No = ? AND GroupNO = ?", pi_DispNo, pi_GroupNo);
+        }
+
+        public DataTable M_CultureInfo(string ps_LCID)
+        {
+            return SelectTable("M_CultureInfo", "SELECT * FROM M_CultureInfo WHERE LCID = ?", STC_GLB.Cnvrt_int(0, ps_LCID));
+        }
+
+        /// <summary>The default wet-bulb temperature of a dry-bulb temperature; -999 when there is none.</summary>
+        public double Get_DBTempDafaultWBT(string ps_HCKind, double pd_Temp)
+        {
+            DataTable dt = SelectTable("M_DefaultWBT", "SELECT WBTemp FROM M_DefaultWBT WHERE HC_Kind = ? AND DBTemp = ?", ps_HCKind, pd_Temp);
+            return dt.Rows.Count > 0 ? STC_GLB.Cnvrt_Double(dt.Rows[0]["WBTemp"].ToString()) : -999;
+        }
+
+        /// <summary>The default dry-bulb temperature of a wet-bulb temperature; -999 when there is none.</summary>
+        public double Get_WBTempDafaultDBT(string ps_HCKind, double pd_Temp)
+        {
+            DataTable dt = SelectTable("M_DefaultWBT", "SELECT DBTemp FROM M_DefaultWBT WHERE HC_Kind = ? AND WBTemp = ?", ps_HCKind, pd_Temp);
+            return dt.Rows.Count > 0 ? STC_GLB.Cnvrt_Double(dt.Rows[0]["DBTemp"].ToString()) : -999;
+        }
+
+        public DataTable Get_ControllerMS(int pi_Kind, int pi_CntrllrID)
+        {
+            return SelectTable("M_ControllerMS", "SELECT * FROM M_ControllerMS WHERE Kind = ? AND CntrllrID = ?", pi_Kind, pi_CntrllrID);
+        }
+        #endregion
+
+        #region the project
+        public DataTable Get_ProjectInfo()
+        {
+            DataTable dt = SelectTable("Project", "SELECT * FROM D_Project WHERE xIndex = 1");
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["xIndex"] };
+            return dt;
+        }
+
+        public DataTable Get_D_LORVEVEXInfo(int pi_Index)
+        {
+            return SelectTable("LORVEVEXInfo", "SELECT * FROM D_LORVEVEXInfo WHERE xIndex = ?", pi_Index);
+        }
+
+        public int Ins_D_LORVEVEXInfo(DataTable pdt_Tbl)
+        {
+            return ReplaceRows("D_LORVEVEXInfo", pdt_Tbl);
+        }
+
+        public DataTable Get_D_Controllers()
+        {
+            DataTable dt = SelectTable("Controllers", "SELECT * FROM D_Controllers");
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["CntrllrID"] };
+            return dt;
+        }
+
+        public DataTable Get_D_Update()
+        {
+            return SelectTable("Update", "SELECT * FROM D_Update");
+        }
+
+        public int Ins_D_UpdateInfo(DataTable pdt_Tbl)
+        {
+            return ReplaceRows("D_Update", pdt_Tbl);
+        }
+
+        /// <summary>Records when the project was saved, by whom.</summary>
+        public int Ins_D_UpdateInfo(string ps_Kind, string ps_Day)
+        {
+            executeQuery("DELETE FROM D_Update WHERE UpdKind = ?", ps_Kind);
+            return executeQuery("INSERT INTO D_Update (UpdKind, UpdDay) VALUES (?, ?)", ps_Kind, ps_Day);
+        }
+
+        public DataTable Get_D_UserOption()
+        {
+            return SelectTable("UserOption", "SELECT * FROM D_UserOption ORDER BY Uoption_Class, Uoption_Item");
+        }
+
+        public DataTable Get_M_Uoption_Class()
+        {
+            return SelectTable("MUoptn_Class", "SELECT * FROM M_Uoption_Class ORDER BY Uoption_Class");
+        }
+
+        public DataTable Get_M_Uoption()
+        {
+            return SelectTable("MUoptn", "SELECT * FROM M_Uoption ORDER BY Uoption_Class, Uoption_Item");
+        }
+        #endregion
+
+        #region estimation
+        /// <summary>Basic information row 1 (the defaults) or 2 (the project's).</summary>
+        public DataTable get_D_BasicInfo(int pi_Index)
+        {
+            DataTable dt = SelectTable("Est_Basic", "SELECT * FROM D_BasicInfo WHERE xIndex = ?", pi_Index);
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["xIndex"] };
+            return dt;
+        }
+
+        public int Update_D_BasicInfo(DataRow p_Row)
+        {
+            executeQuery("DELETE FROM D_BasicInfo WHERE xIndex = ?", p_Row["xIndex"]);
+            return InsertRow("D_BasicInfo", p_Row);
+        }
+
+        public DataTable get_D_Est_Header_Footer()
+        {
+            DataTable dt = SelectTable("Est_Header_Footer", "SELECT * FROM D_Est_Header_Footer");
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["HF_Kind"], dt.Columns["HF_No"] };
+            return dt;
+        }
+
+        public int Ins_D_Est_Header_Footer(DataTable pdt_Tbl)
+        {
+            return ReplaceRows("D_Est_Header_Footer", pdt_Tbl);
+        }
+
+        public DataTable get_D_Estination()
+        {
+            return SelectTable("Estimate", "SELECT * FROM D_Estination ORDER BY Material_Kind, Unit_ID");
+        }
+
+        /// <summary>Writes the estimate lines, each replacing the stored line of its unit.</summary>
+        public int UpInsert_D_Estination(int pi_Kind, int pi_Mode, DataTable pdt_Tbl)
+        {
+            int ret = 0;
+            if (pdt_Tbl == null) return ret;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                executeQuery("DELETE FROM D_Estination WHERE Material_Kind = ? AND Unit_ID = ?", dr["Material_Kind"], dr["Unit_ID"]);
+                ret = InsertRow("D_Estination", dr);
+            }
+            return ret;
+        }
+
+        public int UpInsert_D_Est_UnitPrice(DataTable pdt_Tbl)
+        {
+            int ret = 0;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                executeQuery("DELETE FROM D_Est_UnitPrice WHERE Material_Kind = ? AND Unit_ID = ?", dr["Material_Kind"], dr["Unit_ID"]);
+                ret = InsertRow("D_Est_UnitPrice", dr);
+            }
+            return ret;
+        }
+
+        /// <summary>The five operator rows the operators file fills in.</summary>
+        public void make_5Operators()
+        {
+            for (int i = 1; i <= 5; i++) executeQuery("INSERT INTO D_Operator (User_Index, User_Name) VALUES (?, '')", i);
+        }
+
+        public int Update_D_Operator(DataTable pdt_Tbl)
+        {
+            int ret = 0;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                executeQuery("DELETE FROM D_Operator WHERE User_Index = ?", dr["User_Index"]);
+                ret = InsertRow("D_Operator", dr);
+            }
+            return ret;
+        }
+
+        public int Ins_D_Est_Out_PWD(DataRow p_Row)
+        {
+            return InsertRow("D_Est_Out_PWD", p_Row);
+        }
+
+        public int Ins_D_Est_Lock(DataView p_View)
+        {
+            int ret = 0;
+            foreach (DataRowView drv in p_View) ret = InsertRow("D_Est_Lock", drv.Row);
+            return ret;
+        }
+        #endregion
+
+        private OleDbCommand MakeCommand(string ps_Query, object[] po_Params)
+        {
+            OleDbCommand cmd = new OleDbCommand(ps_Query, cnnect);
+            foreach (object lo_Param in po_Params) cmd.Parameters.AddWithValue("?", lo_Param);
+            return cmd;
+        }
+
+        public void releaseDataTable(ref DataTable pdt_Tbl)
+        {
+            if (pdt_Tbl != null) pdt_Tbl.Dispose();
+            pdt_Tbl = null;
+        }
+
+        /// <summary>Text quoted as an SQL string literal.</summary>
+        public string StringAdd(string ps_Val)
+        {
+            return Utils.StringAdd(ps_Val);
+        }
+
+        /// <summary>Reports a database error (kind 1) on the console and in the trace.</summary>
+        public void SubMessageOut(int pi_Kind, string ps_Message)
+        {
+            string ls_Msg = (pi_Kind == 1 ? "DB error: " : "DB: ") + ps_Message;
+            Console.Error.WriteLine(ls_Msg);
+            System.Diagnostics.Trace.WriteLine(ls_Msg);
+        }
+    }
+}

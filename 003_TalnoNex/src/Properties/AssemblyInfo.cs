@@ -1,0 +1,2 @@
+// The test project reads the program's internal state (Utils).
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
