@@ -25,10 +25,11 @@ public sealed class ProgramFolder : IDisposable
         DeleteSettings();
     }
 
-    /// <summary>The program's settings file (preferences), so that each test starts from the database's.</summary>
+    /// <summary>The program's settings (file and table in memory), so that each test starts from the database's.</summary>
     private static void DeleteSettings()
     {
         System.IO.File.Delete(TalnoNex.Utils.getConfigPass());
+        TalnoNex.Utils._dtPrefernce = new System.Data.DataTable("Prefernce");
     }
 
     public string File(params string[] parts)

@@ -26,23 +26,21 @@ public class TalnoNexStartTests
         {
             MethodInfo main = typeof(LORVEVEX_Menu_Form).Assembly.GetType("TalnoNex.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             string exitCaption = null;
-            string second = null;
             UiRunner ui = new UiRunner();
             ui.OnForm = form =>
             {
                 if (!(form is LORVEVEX_Menu_Form)) return;
                 exitCaption = UiRunner.Field<Button>(form, "btn_Exit").Text;
-                // A second copy started while the first runs stops with a message.
-                UiRunner again = new UiRunner();
-                again.Run(() => main.Invoke(null, new object[] { new string[0] }));
-                second = again.Messages.Single();
                 UiRunner.Click(form, "btn_Exit");
             };
             ui.Run(() => main.Invoke(null, new object[] { new string[0] }));
+            Assert.Empty(ui.Messages);
+            // A second copy started while the first holds the program's mutex stops with a message.
+            ui = new UiRunner();
+            ui.Run(() => main.Invoke(null, new object[] { new string[0] }));
 
             Assert.Equal("Exit", exitCaption);
-            Assert.Equal("A multiple running is not possible.", second);
-            Assert.Empty(ui.Messages);
+            Assert.Equal(new[] { "A multiple running is not possible." }, ui.Messages);
             // The language file was loaded into the database's language table; the preferences were read.
             using (LORVEVEX_Menu_Form menu = StartMenu())
             {

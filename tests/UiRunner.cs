@@ -9,18 +9,19 @@ using System.Windows.Forms;
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Runs a piece of the program on its own UI thread as a user would: each form that opens is handed to
-/// OnForm once, and each message box is recorded and answered.
+/// Runs a piece of the program on its own UI thread as a user would: each form that shows is handed to
+/// OnForm, and each message box is recorded and answered.
 /// </summary>
 public class UiRunner
 {
     public readonly List<string> Messages = new List<string>();
     /// <summary>The button pressed on a message box, from its text.</summary>
     public Func<string, DialogResult> Answer = text => DialogResult.OK;
-    /// <summary>Called once for each new form, on the UI thread, after it shows.</summary>
+    /// <summary>Called for each form each time it shows, on the UI thread.</summary>
     public Action<Form> OnForm = form => { };
 
     private readonly HashSet<Form> m_seen = new HashSet<Form>();
+    private static readonly List<Exception> m_errors = new List<Exception>();
 
     public void Run(Action start, int timeoutSeconds = 120)
     {
@@ -38,6 +39,8 @@ public class UiRunner
         thread.Start();
         if (!thread.Join(TimeSpan.FromSeconds(timeoutSeconds)))
             throw new TimeoutException("The program did not finish; messages: " + string.Join(" | ", Messages));
+        if (error == null && m_errors.Count > 0) error = m_errors[0];
+        m_errors.Clear();
         if (error != null) throw new Exception("The program threw", error);
     }
 
@@ -53,15 +56,23 @@ public class UiRunner
                 Messages.Add(text);
                 form.DialogResult = Answer(text);
             }
-            else if (form.Visible && m_seen.Add(form))
+            else if (!form.Visible)
+            {
+                m_seen.Remove(form);
+            }
+            else if (m_seen.Add(form))
             {
                 Form shown = form;
-                shown.BeginInvoke(new Action(() => OnForm(shown)));
+                shown.BeginInvoke(new Action(() =>
+                {
+                    try { OnForm(shown); }
+                    catch (Exception ex) { m_errors.Add(ex); Console.WriteLine(ex); }
+                }));
             }
         }
     }
 
-    /// <summary>A control of a form by its designer name.</summary>
+    /// <summary>A field of an object, or a control of a form by its name.</summary>
     public static T Field<T>(object owner, string name)
     {
         Type type = owner.GetType();
@@ -71,6 +82,8 @@ public class UiRunner
             if (field != null) return (T)field.GetValue(owner);
             type = type.BaseType;
         }
+        Control[] found = owner is Control ? ((Control)owner).Controls.Find(name, true) : new Control[0];
+        if (found.Length > 0) return (T)(object)found[0];
         throw new MissingFieldException(owner.GetType().Name, name);
     }
 
@@ -78,6 +91,17 @@ public class UiRunner
     public static void Click(Form form, string buttonName)
     {
         Button button = Field<Button>(form, buttonName);
-        form.BeginInvoke(new Action(button.PerformClick));
+        form.BeginInvoke(new Action(() =>
+        {
+            try { Press(button); }
+            catch (Exception ex) { m_errors.Add(ex); Console.WriteLine(ex); }
+        }));
+    }
+
+    /// <summary>Presses an enabled button now (a button that is not yet focusable still takes the click).</summary>
+    public static void Press(Button button)
+    {
+        if (!button.Enabled) throw new InvalidOperationException(button.Name + " is disabled");
+        typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
     }
 }

@@ -82,3 +82,32 @@ CREATE TABLE M_Temp_MinMax (Country_Code TEXT, Town_Code TEXT, Month INTEGER, ds
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 0, 0, 1, 1300),
   (10, 5, 1, 1, 1301), (10, 5, 1, 2, 1302), (10, 5, 1, 3, 1303), (10, 5, 1, 4, 1304), (10, 5, 1, 5, 1305), (10, 5, 1, 6, 1306),
   (10, 5, 2, 1, 1307), (10, 5, 3, 9, 1308);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 1, 1301);
+
+-- Location (display 1): countries, towns with their CO2 and primary-energy factors and design defaults,
+-- and each town's monthly minimum and maximum temperatures (°C) in display order (July first in the north).
+CREATE TABLE M_Country (Country_Code TEXT PRIMARY KEY, Country_Name TEXT, Climate_Zone INTEGER, DispOrder INTEGER);
+INSERT INTO M_Country VALUES ('GB', 'United Kingdom', 2, 1), ('DE', 'Germany', 1, 2);
+CREATE TABLE M_Town (Country_Code TEXT, Town_Code TEXT, Town_Name TEXT, CO2Emission REAL, PE_fuctor REAL, Surface REAL, ReqHC REAL,
+  DispOrder INTEGER, PRIMARY KEY (Country_Code, Town_Code));
+INSERT INTO M_Town VALUES ('GB', 'LON', 'London', 0.233, 2.5, 120, 8, 1), ('GB', 'EDI', 'Edinburgh', 0.233, 2.5, 120, 9, 2),
+  ('DE', 'BER', 'Berlin', 0.366, 1.8, 130, 10, 1), ('DE', 'MUC', 'Munich', 0.366, 1.8, 130, 11, 2);
+INSERT INTO M_Temp_MinMax (Country_Code, Town_Code, Month, dspMonth, Temp_Min, Temp_Max, DispOrder) VALUES
+  ('GB', 'LON', 1, '1', 2.4, 8.1, 7), ('GB', 'LON', 2, '2', 2.2, 8.6, 8), ('GB', 'LON', 3, '3', 3.8, 11.6, 9),
+  ('GB', 'LON', 4, '4', 5.6, 14.8, 10), ('GB', 'LON', 5, '5', 8.6, 18.4, 11), ('GB', 'LON', 6, '6', 11.6, 21.6, 12),
+  ('GB', 'LON', 7, '7', 13.7, 23.7, 1), ('GB', 'LON', 8, '8', 13.6, 23.3, 2), ('GB', 'LON', 9, '9', 11.3, 20.1, 3),
+  ('GB', 'LON', 10, '10', 8.4, 15.7, 4), ('GB', 'LON', 11, '11', 5.1, 11.3, 5), ('GB', 'LON', 12, '12', 2.8, 8.5, 6),
+  ('GB', 'EDI', 1, '1', 1.0, 7.0, 7), ('GB', 'EDI', 2, '2', 1.1, 7.6, 8), ('GB', 'EDI', 3, '3', 2.3, 9.6, 9),
+  ('GB', 'EDI', 4, '4', 3.9, 12.1, 10), ('GB', 'EDI', 5, '5', 6.3, 15.0, 11), ('GB', 'EDI', 6, '6', 9.2, 17.6, 12),
+  ('GB', 'EDI', 7, '7', 11.0, 19.3, 1), ('GB', 'EDI', 8, '8', 10.8, 19.1, 2), ('GB', 'EDI', 9, '9', 9.0, 16.8, 3),
+  ('GB', 'EDI', 10, '10', 6.2, 13.3, 4), ('GB', 'EDI', 11, '11', 3.4, 9.6, 5), ('GB', 'EDI', 12, '12', 1.1, 7.1, 6),
+  ('DE', 'BER', 1, '1', -1.9, 2.8, 7), ('DE', 'BER', 2, '2', -1.5, 4.4, 8), ('DE', 'BER', 3, '3', 1.3, 8.7, 9),
+  ('DE', 'BER', 4, '4', 4.2, 14.2, 10), ('DE', 'BER', 5, '5', 8.9, 19.0, 11), ('DE', 'BER', 6, '6', 12.3, 22.1, 12),
+  ('DE', 'BER', 7, '7', 14.3, 24.0, 1), ('DE', 'BER', 8, '8', 14.1, 23.6, 2), ('DE', 'BER', 9, '9', 10.6, 18.8, 3),
+  ('DE', 'BER', 10, '10', 6.4, 13.4, 4), ('DE', 'BER', 11, '11', 2.2, 7.1, 5), ('DE', 'BER', 12, '12', -0.4, 4.4, 6),
+  ('DE', 'MUC', 1, '1', -4.4, 2.3, 7), ('DE', 'MUC', 2, '2', -3.7, 4.3, 8), ('DE', 'MUC', 3, '3', -0.4, 8.9, 9),
+  ('DE', 'MUC', 4, '4', 3.4, 13.6, 10), ('DE', 'MUC', 5, '5', 7.8, 18.4, 11), ('DE', 'MUC', 6, '6', 11.1, 21.5, 12),
+  ('DE', 'MUC', 7, '7', 13.0, 23.7, 1), ('DE', 'MUC', 8, '8', 12.8, 23.2, 2), ('DE', 'MUC', 9, '9', 9.5, 19.2, 3),
+  ('DE', 'MUC', 10, '10', 5.2, 13.9, 4), ('DE', 'MUC', 11, '11', 0.6, 7.6, 5), ('DE', 'MUC', 12, '12', -2.8, 3.4, 6);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (1, 0, 0, 1, 1301),
+  (1, 91, 1, 1, 1320), (1, 91, 1, 2, 1321), (1, 91, 1, 3, 1322), (1, 91, 1, 4, 1323), (9, 0, 0, 1, 1324);

@@ -42,6 +42,7 @@ namespace TalnoNex
         /// </summary>
         private static readonly Dictionary<int, Func<Form>> gd_Screens = new Dictionary<int, Func<Form>>
         {
+            { (int)enm_DispNo.Location_Form, () => new Location_Form() },
         };
 
         /// <summary>
@@ -78,9 +79,19 @@ namespace TalnoNex
             Cursor.Current = Utils.WaitCursol(false);
         }
 
-        /// <summary>The screen being left stores what the user set on it.</summary>
+        /// <summary>The screen being left stores what the user set on it in the project's tables.</summary>
         private static void Closing_Form(Form p_Form)
         {
+            if (p_Form is Location_Form)
+            {
+                if (Utils._dtLORVEVEXInfo.Rows.Count == 0) Utils._dtLORVEVEXInfo.Rows.Add(Utils._dtLORVEVEXInfo.NewRow());
+                ((Location_Form)p_Form).FormClosingProsess();
+            }
+            else
+            {
+                return;
+            }
+            STC_GLB.mgo_Dba.Ins_D_LORVEVEXInfo(Utils._dtLORVEVEXInfo);
         }
 
         /// <summary>

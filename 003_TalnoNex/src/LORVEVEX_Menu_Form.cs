@@ -59,6 +59,21 @@ namespace TalnoNex
             }
         }
 
+        /// <summary>Opens a screen; its button is item pi_DispNo of the menu's group 3.</summary>
+        private void btn_Screen_Click(object sender, EventArgs e)
+        {
+            LORVEVEX_Base_Form.Open_Screen((int)((Button)sender).Tag);
+        }
+
+        /// <summary>Each screen's button is enabled while that screen is available.</summary>
+        private void LORVEVEX_Menu_Form_VisibleChanged(object sender, EventArgs e)
+        {
+            foreach (Button btn in flp_Buttons.Controls)
+            {
+                if (btn.Name.StartsWith("btn_Screen")) btn.Enabled = Utils._displayStatus[(int)btn.Tag] == 1;
+            }
+        }
+
         private void btn_Exit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -93,6 +108,7 @@ namespace TalnoNex
             this.flp_Buttons.FlowDirection = FlowDirection.TopDown;
             this.flp_Buttons.Padding = new Padding(20);
             this.flp_Buttons.Name = "flp_Buttons";
+            Add_Button("btn_Screen1", (int)enm_DispNo.Location_Form, new EventHandler(this.btn_Screen_Click));
             this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));
             this.ClientSize = new System.Drawing.Size(270, 420);
             this.Controls.Add(this.flp_Buttons);
@@ -102,6 +118,7 @@ namespace TalnoNex
             this.Name = "LORVEVEX_Menu_Form";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.FormClosed += new FormClosedEventHandler(this.LORVEVEX_Menu_Form_FormClosed);
+            this.VisibleChanged += new EventHandler(this.LORVEVEX_Menu_Form_VisibleChanged);
             this.ResumeLayout(false);
         }
     }

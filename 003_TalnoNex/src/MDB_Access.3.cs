@@ -359,5 +359,84 @@ namespace TalnoNex
             Console.Error.WriteLine(ls_Msg);
             System.Diagnostics.Trace.WriteLine(ls_Msg);
         }
+
+        #region combo boxes
+        /// <summary>Binds a {ValueMember, DisplayMember} table to a combo box.</summary>
+        public void ConbBoxData(ComboBox p_Combo, DataTable pdt_Tbl)
+        {
+            p_Combo.DataSource = null;
+            p_Combo.DisplayMember = "DisplayMember";
+            p_Combo.ValueMember = "ValueMember";
+            p_Combo.DataSource = pdt_Tbl;
+        }
+
+        /// <summary>
+        /// Fills a combo box from a master: 1 countries; 2 the towns of country ps_Params[0].
+        /// </summary>
+        public void Make_CombBox(ComboBox p_Combo, int pi_Kind, string[] ps_Params)
+        {
+            DataTable dt;
+            switch (pi_Kind)
+            {
+                case 1:
+                    dt = SelectTable("Combo", "SELECT Country_Code AS ValueMember, Country_Name AS DisplayMember FROM M_Country ORDER BY DispOrder, Country_Code");
+                    break;
+                case 2:
+                    dt = SelectTable("Combo", "SELECT Town_Code AS ValueMember, Town_Name AS DisplayMember FROM M_Town WHERE Country_Code = ? ORDER BY DispOrder, Town_Code", ps_Params[0]);
+                    break;
+                default:
+                    return;
+            }
+            ConbBoxData(p_Combo, dt);
+        }
+        #endregion
+
+        #region location
+        public DataTable Get_M_Town(string ps_Country_Code, string ps_Town_Code)
+        {
+            return SelectTable("M_Town", "SELECT * FROM M_Town WHERE Country_Code = ? AND Town_Code = ?", ps_Country_Code, ps_Town_Code);
+        }
+
+        public DataTable Get_M_Country(string ps_Country_Code)
+        {
+            return SelectTable("M_Country", "SELECT * FROM M_Country WHERE Country_Code = ?", ps_Country_Code);
+        }
+
+        /// <summary>
+        /// The town's monthly minimum and maximum temperatures in display order; with pb_Display the
+        /// columns xTemp_Min and xTemp_Max for the values in the display unit.
+        /// </summary>
+        public DataTable Get_M_Temp_MinMax(string ps_Country_Code, string ps_Town_Code, bool pb_Display)
+        {
+            DataTable dt = SelectTable("M_Temp_MinMax", "SELECT Month, dspMonth, Temp_Min, Temp_Max, DispOrder FROM M_Temp_MinMax " +
+                "WHERE Country_Code = ? AND Town_Code = ? ORDER BY DispOrder, Month", ps_Country_Code, ps_Town_Code);
+            if (pb_Display)
+            {
+                dt.Columns.Add("xTemp_Min", typeof(double));
+                dt.Columns.Add("xTemp_Max", typeof(double));
+            }
+            return dt;
+        }
+
+        /// <summary>0: the town's lowest monthly minimum; 1: its highest monthly maximum ("" when it has none).</summary>
+        public string Get_M_Temp_MinMax(string ps_Country_Code, string ps_Town_Code, int pi_Kind)
+        {
+            string ls_Query = pi_Kind == 0 ? "SELECT MIN(Temp_Min) AS Val FROM M_Temp_MinMax WHERE Country_Code = ? AND Town_Code = ?"
+                                           : "SELECT MAX(Temp_Max) AS Val FROM M_Temp_MinMax WHERE Country_Code = ? AND Town_Code = ?";
+            DataTable dt = SelectTable("M_Temp_MinMax", ls_Query, ps_Country_Code, ps_Town_Code);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Val"].ToString() : "";
+        }
+
+        /// <summary>
+        /// The months of the heating ("H": monthly mean below the zero-load temperature) or cooling
+        /// ("C": above it) season, in display order.
+        /// </summary>
+        public DataTable Get_MinTemp_Month(string ps_HCKind, string ps_Country_Code, string ps_Town_Code, double pd_ZeroLoadTemp)
+        {
+            string ls_Cond = ps_HCKind == "H" ? "(Temp_Min + Temp_Max) / 2.0 < ?" : "(Temp_Min + Temp_Max) / 2.0 > ?";
+            return SelectTable("M_Temp_MinMax", "SELECT * FROM M_Temp_MinMax WHERE Country_Code = ? AND Town_Code = ? AND " + ls_Cond +
+                " ORDER BY DispOrder", ps_Country_Code, ps_Town_Code, pd_ZeroLoadTemp);
+        }
+        #endregion
     }
 }

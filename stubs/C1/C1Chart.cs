@@ -39,7 +39,7 @@ namespace C1.Win.C1Chart
         public FillStyle FillStyle { get; } = new FillStyle();
         public FitTypeEnum FitType { get; set; }
 
-        /// <summary>The series' points from the bound table: X is the row number where X.DataField is not numeric.</summary>
+        /// <summary>The series' points from the bound table: X is the row number where X.DataField is a text column (labels).</summary>
         public PointF[] PointData { get { return Chart == null ? new PointF[0] : Chart.PointsOf(this); } }
     }
 
@@ -186,7 +186,8 @@ namespace C1.Win.C1Chart
         {
             DataTable table = Table;
             if (table == null || string.IsNullOrEmpty(series.Y.DataField) || !table.Columns.Contains(series.Y.DataField)) return new PointF[0];
-            bool xNumeric = !string.IsNullOrEmpty(series.X.DataField) && table.Columns.Contains(series.X.DataField);
+            bool xNumeric = !string.IsNullOrEmpty(series.X.DataField) && table.Columns.Contains(series.X.DataField)
+                && table.Columns[series.X.DataField].DataType != typeof(string);
             List<PointF> points = new List<PointF>();
             for (int i = 0; i < table.Rows.Count; i++)
             {
