@@ -63,11 +63,7 @@ public class UiRunner
             else if (m_seen.Add(form))
             {
                 Form shown = form;
-                shown.BeginInvoke(new Action(() =>
-                {
-                    try { OnForm(shown); }
-                    catch (Exception ex) { m_errors.Add(ex); Console.WriteLine(ex); }
-                }));
+                WhenReady(() => true, () => OnForm(shown));
             }
         }
     }
@@ -91,11 +87,7 @@ public class UiRunner
     public static void Click(Form form, string buttonName)
     {
         Button button = Field<Button>(form, buttonName);
-        form.BeginInvoke(new Action(() =>
-        {
-            try { Press(button); }
-            catch (Exception ex) { m_errors.Add(ex); Console.WriteLine(ex); }
-        }));
+        WhenReady(() => true, () => Press(button));
     }
 
     /// <summary>Presses an enabled button now (a button that is not yet focusable still takes the click).</summary>
@@ -103,5 +95,23 @@ public class UiRunner
     {
         if (!button.Enabled) throw new InvalidOperationException(button.Name + " is disabled");
         typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(button, new object[] { EventArgs.Empty });
+    }
+
+    /// <summary>
+    /// Runs then, from the message loop (a timer: invokes posted during a modal loop can be lost under Mono),
+    /// once ready is true.
+    /// </summary>
+    public static void WhenReady(Func<bool> ready, Action then)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            if (!ready()) return;
+            timer.Stop();
+            timer.Dispose();
+            try { then(); }
+            catch (Exception ex) { m_errors.Add(ex); Console.WriteLine(ex); }
+        };
+        timer.Start();
     }
 }

@@ -27,10 +27,15 @@ namespace TORDADOR
     {
         // フォルダ定数
         public enum enm_Function { Language = 1, LORVEVEXPrgm, Help,Licence, Others }
-        private IFtpLogon g_logon = null;
-        private FtpClient g_ftp = null;
+        // The connection is FTP_Class's, which the main program's update check uses too.
+        private FTP_Class g_ftpClass = new FTP_Class();
+        private FtpClient g_ftp { get { return g_ftpClass.g_ftp; } }
 
-        private DirectoryInfo g_CurrentDirectory = null;
+        private DirectoryInfo g_CurrentDirectory
+        {
+            get { return g_ftpClass.g_CurrentDirectory; }
+            set { g_ftpClass.g_CurrentDirectory = value; }
+        }
         private DataTable gdtb_dtGV_Dir = new DataTable();
         private DataTable gdtb_dtGV_File = new DataTable();
 
@@ -112,6 +117,12 @@ namespace TORDADOR
         {
             InitializeComponent();
             InitializeProgressBar();
+            g_ftpClass.StatusOK += StsStrp_OK;
+            g_ftpClass.StatusNG += StsStrp_NG;
+            g_ftpClass.Progress += IncreasePGB;
+            g_ftpClass.Connected += Set_Datatable;
+            g_ftpClass.MessageReceive += new MessageReceiveHandler(FtpClient_MessageReceive);
+            g_ftpClass.MessageSend += new MessageSendHandler(FtpClient_MessageSend);
             this.richTextBox1.Visible = false;
 
             gi_LocalHistNo = 0;
@@ -1156,37 +1167,7 @@ namespace TORDADOR
         }
         private int Connect_FTPServer()
         {
-            IncreasePGB();
-            int wi_FTPRetry = 0;
-            // sserver connect
-            if (connect_FTP())
-            {
-                IncreasePGB();
-                // check superviser.
-                bool wb_chk = FTP_Util.IsSuperviser();
-                if (!wb_chk)
-                {
-                    string ls_MTFileName = FTP_Util._HostPath + ps_MenteFile;
-                    if (IsFileExist(ls_MTFileName))
-                    {
-                        string ls_MTFileLocal = Path.Combine(Application.StartupPath, ps_MenteFile);
-                        bool wb_Result = ReceiveFile(ls_MTFileName, ls_MTFileLocal);
-                        if (wb_Result)
-                        {
-                            wi_FTPRetry = 1;
-                        }
-                        else
-                        {
-                            wi_FTPRetry = 2;
-                        }
-                    }
-                }
-            }
-            else
-            {
-                wi_FTPRetry = -1;
-            }
-            return (wi_FTPRetry);
+            return g_ftpClass.Connect_FTPServer();
         }
         /// <summary>
         /// ファイル情報からハッシュの比較データを作成
@@ -1345,53 +1326,11 @@ namespace TORDADOR
         }
         private void close_FTP()
         {
-            if (g_ftp == null)
-            {
-                return;
-            }
-            g_ftp.TimeOutInterval = 1;
-            g_ftp.Close();
-            g_ftp = null;
-            StsStrp_OK("Disconnect");
+            g_ftpClass.close_FTP();
         }
         private bool connect_FTP()
         {
-            if (g_ftp != null) return (true);
-            bool wb_Connect = true;
-            g_logon = new BasicFtpLogon(FTP_Util._Userid, FTP_Util._Pass);
-            g_ftp = new FtpClient(g_logon, FTP_Util._Server, 21);
-            g_ftp.ConnectionMode = ConnectionModes.Passive;
-            g_ftp.ListType = ListType.Cache;
-            g_ftp.ListCacheValidityInterval = 60;
-            g_ftp.FileSystemCacheValidityInterval = 60;
-            g_ftp.TimeOutInterval = 60;
-            g_ftp.ListDataLoader = new UnixListDataLoader();
-
-            this.g_ftp.MessageReceive += new MessageReceiveHandler(FtpClient_MessageReceive);
-            this.g_ftp.MessageSend += new MessageSendHandler(FtpClient_MessageSend);
-
-            try
-            {
-                wb_Connect = g_ftp.Connect();
-                if (wb_Connect)
-                {
-                    StsStrp_OK("Connect succeeded");
-                    Console.WriteLine(g_ftp.SystemName);
-                    g_CurrentDirectory = new DirectoryInfo(g_ftp, FTP_Util._HostPath);
-                    Set_Datatable();
-                }
-                else
-                {
-                    StsStrp_NG("Connect failed");
-                    wb_Connect = false;
-                }
-            }
-            catch
-            {
-                StsStrp_NG("Connect failed");
-                wb_Connect = false;
-            }
-            return (wb_Connect);
+            return g_ftpClass.connect_FTP();
         }
         private void FtpClient_MessageReceive(object sender, MessageArgs e)
         {
@@ -1462,59 +1401,15 @@ namespace TORDADOR
         }
         private bool ReceiveFile(string serverPath, string localPath)
         {
-            bool wb_Rtn = true;
-            try
-            {
-                if (IsFileExist(serverPath))
-                {
-                    FileInfo downloadFile = new FileInfo(g_ftp, serverPath);
-                    downloadFile.CopyTo(localPath, true);
-                    StsStrp_OK(Path.GetFileName(serverPath) + " was received.");
-                }
-                else
-                {
-                    StsStrp_NG(serverPath + " not exist");
-                }
-            }
-            catch
-            {
-                wb_Rtn = false;
-            }
-            return (wb_Rtn);
+            return g_ftpClass.ReceiveFile(serverPath, localPath);
         }
         private bool IsFileExist(string serverPath)
         {
-            bool wb_Return = true;
-            FileInfo downloadFile = new FileInfo(g_ftp, serverPath);
-            try
-            {
-                if (!downloadFile.Exists)
-                {
-                    wb_Return = false;
-                }
-            }
-            catch
-            {
-                wb_Return = false;
-            }
-            return wb_Return;
+            return g_ftpClass.IsFileExist(serverPath);
         }
         private bool SendFile(string ServerFile, string localPath)
         {
-            bool wb_Rtn = true;
-            try
-            {
-                System.IO.FileInfo uploadFile = new System.IO.FileInfo(localPath);
-                TKFP.IO.FileInfo newFile = new TKFP.IO.FileInfo(((FileSystemInfo)g_CurrentDirectory).FtpClient, ServerFile);
-                newFile.ReadFrom(uploadFile.FullName);
-                ((FileSystemInfo)g_CurrentDirectory).Refresh();
-            }
-            catch (Exception ex)
-            {
-                Console.WriteLine("Error : {0}", ex.Message);
-                wb_Rtn = false;
-            }
-            return (wb_Rtn);
+            return g_ftpClass.SendFile(ServerFile, localPath);
         }
         private bool Send_MailAddress()
         {
@@ -1704,22 +1599,7 @@ namespace TORDADOR
         }
         private void Read_FTLAegXml()
         {
-            DataSet ls_Ds = new DataSet();
-            ls_Ds.ReadXml(FTP_Util._XmlFile);
-            if (ls_Ds.Tables.Count > 0)
-            {
-                if (ls_Ds.Tables[0].Rows.Count > 0)
-                {
-                    FTP_Util._Server = ls_Ds.Tables[0].Rows[0]["FTP_Server"].ToString();
-                    FTP_Util._Userid = ls_Ds.Tables[0].Rows[0]["FTP_Userid"].ToString();
-                    FTP_Util._Pass = ls_Ds.Tables[0].Rows[0]["FTP_Pass"].ToString();
-                    FTP_Util._HostPath = ls_Ds.Tables[0].Rows[0]["HostPath"].ToString();
-                    FTP_Util._LangXMLName = ls_Ds.Tables[0].Rows[0]["LangXMLName"].ToString();
-                    FTP_Util._VRF_MDB = ls_Ds.Tables[0].Rows[0]["VRF_MDB"].ToString();
-                    FTP_Util._Mlt_MDB = ls_Ds.Tables[0].Rows[0]["Mlt_MDB"].ToString();
-                    FTP_Util._DistrictCD = ls_Ds.Tables[0].Rows[0]["DistrictCD"].ToString();
-                }
-            }
+            FTP_Class.Read_FTPSetting(FTP_Util._XmlFile);
             File.Delete(FTP_Util._XmlFile);
         }
         #endregion

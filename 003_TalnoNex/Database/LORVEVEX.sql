@@ -111,3 +111,8 @@ INSERT INTO M_Temp_MinMax (Country_Code, Town_Code, Month, dspMonth, Temp_Min, T
   ('DE', 'MUC', 10, '10', 5.2, 13.9, 4), ('DE', 'MUC', 11, '11', 0.6, 7.6, 5), ('DE', 'MUC', 12, '12', -2.8, 3.4, 6);
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (1, 0, 0, 1, 1301),
   (1, 91, 1, 1, 1320), (1, 91, 1, 2, 1321), (1, 91, 1, 3, 1322), (1, 91, 1, 4, 1323), (9, 0, 0, 1, 1324);
+
+-- The menu's Language and Update buttons; the update check (display 90) and the language editor's messages (99).
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 7, 1309), (10, 5, 3, 8, 1310),
+  (90, 0, 2, 1, 1310), (90, 5, 2, 1, 1311), (90, 5, 2, 2, 1312),
+  (99, 99, 1, 21, 1313), (99, 99, 1, 22, 1314), (99, 99, 1, 23, 1315);

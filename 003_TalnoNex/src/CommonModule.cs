@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using ClsSTC_GLB;
 
 namespace TalnoNex
@@ -29,5 +32,56 @@ namespace TalnoNex
         {
             STC_GLB.mgo_Dba.Ins_Preference();
         }
+
+        /// <summary>The standard picture of a dialog button: 1 OK, any other kind Cancel.</summary>
+        public void button_Image(Button p_Button, int pi_Kind)
+        {
+            p_Button.BackgroundImage = pi_Kind == 1 ? Properties.Resources.btn_ok : Properties.Resources.btn_cancel;
+            p_Button.BackgroundImageLayout = ImageLayout.Stretch;
+        }
+
+        #region update history
+        /// <summary>The number of the last update installed here (LocalHistory.XML, which the updater writes); 0 when none.</summary>
+        public int Read_LocalHistoryData()
+        {
+            DataTable dt = Read_XmlTable(Path.Combine(Application.StartupPath, "LocalHistory.XML"));
+            return dt != null && dt.Rows.Count > 0 ? STC_GLB.Cnvrt_int(0, dt.Rows[0]["Hist_No"].ToString()) : 0;
+        }
+
+        /// <summary>
+        /// The date of the update installed here, from the history the updater received: the newest row
+        /// up to pi_HistNo, whose number replaces pi_HistNo; "" when there is none.
+        /// </summary>
+        public string Read_LatestDateFromHistoryXML(ref int pi_HistNo)
+        {
+            DataTable dt = Read_XmlTable(Path.Combine(Application.StartupPath, Utils._HistoryXML));
+            if (dt == null) return "";
+            int li_No = pi_HistNo;
+            DataRow dr = dt.Rows.Cast<DataRow>().Where(r => STC_GLB.Cnvrt_int(0, r["Hist_No"].ToString()) <= li_No)
+                .OrderBy(r => STC_GLB.Cnvrt_int(0, r["Hist_No"].ToString())).LastOrDefault();
+            if (dr == null) return "";
+            pi_HistNo = STC_GLB.Cnvrt_int(0, dr["Hist_No"].ToString());
+            return dr["Update"].ToString();
+        }
+
+        /// <summary>The number and date of the server's latest update (the LatestHistory.XML received); "" when there is none.</summary>
+        public string Read_LatestDate(out int pi_HistNo)
+        {
+            pi_HistNo = 0;
+            DataTable dt = Read_XmlTable(Path.Combine(Application.StartupPath, Utils._LatestHistoryXML));
+            if (dt == null || dt.Rows.Count == 0) return "";
+            DataRow dr = dt.Rows[dt.Rows.Count - 1];
+            pi_HistNo = STC_GLB.Cnvrt_int(0, dr["Hist_No"].ToString());
+            return dr["Update"].ToString();
+        }
+
+        private static DataTable Read_XmlTable(string ps_Path)
+        {
+            if (!File.Exists(ps_Path)) return null;
+            DataSet ds = new DataSet();
+            ds.ReadXml(ps_Path);
+            return ds.Tables.Count > 0 ? ds.Tables[0] : null;
+        }
+        #endregion
     }
 }

@@ -74,6 +74,30 @@ namespace TalnoNex
             }
         }
 
+        /// <summary>Edits the current language's texts; after OK the language table is read again from the file.</summary>
+        private void btn_Language_Click(object sender, EventArgs e)
+        {
+            int li_Lang = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0]["Language"].ToString());
+            Modify_Language_Form frm = new Modify_Language_Form(li_Lang);
+            if (frm.ShowDialog(this) == DialogResult.OK)
+            {
+                new UnitConversion().ChangeLangage();
+                disp_Controls_Caption();
+            }
+            frm.Dispose();
+        }
+
+        /// <summary>Compares this installation's update history with the server's.</summary>
+        private void btn_Update_Click(object sender, EventArgs e)
+        {
+            string ls_Setting = System.IO.Path.Combine(Application.StartupPath, Utils._FTPSettingXml);
+            if (System.IO.File.Exists(ls_Setting)) FTP_Class.Read_FTPSetting(ls_Setting);
+            using (Update_Form frm = new Update_Form(0))
+            {
+                frm.ShowDialog(this);
+            }
+        }
+
         private void btn_Exit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -109,6 +133,8 @@ namespace TalnoNex
             this.flp_Buttons.Padding = new Padding(20);
             this.flp_Buttons.Name = "flp_Buttons";
             Add_Button("btn_Screen1", (int)enm_DispNo.Location_Form, new EventHandler(this.btn_Screen_Click));
+            Add_Button("btn_Language", 7, new EventHandler(this.btn_Language_Click));
+            Add_Button("btn_Update", 8, new EventHandler(this.btn_Update_Click));
             this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));
             this.ClientSize = new System.Drawing.Size(270, 420);
             this.Controls.Add(this.flp_Buttons);

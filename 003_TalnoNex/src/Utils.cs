@@ -26,6 +26,8 @@ namespace TalnoNex
         public static string _HistoryXML = "History.XML";
         public static string _LatestHistoryXML = "LatestHistory.XML";
         public static string _MenteFile = "Mainteance.rtf";
+        /// <summary>The update server's settings beside the program, in the updater's settings format.</summary>
+        public static string _FTPSettingXml = "FTPSetting.xml";
         public static string _UOptionFile = "UserOption.uox";
         public static string _Header_Logo = Path.Combine("Image", "Header_Logo.png");
         public static string _DataFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
