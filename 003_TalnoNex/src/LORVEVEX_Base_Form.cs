@@ -16,7 +16,7 @@ namespace TalnoNex
         /// <summary>The screen shown now.</summary>
         public static Form _DispForm = null;
         private int gi_dispNo = 0;
-        private CommonModule CM = new CommonModule();
+        private UnitConversion UC = new UnitConversion();
         private const int gi_BtnNos = 6;
 
         /// <summary>Screen number (enm_DispNo).</summary>
@@ -111,7 +111,7 @@ namespace TalnoNex
                 DataTable dtMap = STC_GLB.mgo_Dba.Get_LanguageMap(DisplayNo, li, 1, li_No);
                 if (dtMap.Rows.Count > 0)
                 {
-                    ctrl.Text = dtMap.Rows[0]["Message"].ToString() + new UnitConversion().MakeReportUnit(
+                    ctrl.Text = dtMap.Rows[0]["Message"].ToString() + UC.MakeReportUnit(
                         STC_GLB.Cnvrt_int(0, dtMap.Rows[0]["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, dtMap.Rows[0]["UnitNo2"].ToString()));
                 }
             }
