@@ -98,6 +98,27 @@ public class UiRunner
     }
 
     /// <summary>
+    /// Answers a file or folder dialog (Mono's DialogForm) with a path. The file dialog is answered after a
+    /// pause: pressing it while Mono's thumbnail thread still runs deadlocks.
+    /// </summary>
+    public static void Choose(Form dialogForm, string path)
+    {
+        CommonDialog dialog = Field<CommonDialog>(dialogForm, "owner");
+        if (dialog is FolderBrowserDialog)
+        {
+            ((FolderBrowserDialog)dialog).SelectedPath = path;
+            dialogForm.DialogResult = DialogResult.OK;
+            return;
+        }
+        DateTime at = DateTime.Now.AddSeconds(3);
+        WhenReady(() => DateTime.Now > at, () =>
+        {
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Press(Field<Button>(dialog, "openSaveButton"));
+        });
+    }
+
+    /// <summary>
     /// Runs then, from the message loop (a timer: invokes posted during a modal loop can be lost under Mono),
     /// once ready is true.
     /// </summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.IO;
@@ -73,6 +74,28 @@ namespace TalnoNex
             DataRow dr = dt.Rows[dt.Rows.Count - 1];
             pi_HistNo = STC_GLB.Cnvrt_int(0, dr["Hist_No"].ToString());
             return dr["Update"].ToString();
+        }
+
+        /// <summary>The newest row (highest Hist_No) of the History.XML beside the program; null when there is none.</summary>
+        public DataRow Get_LatestHistoryFromHostHistory()
+        {
+            DataTable dt = Read_XmlTable(Path.Combine(Application.StartupPath, Utils._HistoryXML));
+            if (dt == null) return null;
+            return dt.Rows.Cast<DataRow>().OrderBy(r => STC_GLB.Cnvrt_int(0, r["Hist_No"].ToString())).LastOrDefault();
+        }
+        #endregion
+
+        #region files
+        /// <summary>Adds every file under ps_Folder, its subfolders included, to p_Files.</summary>
+        public void Get_AllFileName(string ps_Folder, ref List<string> p_Files)
+        {
+            p_Files.AddRange(Directory.GetFiles(ps_Folder, "*", SearchOption.AllDirectories));
+        }
+
+        /// <summary>The files directly in ps_Folder, its subfolders left out.</summary>
+        public List<string> Get_AllFiles_Excpt_SubDir(string ps_Folder)
+        {
+            return new List<string>(Directory.GetFiles(ps_Folder));
         }
 
         private static DataTable Read_XmlTable(string ps_Path)

@@ -364,10 +364,7 @@ namespace TalnoNex
         /// <summary>Binds a {ValueMember, DisplayMember} table to a combo box.</summary>
         public void ConbBoxData(ComboBox p_Combo, DataTable pdt_Tbl)
         {
-            p_Combo.DataSource = null;
-            p_Combo.DisplayMember = "DisplayMember";
-            p_Combo.ValueMember = "ValueMember";
-            p_Combo.DataSource = pdt_Tbl;
+            Utils.cmb_AddItemID(p_Combo, pdt_Tbl);
         }
 
         /// <summary>
@@ -388,6 +385,45 @@ namespace TalnoNex
                     return;
             }
             ConbBoxData(p_Combo, dt);
+        }
+        #endregion
+
+        #region temperature (Mainte)
+        /// <summary>Stores hourly readings (Year, Month, Day, Hour, Temperature), replacing those of the same hour.</summary>
+        public int Ins_temperature(DataTable pdt_Tbl)
+        {
+            int ret = 0;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                Delete_T_temperature(Convert.ToInt32(dr["Year"]), Convert.ToInt32(dr["Month"]), Convert.ToInt32(dr["Day"]), Convert.ToInt32(dr["Hour"]));
+                ret = executeQuery("INSERT INTO T_temperature (Year, Month, Day, Hour, Temperature) VALUES (?, ?, ?, ?, ?)",
+                    dr["Year"], dr["Month"], dr["Day"], dr["Hour"], dr["Temperature"]);
+                if (ret < 0) break;
+            }
+            return ret;
+        }
+
+        /// <summary>
+        /// Adds a band's average (Month, Hour, Ave_Temp, Nos_Temp) to T_Ave_Temp: the hours of a band whose
+        /// rounded average is already there are added to it, another band gets the next subHour.
+        /// pb_First clears the table first.
+        /// </summary>
+        public int UpIns_AveNos_Temperature(bool pb_First, DataTable pdt_Tbl)
+        {
+            int ret = pb_First ? executeQuery("DELETE FROM T_Ave_Temp") : 0;
+            foreach (DataRow dr in pdt_Tbl.Rows)
+            {
+                double ld_Ave = STC_GLB.Cnvrt_Double(dr["Ave_Temp"].ToString());
+                double ld_Rnd = Math.Round(ld_Ave, MidpointRounding.AwayFromZero);
+                ret = executeQuery("UPDATE T_Ave_Temp SET AddHour = AddHour + ? WHERE Month = ? AND Hour = ? AND RndTemp = ?",
+                    dr["Nos_Temp"], dr["Month"], dr["Hour"], ld_Rnd);
+                if (ret == 0)
+                    ret = executeQuery("INSERT INTO T_Ave_Temp (Month, Hour, subHour, AveTemp, RndTemp, AddHour) " +
+                        "SELECT ?, ?, COUNT(*) + 1, ?, ?, ? FROM T_Ave_Temp WHERE Month = ? AND Hour = ?",
+                        dr["Month"], dr["Hour"], ld_Ave, ld_Rnd, dr["Nos_Temp"], dr["Month"], dr["Hour"]);
+                if (ret < 0) break;
+            }
+            return ret;
         }
         #endregion
 

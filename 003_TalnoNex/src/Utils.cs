@@ -216,6 +216,15 @@ namespace TalnoNex
         #endregion
 
         #region controls and messages
+        /// <summary>Binds a combo box to a table of DisplayMember/ValueMember columns.</summary>
+        public static void cmb_AddItemID(ComboBox p_Combo, DataTable pdt_Tbl)
+        {
+            p_Combo.DataSource = null;
+            p_Combo.DisplayMember = "DisplayMember";
+            p_Combo.ValueMember = "ValueMember";
+            p_Combo.DataSource = pdt_Tbl;
+        }
+
         public static Cursor WaitCursol(bool pb_Wait)
         {
             return pb_Wait ? Cursors.WaitCursor : Cursors.Default;

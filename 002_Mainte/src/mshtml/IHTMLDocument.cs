@@ -2,6 +2,11 @@ using System.Runtime.InteropServices;
 
 namespace mshtml
 {
+    [ComImport, Guid("626FC520-A41E-11CF-A731-00A0C9082637")]
+    public interface IHTMLDocument
+    {
+    }
+
     [ComImport, TypeIdentifier, Guid("3050F1FF-98B5-11CF-BB82-00AA00BDCE0B")]
     public interface IHTMLElement
     {
