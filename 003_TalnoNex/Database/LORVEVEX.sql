@@ -34,7 +34,9 @@ CREATE TABLE M_ControllerMS (Kind INTEGER, CntrllrID INTEGER, Message TEXT, Pict
 CREATE TABLE D_Project (xIndex INTEGER PRIMARY KEY, PRJ_Name TEXT, ManageNo TEXT, ClientName TEXT, Address TEXT, Tel TEXT,
   Fax TEXT, e_mail TEXT, Customer TEXT, Installer TEXT, Consultant TEXT, Construct TEXT, instllation_Date TEXT,
   Commission_Start TEXT, Remarks TEXT, Staff TEXT, NewPrjct INTEGER, Company TEXT, your_mail TEXT);
-INSERT INTO D_Project (xIndex, PRJ_Name, NewPrjct) VALUES (1, '', 1);
+INSERT INTO D_Project (xIndex, PRJ_Name, ManageNo, ClientName, Address, Tel, Fax, e_mail, Customer, Installer, Consultant,
+  Construct, instllation_Date, Commission_Start, Remarks, Staff, NewPrjct, Company, your_mail)
+  VALUES (1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, '', '');
 CREATE TABLE D_LORVEVEXInfo (xIndex INTEGER PRIMARY KEY, Country_Code TEXT, Town_Code TEXT, CO2Emission REAL, PE_fuctor REAL,
   Climate_Zone INTEGER, Type_ID TEXT, DHW INTEGER, Application INTEGER, ReqHC REAL, ReqTC REAL, Hydraulic_ID TEXT,
   Outdoor_ID TEXT, TankID TEXT, Series_ID TEXT, PS TEXT, Surface REAL, Emitter INTEGER, FTH_Low REAL, FTH_High REAL,
@@ -82,7 +84,8 @@ CREATE TABLE M_Temp_MinMax (Country_Code TEXT, Town_Code TEXT, Month INTEGER, ds
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 0, 0, 1, 1300),
   (10, 5, 1, 1, 1301), (10, 5, 1, 2, 1302), (10, 5, 1, 3, 1303), (10, 5, 1, 4, 1304), (10, 5, 1, 5, 1305), (10, 5, 1, 6, 1306),
   (10, 5, 2, 1, 1307), (10, 5, 3, 9, 1308);
-INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 1, 1301);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 1, 1301),
+  (10, 5, 3, 10, 1325), (10, 5, 3, 11, 1326), (10, 5, 3, 12, 1327), (10, 5, 3, 13, 1328);
 
 -- Location (display 1): countries, towns with their CO2 and primary-energy factors and design defaults,
 -- and each town's monthly minimum and maximum temperatures (°C) in display order (July first in the north).

@@ -98,6 +98,34 @@ namespace TalnoNex
             }
         }
 
+        /// <summary>A new project: the project's tables are cleared and the screens locked again.</summary>
+        private void btn_New_Click(object sender, EventArgs e)
+        {
+            STC_GLB.mgo_Dba.Delete_AllDataTable();
+            XML.initStaticValue(true);
+            LORVEVEX_Menu_Form_VisibleChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>Opens a project file; a file of another district is not kept.</summary>
+        private void btn_Open_Click(object sender, EventArgs e)
+        {
+            int li_Ret = XML.ReadXML_File();
+            if (li_Ret == 96)
+            {
+                Utils.ShowErrorMessage(STC_GLB.mgo_Dba.Get_Language(1329));
+                btn_New_Click(sender, e);
+            }
+            else if (li_Ret == 97) Utils.ShowErrorMessage(ErrorMessageType.ReadDataVersion, "");
+            else if (li_Ret != 0 && li_Ret != -99) Utils.ShowErrorMessage(ErrorMessageType.ReadFileInvalid, "");
+            LORVEVEX_Menu_Form_VisibleChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>Save and Save as both write the whole project to the file chosen in the dialog.</summary>
+        private void btn_Save_Click(object sender, EventArgs e)
+        {
+            XML.WriteXML_File();
+        }
+
         private void btn_Exit_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -132,11 +160,15 @@ namespace TalnoNex
             this.flp_Buttons.FlowDirection = FlowDirection.TopDown;
             this.flp_Buttons.Padding = new Padding(20);
             this.flp_Buttons.Name = "flp_Buttons";
+            Add_Button("btn_New", 10, new EventHandler(this.btn_New_Click)).Image = TalnoNex.Properties.Resources.Newprj.ToBitmap();
+            Add_Button("btn_Open", 11, new EventHandler(this.btn_Open_Click)).Image = TalnoNex.Properties.Resources.Open.ToBitmap();
+            Add_Button("btn_Save", 12, new EventHandler(this.btn_Save_Click)).Image = TalnoNex.Properties.Resources.Save.ToBitmap();
+            Add_Button("btn_SaveAs", 13, new EventHandler(this.btn_Save_Click)).Image = TalnoNex.Properties.Resources.saveas.ToBitmap();
             Add_Button("btn_Screen1", (int)enm_DispNo.Location_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Language", 7, new EventHandler(this.btn_Language_Click));
             Add_Button("btn_Update", 8, new EventHandler(this.btn_Update_Click));
             this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));
-            this.ClientSize = new System.Drawing.Size(270, 420);
+            this.ClientSize = new System.Drawing.Size(270, 620);
             this.Controls.Add(this.flp_Buttons);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
