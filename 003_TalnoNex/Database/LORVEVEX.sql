@@ -14,7 +14,7 @@ CREATE TABLE Preference (xIndex INTEGER PRIMARY KEY, Language INTEGER, Brand INT
   ZLH_Temp REAL, ZLC_Temp REAL, Min_Pcnt_HP REAL, LCID INTEGER, Electric_Cost_Low REAL, Electric_Cost_Hi REAL,
   Electric_ConnectCost REAL, Separate_HP INTEGER, Electric_Cost_Low_HP REAL, Electric_Cost_Hi_HP REAL,
   NightSetback_Temp_Heet REAL, NightSetback_Temp_Cool REAL, Sort_Order TEXT);
-INSERT INTO Preference VALUES (1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '', '', '', '', 15, 25, 0, 2057,
+INSERT INTO Preference VALUES (1, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, '', '', '', '', '', '', '', 15, 25, 60, 2057,
   0.15, 0.25, 0, 0, 0.15, 0.25, 0, 0, '0');
 CREATE TABLE Pref_EnrgySources (Kind INTEGER PRIMARY KEY, UnitPrice REAL, BoilerEffic REAL, CnvrtCoeff REAL, CO2Emission REAL, ConnectCost REAL);
 
@@ -48,7 +48,7 @@ CREATE TABLE M_Uoption (Uoption_Class INTEGER, Uoption_Item INTEGER, Option_Msg 
   Discon_Flg INTEGER, PRIMARY KEY (Uoption_Class, Uoption_Item));
 CREATE TABLE D_UserOption (Uoption_Class INTEGER, Uoption_Item INTEGER, Nos INTEGER, PRIMARY KEY (Uoption_Class, Uoption_Item));
 CREATE TABLE T_HP_AddCCapa (LORVEVEX_ID INTEGER, HC_Kind TEXT, Month INTEGER, OutTemp REAL, Load REAL, HP_Capa REAL,
-  Add_Capa REAL, Hours REAL);
+  Add_Capa REAL, Hours REAL, EnCus REAL);
 
 -- Estimation.
 CREATE TABLE D_BasicInfo (xIndex INTEGER PRIMARY KEY, Master_Info INTEGER, Use_OtherCmpny_Data INTEGER, Use_OtherCmpny_Sim INTEGER,
@@ -119,3 +119,50 @@ INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (1, 0,
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 7, 1309), (10, 5, 3, 8, 1310),
   (90, 0, 2, 1, 1310), (90, 5, 2, 1, 1311), (90, 5, 2, 2, 1312),
   (99, 99, 1, 21, 1313), (99, 99, 1, 22, 1314), (99, 99, 1, 23, 1315);
+
+-- Solution (display 2): climate zones with their design temperatures and heat loss per m², the zones' hours
+-- a year per outdoor temperature (EN 14825 average and warmer climates), the units and their combinations,
+-- the outdoor units' heating capacity (kW) and COP per flow and outdoor temperature, tanks, emitters.
+CREATE TABLE M_Zone (Climate_Zone INTEGER PRIMARY KEY, Zone_Name TEXT, Temp_Min REAL, Temp_Max REAL, Spec_Load REAL);
+INSERT INTO M_Zone VALUES (1, 'Average', -10, 15, 60), (2, 'Warmer', 2, 15, 45);
+CREATE TABLE M_ZoneBin (Climate_Zone INTEGER, OutTemp REAL, Hours REAL, PRIMARY KEY (Climate_Zone, OutTemp));
+INSERT INTO M_ZoneBin VALUES (1, -10, 1), (1, -9, 25), (1, -8, 23), (1, -7, 24), (1, -6, 27), (1, -5, 68), (1, -4, 91),
+  (1, -3, 89), (1, -2, 165), (1, -1, 173), (1, 0, 240), (1, 1, 280), (1, 2, 320), (1, 3, 357), (1, 4, 356), (1, 5, 303),
+  (1, 6, 330), (1, 7, 326), (1, 8, 348), (1, 9, 335), (1, 10, 315), (1, 11, 215), (1, 12, 169), (1, 13, 151), (1, 14, 105),
+  (1, 15, 74), (2, 2, 3), (2, 3, 22), (2, 4, 63), (2, 5, 63), (2, 6, 175), (2, 7, 162), (2, 8, 259), (2, 9, 360), (2, 10, 428),
+  (2, 11, 430), (2, 12, 503), (2, 13, 444), (2, 14, 384), (2, 15, 294);
+CREATE TABLE M_Type (Type_ID TEXT PRIMARY KEY, Type_Name TEXT, DHW INTEGER);
+INSERT INTO M_Type VALUES ('1', 'Split', 0);
+CREATE TABLE M_Series (Series_ID TEXT PRIMARY KEY, Series_Name TEXT, ErpFTH_Low REAL, ErpFTH_High REAL);
+INSERT INTO M_Series VALUES ('1', 'Standard', 35, 55);
+CREATE TABLE M_Outdoor (Outdoor_ID TEXT PRIMARY KEY, OutDR_Name_F TEXT, OutDR_Name_G TEXT, OutDR_Name_X TEXT, MinTbl_H INTEGER);
+INSERT INTO M_Outdoor VALUES ('OU6', 'OU-6', 'OU-6', 'OU-6', 0), ('OU9', 'OU-9', 'OU-9', 'OU-9', 0);
+CREATE TABLE M_Hydraulic (Hydraulic_ID TEXT PRIMARY KEY, INDR_Name_F TEXT, INDR_Name_G TEXT, INDR_Name_X TEXT);
+INSERT INTO M_Hydraulic VALUES ('HU1', 'HU-1', 'HU-1', 'HU-1');
+CREATE TABLE M_LORVEVEXComb (LORVEVEX_ID INTEGER PRIMARY KEY, Type_ID TEXT, Series_ID TEXT, PS TEXT, Outdoor_ID TEXT,
+  Hydraulic_ID TEXT, Brand INTEGER);
+INSERT INTO M_LORVEVEXComb VALUES (1, '1', '1', '230V 1ph', 'OU6', 'HU1', 0), (2, '1', '1', '230V 1ph', 'OU9', 'HU1', 0);
+CREATE TABLE M_HCapa (Outdoor_ID TEXT, FlowTemp REAL, OutTemp REAL, HCapa REAL, COP REAL, PRIMARY KEY (Outdoor_ID, FlowTemp, OutTemp));
+INSERT INTO M_HCapa VALUES ('OU6', 35, -10, 4.0, 2.4), ('OU6', 35, -7, 4.6, 2.7), ('OU6', 35, 2, 5.6, 3.6), ('OU6', 35, 7, 6.0, 4.6),
+  ('OU6', 35, 12, 6.6, 5.4), ('OU6', 35, 15, 7.0, 5.8), ('OU6', 55, -10, 3.4, 1.7), ('OU6', 55, -7, 4.0, 1.9), ('OU6', 55, 2, 5.0, 2.5),
+  ('OU6', 55, 7, 5.6, 3.0), ('OU6', 55, 12, 6.2, 3.5), ('OU6', 55, 15, 6.6, 3.8),
+  ('OU9', 35, -10, 6.4, 2.3), ('OU9', 35, -7, 7.2, 2.6), ('OU9', 35, 2, 8.6, 3.5), ('OU9', 35, 7, 9.0, 4.5),
+  ('OU9', 35, 12, 9.8, 5.3), ('OU9', 35, 15, 10.2, 5.7), ('OU9', 55, -10, 5.6, 1.6), ('OU9', 55, -7, 6.4, 1.8), ('OU9', 55, 2, 7.8, 2.4),
+  ('OU9', 55, 7, 8.4, 2.9), ('OU9', 55, 12, 9.0, 3.4), ('OU9', 55, 15, 9.4, 3.7);
+CREATE TABLE M_Tank (TankID TEXT PRIMARY KEY, TankType INTEGER, TankType_Name TEXT, Tank_Volume REAL, TankName_F TEXT,
+  TankName_G TEXT, TankName_X TEXT);
+INSERT INTO M_Tank VALUES ('1', 1, 'Standard', 200, 'TK-200', 'TK-200', 'TK-200'), ('2', 1, 'Standard', 300, 'TK-300', 'TK-300', 'TK-300');
+CREATE TABLE M_Tank_AddOption (TankID TEXT, CntrllrID INTEGER, PRIMARY KEY (TankID, CntrllrID));
+CREATE TABLE M_Cntrllr_Outdoor (CntrllrID INTEGER, Outdoor_ID TEXT, PRIMARY KEY (CntrllrID, Outdoor_ID));
+CREATE TABLE M_Emitter (Emitter INTEGER PRIMARY KEY, Emitter_Name TEXT);
+INSERT INTO M_Emitter VALUES (1, 'Fan coil unit'), (2, 'Radiator'), (3, 'Underfloor heating');
+CREATE TABLE M_FlowTemp (FlowTemp REAL PRIMARY KEY);
+INSERT INTO M_FlowTemp VALUES (45), (50), (55), (60);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 2, 1302), (2, 0, 0, 1, 1302),
+  (2, 2, 12, 1, 1333), (2, 2, 12, 2, 1334), (2, 2, 12, 5, 1335), (2, 2, 12, 6, 1336);
+-- Input limits of the Solution screen: surface (item 1, m² / ft²), required capacity (item 2, kW / BTU/h) and the
+-- lowest leaving water temperature (item 4, °C / °F; group 3 per emitter).
+INSERT INTO M_DigitLimit VALUES (2, 2, 1, 0, -1, 10000, 1), (2, 2, 1, 1, -1, 107000, 10), (2, 2, 2, 0, -1, 100, 0.1),
+  (2, 2, 2, 1, -1, 341000, 300), (2, 2, 4, 0, -1, 60, 20), (2, 2, 4, 1, -1, 140, 68),
+  (2, 3, 4, 0, 1, 55, 30), (2, 3, 4, 1, 1, 131, 86), (2, 3, 4, 0, 2, 60, 35), (2, 3, 4, 1, 2, 140, 95),
+  (2, 3, 4, 0, 3, 45, 25), (2, 3, 4, 1, 3, 113, 77);

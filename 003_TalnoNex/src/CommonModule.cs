@@ -41,6 +41,31 @@ namespace TalnoNex
             p_Button.BackgroundImageLayout = ImageLayout.Stretch;
         }
 
+        #region grid headers
+        /// <summary>The captions of a grid's columns (language map kind 2 of a display and group), in index order.</summary>
+        public List<string> set_dtg_Indr_Header(int pi_DispNo, int pi_GroupNo)
+        {
+            UnitConversion UC = new UnitConversion();
+            return STC_GLB.mgo_Dba.Get_LanguageMap(pi_DispNo, 2, pi_GroupNo).Rows.Cast<DataRow>()
+                .OrderBy(r => STC_GLB.Cnvrt_int(0, r["xIndex"].ToString()))
+                .Select(r => r["Message"].ToString() + UC.MakeReportUnit(STC_GLB.Cnvrt_int(0, r["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, r["UnitNo2"].ToString())))
+                .ToList();
+        }
+
+        /// <summary>Sets the grid's column headers from the language map: item n captions column n.</summary>
+        public void set_dtg_Indr_Header(int pi_DispNo, int pi_GroupNo, DataGridViewEx p_Grid)
+        {
+            UnitConversion UC = new UnitConversion();
+            foreach (DataRow dr in STC_GLB.mgo_Dba.Get_LanguageMap(pi_DispNo, 2, pi_GroupNo).Rows)
+            {
+                int li_Col = STC_GLB.Cnvrt_int(0, dr["xIndex"].ToString());
+                if (li_Col < p_Grid.Columns.Count)
+                    p_Grid.Columns[li_Col].HeaderText = dr["Message"].ToString() +
+                        UC.MakeReportUnit(STC_GLB.Cnvrt_int(0, dr["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, dr["UnitNo2"].ToString()));
+            }
+        }
+        #endregion
+
         #region update history
         /// <summary>The number of the last update installed here (LocalHistory.XML, which the updater writes); 0 when none.</summary>
         public int Read_LocalHistoryData()

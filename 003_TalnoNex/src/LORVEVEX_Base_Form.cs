@@ -43,6 +43,7 @@ namespace TalnoNex
         private static readonly Dictionary<int, Func<Form>> gd_Screens = new Dictionary<int, Func<Form>>
         {
             { (int)enm_DispNo.Location_Form, () => new Location_Form() },
+            { (int)enm_DispNo.Solution_Form, () => new Solution_Form() },
         };
 
         /// <summary>
@@ -86,6 +87,10 @@ namespace TalnoNex
             {
                 if (Utils._dtLORVEVEXInfo.Rows.Count == 0) Utils._dtLORVEVEXInfo.Rows.Add(Utils._dtLORVEVEXInfo.NewRow());
                 ((Location_Form)p_Form).FormClosingProsess();
+            }
+            else if (p_Form is Solution_Form)
+            {
+                ((Solution_Form)p_Form).FormClosingProsess();
             }
             else
             {

@@ -381,10 +381,146 @@ namespace TalnoNex
                 case 2:
                     dt = SelectTable("Combo", "SELECT Town_Code AS ValueMember, Town_Name AS DisplayMember FROM M_Town WHERE Country_Code = ? ORDER BY DispOrder, Town_Code", ps_Params[0]);
                     break;
+                case 3:
+                    dt = SelectTable("Combo", "SELECT DISTINCT t.Type_ID AS ValueMember, t.Type_Name AS DisplayMember FROM M_Type t " +
+                        "JOIN M_LORVEVEXComb c ON c.Type_ID = t.Type_ID WHERE c.Brand = ? ORDER BY t.Type_ID", ps_Params[1]);
+                    break;
+                case 4:
+                    dt = SelectTable("Combo", "SELECT DISTINCT s.Series_ID AS ValueMember, s.Series_Name AS DisplayMember FROM M_Series s " +
+                        "JOIN M_LORVEVEXComb c ON c.Series_ID = s.Series_ID WHERE c.Type_ID = ? AND c.Brand = ? ORDER BY s.Series_ID", ps_Params[1], ps_Params[2]);
+                    break;
+                case 5:
+                    dt = SelectTable("Combo", "SELECT DISTINCT PS AS ValueMember, PS AS DisplayMember FROM M_LORVEVEXComb " +
+                        "WHERE Type_ID = ? AND Series_ID = ? AND Brand = ? ORDER BY PS", ps_Params[1], ps_Params[2], ps_Params[3]);
+                    break;
+                case 6:
+                    dt = SelectTable("Combo", "SELECT TankType AS ValueMember, TankType_Name AS DisplayMember FROM M_Tank WHERE Tank_Volume = ? ORDER BY TankType",
+                        STC_GLB.Cnvrt_Double(ps_Params[0]));
+                    break;
+                case 7:
+                    dt = SelectTable("Combo", "SELECT DISTINCT Tank_Volume AS ValueMember, Tank_Volume AS DisplayMember FROM M_Tank ORDER BY Tank_Volume");
+                    break;
+                case 12:
+                    dt = SelectTable("Combo", "SELECT Emitter AS ValueMember, Emitter_Name AS DisplayMember FROM M_Emitter ORDER BY Emitter");
+                    break;
+                case 13:
+                    dt = SelectTable("Combo", "SELECT Climate_Zone AS ValueMember, Zone_Name AS DisplayMember FROM M_Zone ORDER BY Climate_Zone");
+                    break;
+                case 14:
+                    dt = SelectTable("Combo", "SELECT FlowTemp AS ValueMember, FlowTemp AS DisplayMember FROM M_FlowTemp ORDER BY FlowTemp");
+                    break;
                 default:
                     return;
             }
             ConbBoxData(p_Combo, dt);
+        }
+        #endregion
+
+        #region solution
+        /// <summary>The zone's design minimum and maximum outdoor temperatures.</summary>
+        public double[] Get_Zone_MinMax(string ps_Climate_Zone)
+        {
+            DataTable dt = SelectTable("M_Zone", "SELECT Temp_Min, Temp_Max FROM M_Zone WHERE Climate_Zone = ?", STC_GLB.Cnvrt_int(0, ps_Climate_Zone));
+            return dt.Rows.Count > 0 ? new[] { Convert.ToDouble(dt.Rows[0]["Temp_Min"]), Convert.ToDouble(dt.Rows[0]["Temp_Max"]) } : new double[] { 0, 0 };
+        }
+
+        public DataTable Get_M_Zone(string ps_Climate_Zone)
+        {
+            return SelectTable("M_Zone", "SELECT * FROM M_Zone WHERE Climate_Zone = ?", STC_GLB.Cnvrt_int(0, ps_Climate_Zone));
+        }
+
+        /// <summary>The zone's hours a year per outdoor temperature.</summary>
+        public DataTable Get_M_ZoneBin(string ps_Climate_Zone)
+        {
+            return SelectTable("M_ZoneBin", "SELECT OutTemp, Hours FROM M_ZoneBin WHERE Climate_Zone = ? ORDER BY OutTemp", STC_GLB.Cnvrt_int(0, ps_Climate_Zone));
+        }
+
+        public DataTable Get_M_Type(string ps_Type_ID)
+        {
+            return SelectTable("M_Type", "SELECT * FROM M_Type WHERE Type_ID = ?", ps_Type_ID);
+        }
+
+        public DataTable Get_M_Series(string ps_Series_ID)
+        {
+            return SelectTable("M_Series", "SELECT * FROM M_Series WHERE Series_ID = ?", ps_Series_ID);
+        }
+
+        /// <summary>The combinations of a type, series and power supply for a brand, with their outdoor units.</summary>
+        public DataTable Get_M_Outdoor(string ps_Type_ID, string ps_Series_ID, string ps_PS, string ps_Brand)
+        {
+            return SelectTable("M_Outdoor", "SELECT c.LORVEVEX_ID, c.Hydraulic_ID, o.* FROM M_LORVEVEXComb c JOIN M_Outdoor o ON o.Outdoor_ID = c.Outdoor_ID " +
+                "WHERE c.Type_ID = ? AND c.Series_ID = ? AND c.PS = ? AND c.Brand = ? ORDER BY c.LORVEVEX_ID", ps_Type_ID, ps_Series_ID, ps_PS, ps_Brand);
+        }
+
+        public DataTable Get_M_Outdoor(string ps_Outdoor_ID)
+        {
+            return SelectTable("M_Outdoor", "SELECT * FROM M_Outdoor WHERE Outdoor_ID = ?", ps_Outdoor_ID);
+        }
+
+        /// <summary>An outdoor unit's heating capacity (kW) and COP per flow and outdoor temperature.</summary>
+        public DataTable Get_M_HCapa(string ps_Outdoor_ID)
+        {
+            return SelectTable("M_HCapa", "SELECT FlowTemp, OutTemp, HCapa, COP FROM M_HCapa WHERE Outdoor_ID = ?", ps_Outdoor_ID);
+        }
+
+        public DataTable Get_M_Hydraulic(string ps_Hydraulic_ID)
+        {
+            return SelectTable("M_Hydraulic", "SELECT * FROM M_Hydraulic WHERE Hydraulic_ID = ?", ps_Hydraulic_ID);
+        }
+
+        public DataTable Get_M_Tank(string ps_TankID)
+        {
+            return SelectTable("M_Tank", "SELECT * FROM M_Tank WHERE TankID = ?", ps_TankID);
+        }
+
+        public DataTable Get_M_Tank(string ps_TankType, string ps_Tank_Volume)
+        {
+            return SelectTable("M_Tank", "SELECT * FROM M_Tank WHERE TankType = ? AND Tank_Volume = ?", STC_GLB.Cnvrt_int(0, ps_TankType), STC_GLB.Cnvrt_Double(ps_Tank_Volume));
+        }
+
+        /// <summary>The controllers (options) that come with a tank.</summary>
+        public DataTable Get_M_Tank_AddOption(string ps_TankID)
+        {
+            return SelectTable("M_Tank_AddOption", "SELECT CntrllrID FROM M_Tank_AddOption WHERE TankID = ?", ps_TankID);
+        }
+
+        public DataTable Get_M_LORVEVEXComb(string ps_LORVEVEX_ID)
+        {
+            return SelectTable("M_LORVEVEXComb", "SELECT * FROM M_LORVEVEXComb WHERE LORVEVEX_ID = ?", STC_GLB.Cnvrt_int(0, ps_LORVEVEX_ID));
+        }
+
+        public DataTable Get_M_Emitter(int pi_Emitter)
+        {
+            return SelectTable("M_Emitter", "SELECT * FROM M_Emitter WHERE Emitter = ?", pi_Emitter);
+        }
+
+        /// <summary>Removes the project's controllers that are tied to outdoor units other than this one.</summary>
+        public int Del_D_Controllers_NotOutdoor(string ps_Outdoor_ID)
+        {
+            return executeQuery("DELETE FROM D_Controllers WHERE CntrllrID IN (SELECT CntrllrID FROM M_Cntrllr_Outdoor) AND " +
+                "CntrllrID NOT IN (SELECT CntrllrID FROM M_Cntrllr_Outdoor WHERE Outdoor_ID = ?)", ps_Outdoor_ID);
+        }
+
+        /// <summary>A combination's running load at one outdoor temperature (kWh a year; EnCus its energy cost).</summary>
+        public int Ins_T_HP_AddCCapa(int pi_LORVEVEX_ID, string ps_HCKind, int pi_Month, double pd_OutTemp, double pd_Load,
+            double pd_HP_Capa, double pd_Add_Capa, double pd_Hours, double pd_EnCus)
+        {
+            return executeQuery("INSERT INTO T_HP_AddCCapa (LORVEVEX_ID, HC_Kind, Month, OutTemp, Load, HP_Capa, Add_Capa, Hours, EnCus) " +
+                "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)", pi_LORVEVEX_ID, ps_HCKind, pi_Month, pd_OutTemp, pd_Load, pd_HP_Capa, pd_Add_Capa, pd_Hours, pd_EnCus);
+        }
+
+        /// <summary>A combination's running load and its energy cost per month (HC_Kind "H" heating, "C" cooling).</summary>
+        public DataTable Get_MonthlyRunningCost(string ps_HCKind, string ps_LORVEVEX_ID)
+        {
+            return SelectTable("RunningCost", "SELECT Month, SUM(EnCus) AS SumEnCus, SUM(Load) AS Sum_Load FROM T_HP_AddCCapa " +
+                "WHERE HC_Kind = ? AND LORVEVEX_ID = ? GROUP BY Month ORDER BY Month", ps_HCKind, STC_GLB.Cnvrt_int(0, ps_LORVEVEX_ID));
+        }
+
+        /// <summary>A combination's running load over the year.</summary>
+        public DataTable Get_Total_HP_AddCapa(string ps_HCKind, string ps_LORVEVEX_ID)
+        {
+            return SelectTable("TotalLoad", "SELECT SUM(Load) AS Sum_Load, SUM(Add_Capa) AS Sum_Add FROM T_HP_AddCCapa WHERE HC_Kind = ? AND LORVEVEX_ID = ?",
+                ps_HCKind, STC_GLB.Cnvrt_int(0, ps_LORVEVEX_ID));
         }
         #endregion
 

@@ -58,9 +58,42 @@ namespace System.Data.OleDb
 
     public sealed class OleDbDataAdapter : IDisposable
     {
-        private readonly SqliteDataAdapter m_inner;
-        public OleDbDataAdapter(OleDbCommand selectCommand) { m_inner = new SqliteDataAdapter(selectCommand.Inner); }
-        public int Fill(DataTable dataTable) { return m_inner.Fill(dataTable); }
-        public void Dispose() { m_inner.Dispose(); }
+        private readonly SqliteCommand m_select;
+        public OleDbDataAdapter(OleDbCommand selectCommand) { m_select = selectCommand.Inner; }
+
+        /// <summary>
+        /// Whole numbers come back as Int32 and reals as Double, as Jet's Long Integer and Double columns do
+        /// (Mono.Data.Sqlite gives Int64 and, for REAL, Single).
+        /// </summary>
+        public int Fill(DataTable dataTable)
+        {
+            int count = 0;
+            using (SqliteDataReader reader = m_select.ExecuteReader())
+            {
+                for (int i = 0; i < reader.FieldCount; i++)
+                {
+                    Type type = reader.GetFieldType(i);
+                    if (!dataTable.Columns.Contains(reader.GetName(i)))
+                        dataTable.Columns.Add(reader.GetName(i), type == typeof(long) ? typeof(int) : type == typeof(float) ? typeof(double) : type);
+                }
+                while (reader.Read())
+                {
+                    DataRow row = dataTable.NewRow();
+                    for (int i = 0; i < reader.FieldCount; i++)
+                    {
+                        Type type = dataTable.Columns[reader.GetName(i)].DataType;
+                        row[reader.GetName(i)] = reader.IsDBNull(i) ? DBNull.Value
+                            : type == typeof(double) ? reader.GetDouble(i)
+                            : type == typeof(int) ? Convert.ToInt32(reader.GetValue(i)) : reader.GetValue(i);
+                    }
+                    dataTable.Rows.Add(row);
+                    count++;
+                }
+            }
+            dataTable.AcceptChanges();
+            return count;
+        }
+
+        public void Dispose() { }
     }
 }
