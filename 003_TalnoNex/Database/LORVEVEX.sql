@@ -166,3 +166,17 @@ INSERT INTO M_DigitLimit VALUES (2, 2, 1, 0, -1, 10000, 1), (2, 2, 1, 1, -1, 107
   (2, 2, 2, 1, -1, 341000, 300), (2, 2, 4, 0, -1, 60, 20), (2, 2, 4, 1, -1, 140, 68),
   (2, 3, 4, 0, 1, 55, 30), (2, 3, 4, 1, 1, 131, 86), (2, 3, 4, 0, 2, 60, 35), (2, 3, 4, 1, 2, 140, 95),
   (2, 3, 4, 0, 3, 45, 25), (2, 3, 4, 1, 3, 113, 77);
+
+-- Graph (display 5): the energy sources compared with the heat pump (1 gas, 2 fuel, 3 LPG, 4 pellet, 5 electric
+-- heating: price per kWh, boiler efficiency %, conversion coefficient, kg CO2 per kWh) and each combination's
+-- yearly energy (kWh) per highest flow temperature and zone.
+INSERT INTO Pref_EnrgySources VALUES (1, 0.07, 90, 1, 0.202, 0), (2, 0.09, 85, 1, 0.267, 0), (3, 0.10, 90, 1, 0.227, 0),
+  (4, 0.06, 85, 1, 0.036, 0), (5, 0.25, 100, 1, 0.366, 0);
+CREATE TABLE M_LORVEVEXSpec (LORVEVEX_ID INTEGER, FTH_High REAL, Climate_Zone INTEGER, Annual_Enegy REAL, Annual_Electricity REAL,
+  PRIMARY KEY (LORVEVEX_ID, FTH_High, Climate_Zone));
+INSERT INTO M_LORVEVEXSpec VALUES (1, 45, 1, 3100, 120), (1, 50, 1, 3300, 120), (1, 55, 1, 3500, 120), (1, 60, 1, 3800, 120),
+  (2, 45, 1, 4300, 150), (2, 50, 1, 4600, 150), (2, 55, 1, 4900, 150), (2, 60, 1, 5300, 150),
+  (1, 45, 2, 1900, 90), (1, 50, 2, 2000, 90), (1, 55, 2, 2150, 90), (1, 60, 2, 2300, 90),
+  (2, 45, 2, 2600, 110), (2, 50, 2, 2800, 110), (2, 55, 2, 3000, 110), (2, 60, 2, 3200, 110);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 5, 1305), (5, 0, 0, 1, 1305),
+  (5, 1, 1, 3, 201), (5, 1, 1, 4, 1337);

@@ -44,6 +44,7 @@ namespace TalnoNex
         {
             { (int)enm_DispNo.Location_Form, () => new Location_Form() },
             { (int)enm_DispNo.Solution_Form, () => new Solution_Form() },
+            { (int)enm_DispNo.Graph_Form, () => new Graph_Form() },
         };
 
         /// <summary>

@@ -509,6 +509,19 @@ namespace TalnoNex
                 "VALUES (?, ?, ?, ?, ?, ?, ?, ?, ?)", pi_LORVEVEX_ID, ps_HCKind, pi_Month, pd_OutTemp, pd_Load, pd_HP_Capa, pd_Add_Capa, pd_Hours, pd_EnCus);
         }
 
+        /// <summary>A combination's yearly energy (Annual_Enegy, Annual_Electricity, kWh) at a highest flow temperature in a zone.</summary>
+        public DataTable Get_M_LORVEVEXSpec(string ps_LORVEVEX_ID, string ps_FTH_High, string ps_Climate_Zone)
+        {
+            return SelectTable("M_LORVEVEXSpec", "SELECT * FROM M_LORVEVEXSpec WHERE LORVEVEX_ID = ? AND FTH_High = ? AND Climate_Zone = ?",
+                STC_GLB.Cnvrt_int(0, ps_LORVEVEX_ID), STC_GLB.Cnvrt_Double(ps_FTH_High), STC_GLB.Cnvrt_int(0, ps_Climate_Zone));
+        }
+
+        /// <summary>An energy source's preferences: 1 gas, 2 fuel, 3 LPG, 4 pellet, 5 electric heating.</summary>
+        public DataTable Get_Pref_EnrgySourcese(int pi_Kind)
+        {
+            return SelectTable("Pref_EnrgySources", "SELECT * FROM Pref_EnrgySources WHERE Kind = ?", pi_Kind);
+        }
+
         /// <summary>A combination's running load and its energy cost per month (HC_Kind "H" heating, "C" cooling).</summary>
         public DataTable Get_MonthlyRunningCost(string ps_HCKind, string ps_LORVEVEX_ID)
         {
