@@ -13,7 +13,7 @@ using Utils = TalnoNex.Utils;
 public class GraphTests
 {
     /// <summary>Munich, 8 kW, OU-9 chosen on Solution, then the Graph screen handed to onGraph.</summary>
-    public static UiRunner RunGraph(Action<Form> onGraph, Action<Form> onDetail)
+    public static UiRunner RunGraph(Action<Form> onGraph, Action<Form> onOther)
     {
         int visits = 0;
         return LocationTests.RunMenu(form =>
@@ -38,7 +38,7 @@ public class GraphTests
                 UiRunner.Click(form, "Mnubtn_Mnyu");
             }
             else if (form is Graph_Form) onGraph(form);
-            else if (form is GraphDetail_Form) onDetail(form);
+            else onOther(form);
         });
     }
 
@@ -65,6 +65,7 @@ public class GraphTests
                     .Invoke(magnifier, new object[] { EventArgs.Empty }));
             }, detail =>
             {
+                if (!(detail is GraphDetail_Form)) return;
                 title = detail.Text;
                 detailGas = Series(UiRunner.Field<C1Chart>(detail, "c1Chart1"), 2);
                 detail.Close();

@@ -131,14 +131,19 @@ INSERT INTO M_ZoneBin VALUES (1, -10, 1), (1, -9, 25), (1, -8, 23), (1, -7, 24),
   (1, 6, 330), (1, 7, 326), (1, 8, 348), (1, 9, 335), (1, 10, 315), (1, 11, 215), (1, 12, 169), (1, 13, 151), (1, 14, 105),
   (1, 15, 74), (2, 2, 3), (2, 3, 22), (2, 4, 63), (2, 5, 63), (2, 6, 175), (2, 7, 162), (2, 8, 259), (2, 9, 360), (2, 10, 428),
   (2, 11, 430), (2, 12, 503), (2, 13, 444), (2, 14, 384), (2, 15, 294);
-CREATE TABLE M_Type (Type_ID TEXT PRIMARY KEY, Type_Name TEXT, DHW INTEGER);
-INSERT INTO M_Type VALUES ('1', 'Split', 0);
+CREATE TABLE M_Type (Type_ID TEXT PRIMARY KEY, Type_Name TEXT, DHW INTEGER, Monobloc INTEGER);
+INSERT INTO M_Type VALUES ('1', 'Split', 0, 0);
 CREATE TABLE M_Series (Series_ID TEXT PRIMARY KEY, Series_Name TEXT, ErpFTH_Low REAL, ErpFTH_High REAL);
 INSERT INTO M_Series VALUES ('1', 'Standard', 35, 55);
-CREATE TABLE M_Outdoor (Outdoor_ID TEXT PRIMARY KEY, OutDR_Name_F TEXT, OutDR_Name_G TEXT, OutDR_Name_X TEXT, MinTbl_H INTEGER);
-INSERT INTO M_Outdoor VALUES ('OU6', 'OU-6', 'OU-6', 'OU-6', 0), ('OU9', 'OU-9', 'OU-9', 'OU-9', 0);
-CREATE TABLE M_Hydraulic (Hydraulic_ID TEXT PRIMARY KEY, INDR_Name_F TEXT, INDR_Name_G TEXT, INDR_Name_X TEXT);
-INSERT INTO M_Hydraulic VALUES ('HU1', 'HU-1', 'HU-1', 'HU-1');
+CREATE TABLE M_Outdoor (Outdoor_ID TEXT PRIMARY KEY, OutDR_Name_F TEXT, OutDR_Name_G TEXT, OutDR_Name_X TEXT, MinTbl_H INTEGER,
+  PS TEXT, Dimension_H REAL, Dimension_W REAL, Dimension_D REAL, RefrigerantName TEXT, Net_Weight REAL, Sound REAL, Refrigerant REAL,
+  Additional_Refrigerant REAL, OpeRange_H_Low REAL, OpeRange_H_Hi REAL, PipeDia_Liquid TEXT, PipeDia_Gas TEXT);
+INSERT INTO M_Outdoor VALUES ('OU6', 'OU-6', 'OU-6', 'OU-6', 0, '230V 1ph', 800, 950, 330, 'R32', 58, 48, 1.3, 20, -20, 24, '6.35', '15.88'),
+  ('OU9', 'OU-9', 'OU-9', 'OU-9', 0, '230V 1ph', 943, 950, 330, 'R32', 75, 51, 1.8, 20, -20, 24, '9.52', '15.88');
+CREATE TABLE M_Hydraulic (Hydraulic_ID TEXT PRIMARY KEY, INDR_Name_F TEXT, INDR_Name_G TEXT, INDR_Name_X TEXT, PS TEXT,
+  Dimension_H REAL, Dimension_W REAL, Dimension_D REAL, Net_Weight REAL, Sound REAL, BufferTank_Capa REAL, ExpVessel_Capa REAL,
+  Heater_Capa REAL, Heater_Nos INTEGER, LWT_Range_H_Hi REAL, PipeDia_Flow TEXT, PipeDia_Return TEXT);
+INSERT INTO M_Hydraulic VALUES ('HU1', 'HU-1', 'HU-1', 'HU-1', '230V 1ph', 800, 530, 360, 45, 28, 0, 10, 3, 2, 60, '28', '28');
 CREATE TABLE M_LORVEVEXComb (LORVEVEX_ID INTEGER PRIMARY KEY, Type_ID TEXT, Series_ID TEXT, PS TEXT, Outdoor_ID TEXT,
   Hydraulic_ID TEXT, Brand INTEGER);
 INSERT INTO M_LORVEVEXComb VALUES (1, '1', '1', '230V 1ph', 'OU6', 'HU1', 0), (2, '1', '1', '230V 1ph', 'OU9', 'HU1', 0);

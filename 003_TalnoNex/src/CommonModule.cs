@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -40,6 +41,58 @@ namespace TalnoNex
             p_Button.BackgroundImage = pi_Kind == 1 ? Properties.Resources.btn_ok : Properties.Resources.btn_cancel;
             p_Button.BackgroundImageLayout = ImageLayout.Stretch;
         }
+
+        #region report
+        /// <summary>A unit's picture, Image\<Outdoor|Hydraulic|Tank|Emitter>\<id>.png beside the program (kind 0, 1, 2, 5); null when there is none.</summary>
+        public Image get_PictureImage(int pi_Kind, string ps_ID)
+        {
+            string ls_Folder = pi_Kind == 0 ? "Outdoor" : pi_Kind == 1 ? "Hydraulic" : pi_Kind == 2 ? "Tank" : "Emitter";
+            string ls_Path = Utils.PathCombine(Application.StartupPath, "Image", ls_Folder, ps_ID + ".png");
+            return File.Exists(ls_Path) ? Image.FromFile(ls_Path) : null;
+        }
+
+        /// <summary>True for a type whose outdoor unit holds the hydraulic part (M_Type.Monobloc).</summary>
+        public bool Is_MonoblocType(string ps_Type_ID)
+        {
+            DataTable dt = STC_GLB.mgo_Dba.Get_M_Type(ps_Type_ID);
+            return dt.Rows.Count > 0 && STC_GLB.Cnvrt_int(0, dt.Rows[0]["Monobloc"].ToString()) == 1;
+        }
+
+        /// <summary>True when report item pi_ItemNo is chosen (output_chek) in the items table (ItemNo, output_chek).</summary>
+        public bool isOutputItem(int pi_ItemNo, DataTable pdt_Nodes)
+        {
+            return pdt_Nodes != null && pdt_Nodes.Rows.Cast<DataRow>().Any(r =>
+                STC_GLB.Cnvrt_int(0, r["ItemNo"].ToString()) == pi_ItemNo && Convert.ToBoolean(r["output_chek"]));
+        }
+
+        /// <summary>The chosen system's units: Item, ModelCD, Quantity, Type (outdoor and hydraulic unit, tank, the project's controllers).</summary>
+        public DataTable Make_Layout_MaterialList()
+        {
+            DataTable dt = new DataTable("MaterialList");
+            foreach (string ls_Col in new[] { "Item", "ModelCD", "Quantity", "Type" }) dt.Columns.Add(ls_Col, typeof(string));
+            DataRow ldr_Info = Utils._dtLORVEVEXInfo.Rows[0];
+            string ls_Brand = Brand_Suffix();
+            DataTable ldt = STC_GLB.mgo_Dba.Get_M_Outdoor(ldr_Info["Outdoor_ID"].ToString());
+            if (ldt.Rows.Count > 0) dt.Rows.Add(STC_GLB.mgo_Dba.Get_Language(1333), ldt.Rows[0]["OutDR_Name" + ls_Brand], 1, STC_GLB.mgo_Dba.Get_TypeName(ldr_Info["Type_ID"].ToString()));
+            ldt = STC_GLB.mgo_Dba.Get_M_Hydraulic(ldr_Info["Hydraulic_ID"].ToString());
+            if (ldt.Rows.Count > 0) dt.Rows.Add(STC_GLB.mgo_Dba.Get_Language(1334), ldt.Rows[0]["INDR_Name" + ls_Brand], 1, STC_GLB.mgo_Dba.Get_SeriesName(ldr_Info["Series_ID"].ToString()));
+            if (ldr_Info["DHW"].ToString() == "1")
+                dt.Rows.Add(STC_GLB.mgo_Dba.Get_Language(167), STC_GLB.mgo_Dba.Get_TankModel(ldr_Info["TankID"].ToString()), 1, "");
+            foreach (DataRow ldr in STC_GLB.mgo_Dba.Get_D_Controllers().Rows)
+            {
+                DataTable ldt_MS = STC_GLB.mgo_Dba.Get_ControllerMS(1, STC_GLB.Cnvrt_int(0, ldr["CntrllrID"].ToString()));
+                if (ldt_MS.Rows.Count > 0) dt.Rows.Add(ldt_MS.Rows[0]["Message"], ldt_MS.Rows[0]["Message"], ldr["CntrllrNos"], "");
+            }
+            return dt;
+        }
+
+        /// <summary>The brand's suffix of the unit name columns (_F, _G, _X).</summary>
+        public static string Brand_Suffix()
+        {
+            int li_Brand = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0]["Brand"].ToString());
+            return li_Brand == 0 ? "_F" : li_Brand == 1 ? "_G" : "_X";
+        }
+        #endregion
 
         #region grid headers
         /// <summary>The captions of a grid's columns (language map kind 2 of a display and group), in index order.</summary>

@@ -30,29 +30,35 @@ namespace TalnoNex
         private void GraphDetail_Form_Load(object sender, System.EventArgs e)
         {
             Graph_Class GP = new Graph_Class();
-            switch (gi_GraphType)
+            if (gi_GraphType == 1) GP.RnngCost_ATM = GraphSourceData;
+            else if (gi_GraphType == 2) GP.RnngCost_Heting = GraphSourceData;
+            else if (gi_GraphType == 3) GP.CO2Emission = GraphSourceData;
+            else GP.EnergyCost = GraphSourceData;
+            Draw(GP, gi_GraphType, c1Chart1);
+        }
+
+        /// <summary>Formats a chart of a kind and binds it to the Graph_Class table of that kind.</summary>
+        internal static void Draw(Graph_Class GP, int pi_GraphType, C1Chart p_Chart)
+        {
+            switch (pi_GraphType)
             {
                 case 1:
-                    GP.RnngCost_ATM = GraphSourceData;
-                    GP.Chart1_Format(c1Chart1);
-                    GP.DataBind2Chart1(c1Chart1);
+                    GP.Chart1_Format(p_Chart);
+                    GP.DataBind2Chart1(p_Chart);
                     break;
                 case 2:
-                    GP.RnngCost_Heting = GraphSourceData;
-                    GP.Chart2_Format(c1Chart1);
-                    GP.DataBind2Chart2(c1Chart1);
+                    GP.Chart2_Format(p_Chart);
+                    GP.DataBind2Chart2(p_Chart);
                     break;
                 case 3:
-                    GP.CO2Emission = GraphSourceData;
-                    GP.Chart3_Format(c1Chart1);
-                    GP.AxisChart3(c1Chart1);
-                    GP.DataBind2Chart3(3, c1Chart1);
+                    GP.Chart3_Format(p_Chart);
+                    GP.AxisChart3(p_Chart);
+                    GP.DataBind2Chart3(3, p_Chart);
                     break;
                 case 4:
-                    GP.EnergyCost = GraphSourceData;
-                    GP.Chart3_Format(c1Chart1);
-                    GP.AxisChart4(c1Chart1);
-                    GP.DataBind2Chart3(4, c1Chart1);
+                    GP.Chart3_Format(p_Chart);
+                    GP.AxisChart4(p_Chart);
+                    GP.DataBind2Chart3(4, p_Chart);
                     break;
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
 using ClsSTC_GLB;
 
@@ -45,7 +46,49 @@ namespace TalnoNex
             { (int)enm_DispNo.Location_Form, () => new Location_Form() },
             { (int)enm_DispNo.Solution_Form, () => new Solution_Form() },
             { (int)enm_DispNo.Graph_Form, () => new Graph_Form() },
+            { (int)enm_DispNo.Report_Form, Open_Report },
         };
+
+        /// <summary>The report items, all chosen.</summary>
+        private static readonly int[] gi_ReportItems = { 10, 20, 21, 22, 23, 30, 40, 60, 70, 80 };
+
+        /// <summary>
+        /// Previews the report over the screen shown, with the Graph screen's tables and charts worked out from
+        /// the project; no screen takes its place (null).
+        /// </summary>
+        private static Form Open_Report()
+        {
+            Graph_Class GP = new Graph_Class();
+            GP.Make_Montly_RunningCost();
+            GP.Make_Heating_Monthly_RunningCost();
+            GP.Make_Heating_CO2Emission();
+            GP.Make_Heating_EnrgyCost();
+            Image[] lo_Images = new Image[4];
+            for (int i = 0; i < lo_Images.Length; i++)
+            {
+                using (C1.Win.C1Chart.C1Chart lo_Chart = new C1.Win.C1Chart.C1Chart())
+                {
+                    lo_Chart.Size = new Size(600, 400);
+                    GraphDetail_Form.Draw(GP, i + 1, lo_Chart);
+                    lo_Images[i] = lo_Chart.GetImage(System.Drawing.Imaging.ImageFormat.Png);
+                }
+            }
+            DataTable ldt_Nodes = new DataTable("Nodes");
+            ldt_Nodes.Columns.Add("ItemNo", typeof(int));
+            ldt_Nodes.Columns.Add("output_chek", typeof(bool));
+            foreach (int li_Item in gi_ReportItems) ldt_Nodes.Rows.Add(li_Item, true);
+            using (Report_Preview_Form lo_Report = new Report_Preview_Form())
+            {
+                lo_Report.DtbNodes = ldt_Nodes;
+                lo_Report.GraphImages = lo_Images;
+                lo_Report.RnngCost_ATM = GP.RnngCost_ATM;
+                lo_Report.RnngCost_Heting = GP.RnngCost_Heting;
+                lo_Report.CO2Emission = GP.CO2Emission;
+                lo_Report.EnergyCost = GP.EnergyCost;
+                lo_Report.ShowDialog();
+            }
+            return null;
+        }
 
         /// <summary>
         /// The form of a screen number; null for a screen this program does not have.

@@ -167,6 +167,7 @@ namespace TalnoNex
             Add_Button("btn_Screen1", (int)enm_DispNo.Location_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Screen2", (int)enm_DispNo.Solution_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Screen5", (int)enm_DispNo.Graph_Form, new EventHandler(this.btn_Screen_Click));
+            Add_Button("btn_Screen6", (int)enm_DispNo.Report_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Language", 7, new EventHandler(this.btn_Language_Click));
             Add_Button("btn_Update", 8, new EventHandler(this.btn_Update_Click));
             this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));

@@ -537,6 +537,58 @@ namespace TalnoNex
         }
         #endregion
 
+        #region report
+        /// <summary>The project's controllers of a kind (1 boiler, 2 additional emitter).</summary>
+        public DataTable Get_selected_Boiler(int pi_Kind)
+        {
+            return SelectTable("Controllers", "SELECT d.* FROM D_Controllers d JOIN M_ControllerMS m ON m.CntrllrID = d.CntrllrID WHERE m.Kind = ? AND d.CntrllrNos > 0", pi_Kind);
+        }
+
+        public string Get_TankModel(string ps_TankID)
+        {
+            DataTable dt = Get_M_Tank(ps_TankID);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["TankName" + CommonModule.Brand_Suffix()].ToString() : "";
+        }
+
+        /// <summary>The user options chosen in the project: ClassName, ItemName, Nos.</summary>
+        public DataTable Get_D_UserOptionNos()
+        {
+            return SelectTable("UserOption", "SELECT c.Option_Cname AS ClassName, u.Option_Msg AS ItemName, d.Nos FROM D_UserOption d " +
+                "JOIN M_Uoption_Class c ON c.Uoption_Class = d.Uoption_Class JOIN M_Uoption u ON u.Uoption_Class = d.Uoption_Class AND u.Uoption_Item = d.Uoption_Item " +
+                "WHERE d.Nos > 0 ORDER BY d.Uoption_Class, d.Uoption_Item");
+        }
+
+        /// <summary>The column captions of a table (language map of a display, kind and group), in order.</summary>
+        public DataTable Get_DataGridViewIndoor(int pi_DispNo, int pi_Kind, int pi_GroupNo)
+        {
+            return Get_LanguageMap(pi_DispNo, pi_Kind, pi_GroupNo);
+        }
+
+        public string Get_Country_Name(string ps_Country_Code)
+        {
+            DataTable dt = Get_M_Country(ps_Country_Code);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Country_Name"].ToString() : "";
+        }
+
+        public string Get_CityName(string ps_Country_Code, string ps_Town_Code)
+        {
+            DataTable dt = Get_M_Town(ps_Country_Code, ps_Town_Code);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Town_Name"].ToString() : "";
+        }
+
+        public string Get_TypeName(string ps_Type_ID)
+        {
+            DataTable dt = Get_M_Type(ps_Type_ID);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Type_Name"].ToString() : "";
+        }
+
+        public string Get_SeriesName(string ps_Series_ID)
+        {
+            DataTable dt = Get_M_Series(ps_Series_ID);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Series_Name"].ToString() : "";
+        }
+        #endregion
+
         #region temperature (Mainte)
         /// <summary>Stores hourly readings (Year, Month, Day, Hour, Temperature), replacing those of the same hour.</summary>
         public int Ins_temperature(DataTable pdt_Tbl)

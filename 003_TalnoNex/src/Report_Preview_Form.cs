@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using C1.Win.C1Report;
 
 using ClsSTC_GLB;
 
