@@ -185,3 +185,14 @@ INSERT INTO M_LORVEVEXSpec VALUES (1, 45, 1, 3100, 120), (1, 50, 1, 3300, 120), 
   (2, 45, 2, 2600, 110), (2, 50, 2, 2800, 110), (2, 55, 2, 3000, 110), (2, 60, 2, 3200, 110);
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 5, 1305), (5, 0, 0, 1, 1305),
   (5, 1, 1, 3, 201), (5, 1, 1, 4, 1337);
+
+-- Estimation (displays 40 and 41): the price columns' locks (1 unit price, always locked once a price file is
+-- imported; 2 discount rate; 3 discount amount; 4-8 unused), help files (none shipped), captions.
+INSERT INTO M_DigitLimit VALUES (40, 2, 1, 0, -1, 100, 0), (40, 2, 2, 0, -1, 100, 0);
+INSERT INTO D_Est_DispInfo VALUES (1, 0), (2, 0), (3, 0), (4, 0), (5, 0), (6, 0), (7, 0), (8, 0);
+CREATE TABLE M_HelpFile (Disp_No INTEGER PRIMARY KEY, FileName TEXT);
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 14, 1350), (40, 0, 0, 1, 1351), (41, 0, 0, 1, 1352),
+  (40, 7, 1, 1, 1353), (40, 7, 1, 2, 1354), (40, 7, 1, 3, 1355), (40, 7, 1, 4, 1356), (40, 7, 1, 5, 1357), (40, 7, 1, 6, 1358),
+  (40, 7, 1, 7, 1359), (40, 61, 10, 1, 1360), (40, 61, 10, 2, 1361), (40, 61, 10, 3, 1362), (40, 61, 10, 4, 1363),
+  (40, 61, 11, 1, 1364), (40, 61, 11, 2, 750), (40, 61, 11, 3, 1365), (40, 61, 11, 4, 1308), (40, 61, 12, 1, 752),
+  (40, 61, 12, 2, 756), (40, 61, 12, 3, 1366), (40, 8, 2, 1, 1351), (40, 8, 2, 2, 1352), (40, 5, 2, 7, 1307);

@@ -94,6 +94,50 @@ namespace TalnoNex
         }
         #endregion
 
+        #region estimation
+        /// <summary>
+        /// Net unit price: the unit price less the discount rate (%) and the discount amount, rounded as the
+        /// basic information says (Rounding 1 down, 2 up, else to nearest; Decimal_PointNumber places).
+        /// </summary>
+        public double Calc_UnitPrice(DataRow p_Basic, string ps_UnitPrice, string ps_Rate, string ps_Amount, string ps_Kind)
+        {
+            double ld_Price = STC_GLB.Cnvrt_Double(ps_UnitPrice) * (100 - STC_GLB.Cnvrt_Double(ps_Rate)) / 100 - STC_GLB.Cnvrt_Double(ps_Amount);
+            int li_Round = p_Basic == null ? 0 : STC_GLB.Cnvrt_int(0, p_Basic["Rounding"].ToString());
+            int li_Keta = p_Basic == null ? 0 : STC_GLB.Cnvrt_int(0, p_Basic["Decimal_PointNumber"].ToString());
+            if (li_Round == 1) return Utils.ToRoundDown(ld_Price, li_Keta);
+            if (li_Round == 2) return Utils.ToRoundUp(ld_Price, li_Keta);
+            return Utils.RoundNumber(ld_Price, li_Keta);
+        }
+
+        /// <summary>The unit of a caption, as the report writes it.</summary>
+        public string makeDGVUnit(int pi_Unit1, int pi_Unit2)
+        {
+            return new UnitConversion().MakeReportUnit(pi_Unit1, pi_Unit2);
+        }
+
+        /// <summary>The district's name (Preference.District).</summary>
+        public string Get_Distruct_Name(int pi_District)
+        {
+            return STC_GLB.mgo_Dba.Get_Language(1340 + pi_District);
+        }
+
+        /// <summary>Captions of a dialog's controls from the language map (display, control kind, group, the number in the name); pb_Title the window title too.</summary>
+        public void disp_Controls_Caption_Common(Form p_Form, int pi_DispNo, int pi_GroupNo, bool pb_Title)
+        {
+            foreach (Control ctrl in Utils.GetAllControls(p_Form))
+            {
+                enm_Control le_Kind;
+                if (!Enum.TryParse(ctrl.GetType().Name, out le_Kind) || (int)le_Kind + 1 >= 50) continue;
+                int li_No = STC_GLB.Cnvrt_int(0, Utils.getNumeric(ctrl.Name));
+                if (li_No <= 0) continue;
+                DataTable dt = STC_GLB.mgo_Dba.Get_LanguageMap(pi_DispNo, (int)le_Kind + 1, pi_GroupNo, li_No);
+                if (dt.Rows.Count > 0)
+                    ctrl.Text = dt.Rows[0]["Message"].ToString() + makeDGVUnit(STC_GLB.Cnvrt_int(0, dt.Rows[0]["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, dt.Rows[0]["UnitNo2"].ToString()));
+            }
+            if (pb_Title) p_Form.Text = STC_GLB.mgo_Dba.Get_Language(pi_DispNo, 0, 0, 1);
+        }
+        #endregion
+
         #region grid headers
         /// <summary>The captions of a grid's columns (language map kind 2 of a display and group), in index order.</summary>
         public List<string> set_dtg_Indr_Header(int pi_DispNo, int pi_GroupNo)

@@ -71,7 +71,18 @@ namespace TalnoNex
             foreach (Button btn in flp_Buttons.Controls)
             {
                 if (btn.Name.StartsWith("btn_Screen")) btn.Enabled = Utils._displayStatus[(int)btn.Tag] == 1;
+                else if (btn.Name == "btn_Estimate") btn.Enabled = Utils._displayStatus[3] == 1;
             }
+        }
+
+        /// <summary>The estimation side, from its unit-price screen (once a combination is chosen).</summary>
+        private void btn_Estimate_Click(object sender, EventArgs e)
+        {
+            Estm_Base_Form._DispForm = Estm_Base_Form.UnitPrice_Instance;
+            Estm_Base_Form._DispForm.Text = STC_GLB.mgo_Dba.Get_Language(STC_GLB.ENUM_DispNo.NO_DISP_40, 0, 0, 1);
+            Estm_Base_Form._DispForm.StartPosition = FormStartPosition.CenterScreen;
+            Estm_Base_Form._DispForm.Show();
+            this.Hide();
         }
 
         /// <summary>Edits the current language's texts; after OK the language table is read again from the file.</summary>
@@ -168,10 +179,11 @@ namespace TalnoNex
             Add_Button("btn_Screen2", (int)enm_DispNo.Solution_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Screen5", (int)enm_DispNo.Graph_Form, new EventHandler(this.btn_Screen_Click));
             Add_Button("btn_Screen6", (int)enm_DispNo.Report_Form, new EventHandler(this.btn_Screen_Click));
+            Add_Button("btn_Estimate", 14, new EventHandler(this.btn_Estimate_Click));
             Add_Button("btn_Language", 7, new EventHandler(this.btn_Language_Click));
             Add_Button("btn_Update", 8, new EventHandler(this.btn_Update_Click));
             this.btn_Exit = Add_Button("btn_Exit", 9, new EventHandler(this.btn_Exit_Click));
-            this.ClientSize = new System.Drawing.Size(270, 620);
+            this.ClientSize = new System.Drawing.Size(270, 720);
             this.Controls.Add(this.flp_Buttons);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;

@@ -537,6 +537,51 @@ namespace TalnoNex
         }
         #endregion
 
+        #region estimation
+        /// <summary>Which price columns are locked (ItemNo 1 unit price, 2 discount rate, 3 discount amount, 4 price).</summary>
+        public DataTable get_D_Est_DispInfo()
+        {
+            DataTable dt = SelectTable("DispInfo", "SELECT * FROM D_Est_DispInfo ORDER BY ItemNo");
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["ItemNo"] };
+            return dt;
+        }
+
+        public int UpInsert_D_Est_DispInfo(DataTable pdt_Tbl)
+        {
+            return ReplaceRows("D_Est_DispInfo", pdt_Tbl);
+        }
+
+        /// <summary>The price table of the estimation (D_Est_UnitPrice), keyed by Material_Kind and Unit_ID.</summary>
+        public DataTable get_D_Est_UnitPrice()
+        {
+            DataTable dt = SelectTable("UnitPrice", "SELECT * FROM D_Est_UnitPrice ORDER BY Material_Kind, Unit_ID");
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["Material_Kind"], dt.Columns["Unit_ID"] };
+            return dt;
+        }
+
+        public DataTable Get_D_Operator()
+        {
+            return SelectTable("Operator", "SELECT * FROM D_Operator ORDER BY User_Index");
+        }
+
+        public DataTable get_D_Est_Out_PWD()
+        {
+            return SelectTable("Out_PWD", "SELECT * FROM D_Est_Out_PWD");
+        }
+
+        public DataTable get_D_Est_Lock(int pi_User_Index)
+        {
+            return SelectTable("Est_Lock", "SELECT * FROM D_Est_Lock WHERE User_Index = ?", pi_User_Index);
+        }
+
+        /// <summary>The help file of a display; "" when it has none.</summary>
+        public string Get_HelpFile(int pi_DispNo)
+        {
+            DataTable dt = SelectTable("HelpFile", "SELECT FileName FROM M_HelpFile WHERE Disp_No = ?", pi_DispNo);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["FileName"].ToString() : "";
+        }
+        #endregion
+
         #region report
         /// <summary>The project's controllers of a kind (1 boiler, 2 additional emitter).</summary>
         public DataTable Get_selected_Boiler(int pi_Kind)

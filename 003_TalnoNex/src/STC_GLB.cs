@@ -116,4 +116,23 @@ namespace ClsSTC_GLB
 
     /// <summary>Update_Form names TalnoNex.Utils under this namespace.</summary>
     class Utils : TalnoNex.Utils { }
+
+    /// <summary>Message numbers of the estimation screens.</summary>
+    public static class ENUM_Lang
+    {
+        /// <summary>Title of the price-file import dialog.</summary>
+        public const int Def_Import = 750;
+    }
+
+    public static class ENUM_Msg
+    {
+        /// <summary>The price file could not be read (wrong password or contents).</summary>
+        public const int MSG_FNAME_749 = 749;
+    }
+
+    public static class ENUM_Form
+    {
+        /// <summary>Display number of the estimation side's captions (menus and buttons).</summary>
+        public const int ENUM_Estm = (int)TalnoNex.enm_DispNo.UnitPrice_Form;
+    }
 }

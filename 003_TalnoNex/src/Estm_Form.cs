@@ -1,0 +1,4 @@
+namespace TalnoNex
+{
+    public class Estm_Form : Estm_Base_Form { public void FormClosingProsess() { } }
+}

@@ -1,0 +1,214 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Ionic.Zip;
+using TalnoNex;
+using Xunit;
+
+/// <summary>
+/// 003_TalnoNex estimation side: the unit-price screen (prices, discount limit, price-file import and locks).
+/// </summary>
+public class EstimationTests
+{
+    /// <summary>Munich, 8 kW, OU-9 chosen; then the estimation side from the menu, each visit of its unit-price screen handed to onPrices.</summary>
+    public static UiRunner RunEstimation(Action<Form, int> onPrices, Action<Form> onOther = null, Func<string, DialogResult> answer = null)
+    {
+        int menu = 0, prices = 0;
+        UiRunner ui = new UiRunner();
+        if (answer != null) ui.Answer = answer;
+        ui.OnForm = form =>
+        {
+            if (form is LORVEVEX_Menu_Form)
+            {
+                menu++;
+                UiRunner.Click(form, new[] { "", "btn_Screen1", "btn_Screen2" }.ElementAtOrDefault(menu) ?? (prices < 2 ? "btn_Estimate" : "btn_Exit"));
+            }
+            else if (form is Location_Form)
+            {
+                UiRunner.Field<ComboBox>(form, "comb_Country").SelectedValue = "DE";
+                UiRunner.Field<ComboBox>(form, "comb_City").SelectedValue = "MUC";
+                UiRunner.Click(form, "Mnubtn_Mnyu");
+            }
+            else if (form is Solution_Form)
+            {
+                SolutionTests.Activate(form);
+                UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "8";
+                UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
+                UiRunner.Field<DataGridView>(form, "dataGridViewEx1").Rows[0].Selected = true;
+                UiRunner.Click(form, "Mnubtn_Mnyu");
+            }
+            else if (form is UnitPrice_Form) onPrices(form, ++prices);
+            else if (onOther != null) onOther(form);
+        };
+        ui.Run(() => Application.Run(new LORVEVEX_Menu_Form()));
+        return ui;
+    }
+
+    public static void Edit(DataGridView grid, int row, string column, string text)
+    {
+        grid.CurrentCell = grid.Rows[row].Cells[column];
+        grid.BeginEdit(false);
+        grid.EditingControl.Text = text;
+        grid.EndEdit();
+    }
+
+    private static DataRow Row(Form form, int index)
+    {
+        return ((DataRowView)UiRunner.Field<DataGridView>(form, "dataGridViewEx1").Rows[index].DataBoundItem).Row;
+    }
+
+    private static void Menu(Form form, string item)
+    {
+        UiRunner.WhenReady(() => true, () => UiRunner.Field<ToolStripMenuItem>(form, item).PerformClick());
+    }
+
+    /// <summary>A price file: Ex_Lock.xml and Ex_Price.xml (and any extra entries) in a zip encrypted with password.</summary>
+    private static string PriceFile(string folder, string password, double rate, params string[] extra)
+    {
+        DataTable locks = new DataTable("Ex_Lock");
+        locks.Columns.Add("ItemNo", typeof(int));
+        locks.Columns.Add("Lock", typeof(int));
+        locks.Rows.Add(-1, 2000);
+        locks.Rows.Add(1, 0);
+        locks.Rows.Add(2, 1);
+        DataTable prices = new DataTable("Ex_Price");
+        foreach (string col in new[] { "Material_Kind", "Unit_ID", "ModelCD", "Item", "Custun_Code", "Family_Name", "Remarks", "Unit_Price", "Discount_Rate", "Discount_amount", "Price" })
+            prices.Columns.Add(col);
+        prices.Rows.Add(1, "OU-9", "OU-9", "Outdoor unit", "C-9", "Air", "", 2000, rate, 0, 1500);
+        string zip = Path.Combine(folder, "prices.zip");
+        using (ZipFile file = new ZipFile())
+        {
+            file.Password = password;
+            file.Encryption = EncryptionAlgorithm.WinZipAes256;
+            using (StringWriter w = new StringWriter()) { locks.WriteXml(w); file.AddEntry("Ex_Lock.xml", w.ToString()); }
+            using (StringWriter w = new StringWriter()) { prices.WriteXml(w); file.AddEntry("Ex_Price.xml", w.ToString()); }
+            foreach (string name in extra) file.AddEntry(name, "x");
+            file.Save(zip);
+        }
+        return zip;
+    }
+
+    [Fact]
+    public void UnitPrices_EditAndKeep_ThenImportAPriceFileWithItsLocks()
+    {
+        using (ProgramFolder folder = new ProgramFolder())
+        {
+            string[] units = null;
+            double kept = 0, keptPrice = 0, imported = 0, importedRate = 0, importedPrice = 0;
+            bool unitLocked = false, rateLocked = false;
+            string zip = PriceFile(folder.Path, "s3cret", 35);
+            RunEstimation((form, visit) =>
+            {
+                DataGridView grid = UiRunner.Field<DataGridView>(form, "dataGridViewEx1");
+                if (visit == 1)
+                {
+                    units = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ModelCD"].Value.ToString()).ToArray();
+                    Edit(grid, 0, "Unit_Price0", "1000");
+                    Edit(grid, 0, "Discount_Rate0", "10");
+                    UiRunner.Click(form, "Mnubtn_Mnyu");
+                }
+                else
+                {
+                    kept = Convert.ToDouble(Row(form, 0)["Unit_Price0"]);
+                    keptPrice = Convert.ToDouble(Row(form, 0)["Price0"]);
+                    Menu(form, "fileMenuItem2");
+                    UiRunner.WhenReady(() => Convert.ToDouble(Row(form, 0)["Unit_Price0"]) != 1000, () =>
+                    {
+                        imported = Convert.ToDouble(Row(form, 0)["Unit_Price0"]);
+                        importedRate = Convert.ToDouble(Row(form, 0)["Discount_Rate0"]);
+                        importedPrice = Convert.ToDouble(Row(form, 0)["Price0"]);
+                        unitLocked = grid.Columns["Unit_Price0"].ReadOnly;
+                        rateLocked = grid.Columns["Discount_Rate0"].ReadOnly;
+                        UiRunner.Click(form, "Mnubtn_Mnyu");
+                    });
+                }
+            }, form =>
+            {
+                if (form.GetType().Name == "DialogForm") UiRunner.Choose(form, zip);
+                else if (form is InputPWD_Form)
+                {
+                    UiRunner.Field<TextBox>(form, "textBox1").Text = "s3cret";
+                    UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+                }
+            });
+
+            Assert.Equal(new[] { "OU-9", "HU-1" }, units);
+            Assert.Equal(1000, kept);
+            Assert.Equal(900, keptPrice);
+            Assert.Equal(2000, imported);
+            // The file's 35 % is above its limit of 2000 / 100 = 20 %: capped, and the price worked out again.
+            Assert.Equal(20, importedRate);
+            Assert.Equal(1600, importedPrice);
+            // Item 1 (the unit price) is always locked after an import; item 2 as the file says.
+            Assert.True(unitLocked);
+            Assert.True(rateLocked);
+        }
+    }
+
+    [Fact]
+    public void UnitPrices_AWrongPasswordOrAnotherShapeOfFileChangesNothing()
+    {
+        using (ProgramFolder folder = new ProgramFolder())
+        {
+            foreach (string[] attempt in new[] { new[] { "wrong" }, new[] { "s3cret", "Readme.txt" } })
+            {
+                string zip = PriceFile(folder.Path, "s3cret", 10, attempt.Skip(1).ToArray());
+                double price = -1;
+                UiRunner ui = RunEstimation((form, visit) =>
+                {
+                    if (visit == 1) { UiRunner.Click(form, "Mnubtn_Mnyu"); return; }
+                    Menu(form, "fileMenuItem2");
+                    UiRunner.WhenReady(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1, () =>
+                    {
+                        price = Convert.ToDouble(Row(form, 0)["Unit_Price0"]);
+                        UiRunner.Click(form, "Mnubtn_Mnyu");
+                    });
+                }, form =>
+                {
+                    if (form.GetType().Name == "DialogForm") UiRunner.Choose(form, zip);
+                    else if (form is InputPWD_Form)
+                    {
+                        UiRunner.Field<TextBox>(form, "textBox1").Text = attempt[0];
+                        UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+                    }
+                });
+                Assert.Equal(0, price);
+                Assert.Contains("The price file could not be read.", ui.Messages);
+            }
+        }
+    }
+
+    [Fact]
+    public void UnitPrices_TheBasicInformationsDiscountLimitCapsTheRates()
+    {
+        using (new ProgramFolder())
+        {
+            double rate = -1, price = -1;
+            RunEstimation((form, visit) =>
+            {
+                if (visit == 2) { UiRunner.Click(form, "Mnubtn_Mnyu"); return; }
+                DataGridView grid = UiRunner.Field<DataGridView>(form, "dataGridViewEx1");
+                Edit(grid, 0, "Unit_Price0", "1000");
+                Edit(grid, 0, "Discount_Rate0", "10");
+                grid.CurrentCell = grid.Rows[1].Cells["Unit_Price0"];
+                Menu(form, "SettingMenuItem3");
+                UiRunner.WhenReady(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1 && Convert.ToDouble(Row(form, 0)["Discount_Rate0"]) != 10, () =>
+                {
+                    rate = Convert.ToDouble(Row(form, 0)["Discount_Rate0"]);
+                    price = Convert.ToDouble(Row(form, 0)["Price0"]);
+                    UiRunner.Click(form, "Mnubtn_Mnyu");
+                });
+            }, form =>
+            {
+                if (!(form is Basic_Information_Form)) return;
+                UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "5";
+                UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+            });
+            // The limit of 5 % caps the 10 % given, and 1000 less 5 % is 950.
+            Assert.Equal(5, rate);
+            Assert.Equal(950, price);
+        }
+    }
+}
