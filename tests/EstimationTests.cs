@@ -211,4 +211,105 @@ public class EstimationTests
             Assert.Equal(950, price);
         }
     }
+
+    private static double[] Totals(Form estimate)
+    {
+        return ((DataTable)UiRunner.Field<DataGridView>(estimate, "dataGridViewEx2").DataSource).Rows.Cast<DataRow>().Select(r => (double)r["price"]).ToArray();
+    }
+
+    /// <summary>Prices OU-9 at 1000 less 10 % and HU-1 at 500, then hands the estimate screen to onEstimate.</summary>
+    private static UiRunner RunEstimate(Action<Form> onEstimate, Action<Form> onOther)
+    {
+        return RunEstimation((form, visit) =>
+        {
+            if (visit == 2) { UiRunner.Click(form, "Mnubtn_Mnyu"); return; }
+            DataGridView grid = UiRunner.Field<DataGridView>(form, "dataGridViewEx1");
+            Edit(grid, 0, "Unit_Price0", "1000");
+            Edit(grid, 0, "Discount_Rate0", "10");
+            Edit(grid, 1, "Unit_Price0", "500");
+            grid.CurrentCell = grid.Rows[0].Cells["ModelCD"];
+            UiRunner.Click(form, "mnuBtnEx2");
+        }, form =>
+        {
+            if (form is Estm_Form) onEstimate(form);
+            else onOther(form);
+        });
+    }
+
+    [Fact]
+    public void Estimate_TotalsFollowTheQuantities_AndTheQuotationIsExported()
+    {
+        using (ProgramFolder folder = new ProgramFolder())
+        {
+            double[] before = null, after = null;
+            string file = folder.File("quote.pdf");
+            RunEstimate(estimate =>
+            {
+                DataGridView grid = UiRunner.Field<DataGridView>(estimate, "dataGridViewEx1");
+                before = Totals(estimate);
+                Edit(grid, 0, "Quantity", "2");
+                grid.CurrentCell = grid.Rows[1].Cells["Quantity"];
+                UiRunner.Field<NmTextBox>(estimate, "nmTextBox1").Text = "10";
+                typeof(Estm_Form).GetMethod("Calc_Total", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(estimate, null);
+                after = Totals(estimate);
+                UiRunner.Click(estimate, "button1");
+            }, form =>
+            {
+                if (form is Quotation_Peview_Form)
+                {
+                    C1.Win.C1Preview.C1PrintPreviewControl preview = UiRunner.Field<C1.Win.C1Preview.C1PrintPreviewControl>(form, "c1PrintPreviewControl1");
+                    ToolStripItem pdf = preview.ToolBars.File.ToolStrip.Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "PDF output");
+                    UiRunner.WhenReady(() => true, () => pdf.PerformClick());
+                    UiRunner.WhenReady(() => File.Exists(file), () =>
+                    {
+                        form.Close();
+                        UiRunner.Click(Estm_Base_Form._DispForm, "Mnubtn_Mnyu");
+                    });
+                }
+                else if (form.GetType().Name == "DialogForm") UiRunner.Choose(form, file);
+            });
+
+            // One of each at 900 and 500, no discount, no tax.
+            Assert.Equal(new double[] { 1400, 0, 1400, 0, 1400 }, before);
+            // Two at 900 and one at 500 = 2300, less 10 % = 2070.
+            Assert.Equal(new double[] { 2300, 230, 2070, 0, 2070 }, after);
+            string text = File.ReadAllText(file);
+            Assert.Contains("OU-9", text);
+            Assert.Contains("1800", text);
+            Assert.Contains("2070", text);
+            Assert.Contains("Thank you for your enquiry.", text);
+        }
+    }
+
+    [Fact]
+    public void Estimate_TaxKindsAndRounding()
+    {
+        using (new ProgramFolder())
+        {
+            System.Collections.Generic.List<double[]> totals = new System.Collections.Generic.List<double[]>();
+            RunEstimate(estimate =>
+            {
+                Estm_Form form = (Estm_Form)estimate;
+                System.Reflection.MethodInfo calc = typeof(Estm_Form).GetMethod("Calc_Total", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                UiRunner.Field<NmTextBox>(estimate, "nmTextBox1").Text = "10.25";
+                foreach (object[] basic in new[] { new object[] { 1, 20.0, 0 }, new object[] { 2, 20.0, 0 }, new object[] { 0, 0.0, 1 }, new object[] { 0, 0.0, 2 } })
+                {
+                    form.g_dtRBasic_data["Tax_Div"] = basic[0];
+                    form.g_dtRBasic_data["Tax_rate"] = basic[1];
+                    form.g_dtRBasic_data["Rounding"] = basic[2];
+                    calc.Invoke(form, null);
+                    totals.Add(Totals(estimate));
+                }
+                UiRunner.Click(estimate, "Mnubtn_Mnyu");
+            }, form => { });
+
+            // 10.25 % of 1400 = 143.5, rounded to 144; tax added: 20 % of 1256 = 251.2 -> 251, total 1507.
+            Assert.Equal(new double[] { 1400, 144, 1256, 251, 1507 }, totals[0]);
+            // Tax contained: 1256 x 20 / 120 = 209.3 -> 209, the total stays the net.
+            Assert.Equal(new double[] { 1400, 144, 1256, 209, 1256 }, totals[1]);
+            // Rounding down and up of the 143.5 discount.
+            Assert.Equal(143, totals[2][1]);
+            Assert.Equal(144, totals[3][1]);
+        }
+    }
 }

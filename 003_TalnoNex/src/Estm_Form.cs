@@ -1,4 +1,132 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using ClsSTC_GLB;
+
 namespace TalnoNex
 {
-    public class Estm_Form : Estm_Base_Form { public void FormClosingProsess() { } }
+    /// <summary>
+    /// The estimate screen (display 41): the project's lines (D_Estination) at the unit-price screen's prices,
+    /// quantities editable, an overall discount rate, and the totals: 1 subtotal, 2 discount, 3 net,
+    /// 4 tax (Tax_Div 1 added to the net, 2 contained in it, 0 none) and 5 the total, each rounded as the
+    /// estimate's basic information says. The quotation button previews them.
+    /// </summary>
+    public class Estm_Form : Estm_Base_Form
+    {
+        private DataGridViewEx dataGridViewEx1 = new DataGridViewEx();
+        private DataGridViewEx dataGridViewEx2 = new DataGridViewEx();
+        private NmTextBox nmTextBox1 = new NmTextBox();
+        private Button button1 = new Button();
+        private DataTable gdt_Lines;
+        private DataTable gdt_Total;
+
+        public Estm_Form()
+        {
+            this.Name = "Estm_Form";
+            this.DisplayNo = STC_GLB.ENUM_DispNo.NO_DISP_41;
+            this.Load += Estm_Form_Load;
+            nmTextBox1.Name = "nmTextBox1";
+            nmTextBox1.SetBounds(8, 6, 80, 22);
+            nmTextBox1.Text = "0";
+            nmTextBox1.Validated += delegate { Calc_Total(); };
+            button1.Name = "button1";
+            button1.SetBounds(100, 4, 160, 26);
+            button1.Click += button1_Click;
+        }
+
+        private void Estm_Form_Load(object sender, EventArgs e)
+        {
+            Disp_MenuCntrol();
+            disp_Controls_Caption(1);
+            ChangeMenuBtnBackColor(DisplayNo);
+            DataTable ldt_Basic = STC_GLB.mgo_Dba.get_D_BasicInfo(1);
+            if (ldt_Basic.Rows.Count == 0) new XMLFileAccess().make_initBasicInfo(ref ldt_Basic);
+            g_dtRBasic = ldt_Basic.Rows[0];
+            // The estimate keeps its own copy of the basic information (row 2), which the quotation prints.
+            DataTable ldt_Data = STC_GLB.mgo_Dba.get_D_BasicInfo(2);
+            if (ldt_Data.Rows.Count == 0)
+            {
+                ldt_Data.Rows.Add(g_dtRBasic.ItemArray);
+                ldt_Data.Rows[0]["xIndex"] = 2;
+                STC_GLB.mgo_Dba.UpInsert_D_BasicInfo(ldt_Data);
+            }
+            g_dtRBasic_data = ldt_Data.Rows[0];
+
+            gdt_Lines = STC_GLB.mgo_Dba.get_D_Estination();
+            gdt_Lines.Columns.Add("Amount", typeof(double), "Quantity * Price");
+            dataGridViewEx1.Name = "dataGridViewEx1";
+            dataGridViewEx1.SetBounds(8, 34, panel1.Width - 16, panel1.Height - 210);
+            dataGridViewEx1.AutoGenerateColumns = false;
+            dataGridViewEx1.AllowUserToAddRows = false;
+            int li_No = 0;
+            foreach (string ls_Col in new[] { "ModelCD", "Item", "Quantity", "Price", "Amount" })
+            {
+                DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+                col.Name = col.DataPropertyName = ls_Col;
+                col.HeaderText = STC_GLB.mgo_Dba.Get_Language(DisplayNo, 7, 1, ++li_No);
+                col.ReadOnly = ls_Col != "Quantity";
+                dataGridViewEx1.Columns.Add(col);
+            }
+            dataGridViewEx1.DataSource = gdt_Lines;
+            dataGridViewEx1.CellEndEdit += delegate
+            {
+                BindingContext[gdt_Lines].EndCurrentEdit();
+                Calc_Total();
+            };
+            dataGridViewEx2.Name = "dataGridViewEx2";
+            dataGridViewEx2.SetBounds(8, panel1.Height - 170, 400, 160);
+            dataGridViewEx2.ReadOnly = true;
+            dataGridViewEx2.AllowUserToAddRows = false;
+            panel1.Controls.AddRange(new Control[] { nmTextBox1, button1, dataGridViewEx1, dataGridViewEx2 });
+            Calc_Total();
+        }
+
+        /// <summary>The totals (ItemNo, Item, price) of the lines, the discount and the tax.</summary>
+        private void Calc_Total()
+        {
+            double ld_Sub = round_EstimateValue(gdt_Lines.Rows.Cast<DataRow>().Sum(r => STC_GLB.Cnvrt_Double(r["Amount"].ToString())));
+            gd_discountRate = STC_GLB.Cnvrt_Double(nmTextBox1.Text);
+            double ld_Discount = round_EstimateValue(ld_Sub * gd_discountRate / 100);
+            double ld_Net = ld_Sub - ld_Discount;
+            int li_TaxDiv = STC_GLB.Cnvrt_int(0, g_dtRBasic_data["Tax_Div"].ToString());
+            double ld_Rate = STC_GLB.Cnvrt_Double(g_dtRBasic_data["Tax_rate"].ToString());
+            double ld_Tax = li_TaxDiv == 1 ? round_EstimateValue(ld_Net * ld_Rate / 100)
+                          : li_TaxDiv == 2 ? round_EstimateValue(ld_Net * ld_Rate / (100 + ld_Rate)) : 0;
+            double[] ld_Vals = { ld_Sub, ld_Discount, ld_Net, ld_Tax, li_TaxDiv == 1 ? ld_Net + ld_Tax : ld_Net };
+            gdt_Total = new DataTable("Total");
+            gdt_Total.Columns.Add("ItemNo", typeof(int));
+            gdt_Total.Columns.Add("Item", typeof(string));
+            gdt_Total.Columns.Add("price", typeof(double));
+            for (int i = 0; i < ld_Vals.Length; i++) gdt_Total.Rows.Add(i + 1, STC_GLB.mgo_Dba.Get_Language(DisplayNo, 7, 2, i + 1), ld_Vals[i]);
+            dataGridViewEx2.DataSource = gdt_Total;
+        }
+
+        /// <summary>Previews the quotation of the lines (their amounts as the price) and the totals.</summary>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            DataTable ldt_Quotation = gdt_Lines.Copy();
+            ldt_Quotation.Columns.Remove("Amount");
+            foreach (DataRow ldr in ldt_Quotation.Rows)
+                ldr["Price"] = STC_GLB.Cnvrt_Double(ldr["Quantity"].ToString()) * STC_GLB.Cnvrt_Double(ldr["Price"].ToString());
+            FormClosingProsess();
+            using (Quotation_Peview_Form frm = new Quotation_Peview_Form())
+            {
+                frm.QuatationData = ldt_Quotation;
+                frm.TotalData = gdt_Total;
+                Quation_MenuBarCntrol(false);
+                frm.ShowDialog(this);
+                Quation_MenuBarCntrol(true);
+            }
+        }
+
+        /// <summary>Stores the quantities.</summary>
+        public void FormClosingProsess()
+        {
+            if (gdt_Lines == null) return;
+            dataGridViewEx1.EndEdit();
+            BindingContext[gdt_Lines].EndCurrentEdit();
+            STC_GLB.mgo_Dba.UpInsert_D_Estination(0, 0, gdt_Lines);
+        }
+    }
 }

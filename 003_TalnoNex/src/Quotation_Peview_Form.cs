@@ -9,23 +9,16 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using C1.C1Report;
-using C1.Win.C1Report;
 using C1.C1Preview;
 using C1.Win.C1Preview;
 
 
 using ClsSTC_GLB;
-using ClsEstimationDataControl;
 
 using System.IO;
-using WpfWK332.DBaseAccess;
-
-using TalnoNex.DataSet1TableAdapters;
 
 
-using ClsPublic_Proces;
-using ClsHall_sensD_Data;
+
 
 namespace TalnoNex
 {
