@@ -121,20 +121,27 @@ namespace TalnoNex
             return STC_GLB.mgo_Dba.Get_Language(1340 + pi_District);
         }
 
-        /// <summary>Captions of a dialog's controls from the language map (display, control kind, group, the number in the name); pb_Title the window title too.</summary>
+        /// <summary>
+        /// Captions of a form's controls from the language map (display, control kind, group, the number in
+        /// the name; kind 2, the grids, holds their column headers); pb_Title the window title too, where the
+        /// map has one.
+        /// </summary>
         public void disp_Controls_Caption_Common(Form p_Form, int pi_DispNo, int pi_GroupNo, bool pb_Title)
         {
             foreach (Control ctrl in Utils.GetAllControls(p_Form))
             {
                 enm_Control le_Kind;
-                if (!Enum.TryParse(ctrl.GetType().Name, out le_Kind) || (int)le_Kind + 1 >= 50) continue;
+                if (!Enum.TryParse(ctrl.GetType().Name, out le_Kind)) continue;
+                int li = (int)le_Kind + 1;
+                if (li >= 50 || li == 2) continue;
                 int li_No = STC_GLB.Cnvrt_int(0, Utils.getNumeric(ctrl.Name));
                 if (li_No <= 0) continue;
-                DataTable dt = STC_GLB.mgo_Dba.Get_LanguageMap(pi_DispNo, (int)le_Kind + 1, pi_GroupNo, li_No);
+                DataTable dt = STC_GLB.mgo_Dba.Get_LanguageMap(pi_DispNo, li, pi_GroupNo, li_No);
                 if (dt.Rows.Count > 0)
                     ctrl.Text = dt.Rows[0]["Message"].ToString() + makeDGVUnit(STC_GLB.Cnvrt_int(0, dt.Rows[0]["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, dt.Rows[0]["UnitNo2"].ToString()));
             }
-            if (pb_Title) p_Form.Text = STC_GLB.mgo_Dba.Get_Language(pi_DispNo, 0, 0, 1);
+            string ls_Title = pb_Title ? STC_GLB.mgo_Dba.Get_Language(pi_DispNo, 0, 0, 1) : "";
+            if (ls_Title != "") p_Form.Text = ls_Title;
         }
         #endregion
 

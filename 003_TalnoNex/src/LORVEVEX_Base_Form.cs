@@ -17,7 +17,6 @@ namespace TalnoNex
         /// <summary>The screen shown now.</summary>
         public static Form _DispForm = null;
         private int gi_dispNo = 0;
-        private UnitConversion UC = new UnitConversion();
         private const int gi_BtnNos = 6;
 
         /// <summary>Screen number (enm_DispNo).</summary>
@@ -149,23 +148,7 @@ namespace TalnoNex
         /// </summary>
         protected void disp_Controls_Caption()
         {
-            foreach (Control ctrl in Utils.GetAllControls(this))
-            {
-                enm_Control le_Kind;
-                if (!Enum.TryParse(ctrl.GetType().Name, out le_Kind)) continue;
-                int li = (int)le_Kind + 1;
-                if (li >= 50 || li == 2) continue;
-                int li_No = STC_GLB.Cnvrt_int(0, Utils.getNumeric(ctrl.Name));
-                if (li_No <= 0) continue;
-                DataTable dtMap = STC_GLB.mgo_Dba.Get_LanguageMap(DisplayNo, li, 1, li_No);
-                if (dtMap.Rows.Count > 0)
-                {
-                    ctrl.Text = dtMap.Rows[0]["Message"].ToString() + UC.MakeReportUnit(
-                        STC_GLB.Cnvrt_int(0, dtMap.Rows[0]["UnitNo1"].ToString()), STC_GLB.Cnvrt_int(0, dtMap.Rows[0]["UnitNo2"].ToString()));
-                }
-            }
-            string ls_Title = STC_GLB.mgo_Dba.Get_Language(DisplayNo, 0, 0, 1);
-            if (ls_Title != "") this.Text = ls_Title;
+            new CommonModule().disp_Controls_Caption_Common(this, DisplayNo, 1, true);
         }
 
         public MnuBtnEx MnyuBtn(int index)

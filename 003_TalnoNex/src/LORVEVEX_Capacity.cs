@@ -175,8 +175,7 @@ namespace TalnoNex
             DataRow ldr_Pref = Utils._dtPrefernce.Rows[0];
             double ld_Price = STC_GLB.Cnvrt_Double(ldr_Pref["Electric_Cost_Hi"].ToString());
             double ld_MinPcnt = STC_GLB.Cnvrt_Double(ldr_Pref["Min_Pcnt_HP"].ToString());
-            int li_Brand = STC_GLB.Cnvrt_int(0, ldr_Pref["Brand"].ToString());
-            string ls_Name = li_Brand == 0 ? "_F" : li_Brand == 1 ? "_G" : "_X";
+            string ls_Name = CommonModule.Brand_Suffix();
             foreach (string ls_ID in gl_Combinations)
             {
                 int li_ID = STC_GLB.Cnvrt_int(0, ls_ID);
