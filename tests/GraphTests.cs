@@ -23,22 +23,8 @@ public class GraphTests
                 visits++;
                 UiRunner.Click(form, new[] { "", "btn_Screen1", "btn_Screen2", "btn_Screen5" }.ElementAtOrDefault(visits) ?? "btn_Exit");
             }
-            else if (form is Location_Form)
-            {
-                UiRunner.Field<ComboBox>(form, "comb_Country").SelectedValue = "DE";
-                UiRunner.Field<ComboBox>(form, "comb_City").SelectedValue = "MUC";
-                UiRunner.Click(form, "Mnubtn_Mnyu");
-            }
-            else if (form is Solution_Form)
-            {
-                SolutionTests.Activate(form);
-                UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "8";
-                UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
-                UiRunner.Field<DataGridView>(form, "dataGridViewEx1").Rows[0].Selected = true;
-                UiRunner.Click(form, "Mnubtn_Mnyu");
-            }
             else if (form is Graph_Form) onGraph(form);
-            else onOther(form);
+            else if (!SolutionTests.DesignMunich(form)) onOther(form);
         });
     }
 

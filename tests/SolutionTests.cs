@@ -48,6 +48,25 @@ public class SolutionTests
         }, answer);
     }
 
+    /// <summary>Munich on Location, then 8 kW on Solution with OK and the first OK row chosen; false for other forms.</summary>
+    public static bool DesignMunich(Form form)
+    {
+        if (form is Location_Form)
+        {
+            UiRunner.Field<ComboBox>(form, "comb_Country").SelectedValue = "DE";
+            UiRunner.Field<ComboBox>(form, "comb_City").SelectedValue = "MUC";
+            UiRunner.Click(form, "Mnubtn_Mnyu");
+            return true;
+        }
+        if (!(form is Solution_Form)) return false;
+        Activate(form);
+        UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "8";
+        UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
+        UiRunner.Field<DataGridView>(form, "dataGridViewEx1").Rows[0].Selected = true;
+        UiRunner.Click(form, "Mnubtn_Mnyu");
+        return true;
+    }
+
     private static DataView Grid(Form form, string name) { return (DataView)UiRunner.Field<DataGridView>(form, name).DataSource; }
 
     [Fact]
