@@ -85,7 +85,6 @@ public class TordadorTests
             "<DocumentElement><FTPArg><FTP_Server>127.0.0.1</FTP_Server><FTP_Userid>" + FtpServer.User + "</FTP_Userid>" +
             "<FTP_Pass>" + FtpServer.Pass + "</FTP_Pass><HostPath>/</HostPath><LangXMLName>English.XML</LangXMLName>" +
             "<VRF_MDB>VRF_Data.mdb</VRF_MDB><Mlt_MDB /><DistrictCD>0</DistrictCD></FTPArg></DocumentElement>");
-        Directory.CreateDirectory(folder.File("Help"));
         UiRunner ui = new UiRunner();
         if (answer != null) ui.Answer = answer;
         ui.OnForm = form => { if (form is FTP_Form) UiRunner.Click(form, "button1"); else if (onDialog != null) onDialog(form); };

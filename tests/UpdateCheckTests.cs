@@ -1,7 +1,9 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using TalnoNex;
 using Xunit;
@@ -20,8 +22,11 @@ public class UpdateCheckTests
         return history;
     }
 
-    /// <summary>Opens the update check from the main menu; returns the check's two labels and its status text.</summary>
-    private static string[] RunCheck(ProgramFolder folder, Action<Form> onDialog = null)
+    /// <summary>
+    /// Opens the update check from the main menu; returns the check's two labels and its status text. The check is
+    /// closed, or with update its Update button is pressed.
+    /// </summary>
+    private static string[] RunCheck(ProgramFolder folder, Action<Form> onDialog = null, bool update = false)
     {
         File.WriteAllText(folder.File(Utils._FTPSettingXml),
             "<DocumentElement><FTPArg><FTP_Server>127.0.0.1</FTP_Server><FTP_Userid>" + FtpServer.User + "</FTP_Userid>" +
@@ -48,7 +53,8 @@ public class UpdateCheckTests
                     {
                         result = new[] { UiRunner.Field<Label>(form, "label1").Text, UiRunner.Field<Label>(form, "label2").Text,
                             UiRunner.Field<Label>(form, "lbl_Err").Text };
-                        UiRunner.Press(close);
+                        UiRunner.Press(update ? UiRunner.Field<Button>(form, "button1") : close);
+                        if (update) return;
                     }
                     UiRunner.Click(menu, "btn_Exit");
                 });
@@ -81,6 +87,32 @@ public class UpdateCheckTests
             Assert.NotEqual("The program is up to date.", labels[2]);
             Assert.Contains(new DateTime(2026, 12, 4).ToShortDateString(), labels[0]);
             Assert.Contains(new DateTime(2026, 12, 5).ToShortDateString() + " (5)", labels[1]);
+
+            // Update: the program hands the check's server, its language file and its database to the updater
+            // beside it in the updater's settings file, starts it with that file and closes.
+            DataSet handedOn = null;
+            DateTime until = DateTime.Now.AddSeconds(60);
+            Thread watcher = new Thread(() =>
+            {
+                while (handedOn == null && DateTime.Now < until)
+                {
+                    try { DataSet read = new DataSet(); read.ReadXml(folder.File("FTPArg.xml")); handedOn = read; }
+                    catch (Exception) { Thread.Sleep(5); }
+                }
+            });
+            watcher.Start();
+            RunCheck(folder, null, true);
+            watcher.Join();
+            DataRow arg = handedOn.Tables["FTPArg"].Rows[0];
+            Assert.Equal(new object[] { "127.0.0.1", FtpServer.User, FtpServer.Pass, "/", "English.XML", "LORVEVEX.mdb", "0" },
+                new[] { "FTP_Server", "FTP_Userid", "FTP_Pass", "HostPath", "LangXMLName", "VRF_MDB", "DistrictCD" }.Select(c => arg[c]).ToArray());
+            Process updater = Process.GetProcesses().Single(p => File.Exists("/proc/" + p.Id + "/cmdline")
+                && File.ReadAllText("/proc/" + p.Id + "/cmdline").EndsWith(folder.File("TORDADOR.exe") + "\0FTPArg.xml\0"));
+            // The updater took its settings (it deletes the file once read).
+            while (File.Exists(folder.File("FTPArg.xml")) && DateTime.Now < until) Thread.Sleep(100);
+            updater.Kill();
+            updater.WaitForExit();
+            Assert.False(File.Exists(folder.File("FTPArg.xml")));
 
             // A maintenance notice on the server: the maintenance dialog shows it.
             File.WriteAllText(server.Local("/Mainteance.rtf"), @"{\rtf1\ansi Back soon.}");

@@ -77,6 +77,20 @@ namespace TalnoNex
             }
         }
 
+        /// <summary>Writes the server settings of FTP_Util as the updater's settings file, which Read_FTPSetting reads.</summary>
+        public static void Write_FTPSetting(string ps_XmlFile)
+        {
+            DataTable ldt_Arg = new DataTable("FTPArg");
+            string[] ls_Values = { FTP_Util._Server, FTP_Util._Userid, FTP_Util._Pass, FTP_Util._HostPath, FTP_Util._LangXMLName,
+                FTP_Util._VRF_MDB, FTP_Util._Mlt_MDB, FTP_Util._DistrictCD };
+            foreach (string ls_Column in new[] { "FTP_Server", "FTP_Userid", "FTP_Pass", "HostPath", "LangXMLName", "VRF_MDB", "Mlt_MDB", "DistrictCD" })
+            {
+                ldt_Arg.Columns.Add(ls_Column);
+            }
+            ldt_Arg.Rows.Add(ls_Values);
+            ldt_Arg.WriteXml(ps_XmlFile);
+        }
+
         public int Connect_FTPServer()
         {
             IncreasePGB();

@@ -1101,6 +1101,7 @@ namespace TORDADOR
         private void Move_DLLHelpFiles(string ps_SubDir)
         {
             string[] ls_files = Directory.GetFiles(ps_SubDir, "*.*", SearchOption.AllDirectories);
+            CreateFoler(PathCombine(new string[] { Application.StartupPath, enm_Function.Help.ToString() }));
             for (int i = 0; i < ls_files.Length; i++)
             {
                 string ls_Dist = PathCombine(new string[] { Application.StartupPath, enm_Function.Help.ToString(), Path.GetFileName(ls_files[i]) });

@@ -105,8 +105,23 @@ namespace TalnoNex
             if (System.IO.File.Exists(ls_Setting)) FTP_Class.Read_FTPSetting(ls_Setting);
             using (Update_Form frm = new Update_Form(0))
             {
-                frm.ShowDialog(this);
+                if (frm.ShowDialog(this) != DialogResult.OK) return;
             }
+            Start_Updater();
+        }
+
+        /// <summary>
+        /// Update: the updater beside the program gets the server of the check, the language file and the
+        /// database in its settings file, and the program closes so that its files can be replaced.
+        /// </summary>
+        private void Start_Updater()
+        {
+            Utils._LangXMLName = System.IO.Path.GetFileName(XML.LanguageXMLFileName());
+            Utils._VRF_MDB = System.IO.Path.GetFileName(STC_GLB.mgo_Ini.mgs_Access);
+            Utils._DistrictCD = STC_GLB.mgo_Ini.mgi_District.ToString();
+            FTP_Class.Write_FTPSetting(System.IO.Path.Combine(Application.StartupPath, "FTPArg.xml"));
+            System.Diagnostics.Process.Start(System.IO.Path.Combine(Application.StartupPath, "TORDADOR.exe"), "FTPArg.xml");
+            this.Close();
         }
 
         /// <summary>A new project: the project's tables are cleared and the screens locked again.</summary>
