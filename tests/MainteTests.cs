@@ -59,19 +59,22 @@ public class MainteTests
             RunMainte("btn_Hist", form =>
             {
                 RunFunction(form, 1);
+                RunFunction(form, 2);
                 RunFunction(form, 3);
                 UiRunner.Press(UiRunner.Field<Button>(form, "button3"));
             });
 
             string dll = folder.File("DLL");
             Assert.Equal(new[] { "Language/English.XML" }, Entries(Path.Combine(dll, "Language.DLL")));
+            // The program package: the main program and the updater of this build (the optional final function is absent).
+            Assert.Equal(new[] { "TalnoNex.exe", "TORDADOR.exe" }, Entries(Path.Combine(dll, "LORVEVEXPrgm.DLL")));
             // Six help files over five packages: chunks of 6 / 5 + 1 = 2, each folder taking one more (3, 3, 0, 0, 0).
             Assert.Equal(new[] { 3, 3, 0, 0, 0 }, Enumerable.Range(1, 5).Select(i => Entries(Path.Combine(dll, "Help" + i + ".DLL")).Count));
             Assert.Equal(Enumerable.Range(1, 6).Select(i => "h" + i + ".htm"), Enumerable.Range(1, 2)
                 .SelectMany(i => Entries(Path.Combine(dll, "Help" + i + ".DLL"))).Select(Path.GetFileName).OrderBy(n => n));
 
             DataTable history = ReadTable(folder.File("History.XML"));
-            Assert.Equal(new[] { "Language.DLL", "Help1.DLL", "Help2.DLL", "Help3.DLL", "Help4.DLL", "Help5.DLL" },
+            Assert.Equal(new[] { "Language.DLL", "LORVEVEXPrgm.DLL", "Help1.DLL", "Help2.DLL", "Help3.DLL", "Help4.DLL", "Help5.DLL" },
                 history.Rows.Cast<DataRow>().Select(r => r["File_Name"].ToString()).Where(n => n != ""));
             DataRow language = history.Rows.Cast<DataRow>().First(r => r["File_Name"].ToString() == "Language.DLL");
             Assert.Equal("/upd/PRG/DLL/Language.DLL", language["LC_Holder2"]);
@@ -156,6 +159,7 @@ public class MainteTests
             string csv = folder.File("temps.csv");
             File.WriteAllLines(csv, new[] { "short,line", line(",1,3", -50, -50), line("2020,1,1", 10, 2), line("2020,1,2", -2, 4), line("2020,7,1", 20, 20) });
             string[] left = null, right = null, shownAgain = null;
+            object bandTemperature = null;
             RunMainte("btn_Temp", form =>
             {
                 if (form.GetType().Name == "DialogForm") { UiRunner.Choose(form, csv); return; }
@@ -169,6 +173,7 @@ public class MainteTests
                 UiRunner.WhenReady(() => grid1.DataSource != null && grid1.Rows.Count > 0, () =>
                 {
                     left = rows(grid1, new[] { "Month", "Hour", "AveTemp", "AddHour" });
+                    bandTemperature = grid1.Rows[1].Cells["Temperature"].Value;
                     right = rows(grid2, new[] { "Month", "Temp_Min", "Temp_Max", "DispOrder" });
                     UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
                     shownAgain = rows(grid2, new[] { "Month", "Temp_Min", "Temp_Max", "DispOrder" });
@@ -181,6 +186,7 @@ public class MainteTests
             Assert.Equal(72, left.Length);
             Assert.Equal(new[] { "1 0 -2 1", "1 0 10 1", "1 1 2 1", "1 1 4 1" }, left.Take(4));
             Assert.Equal("7 23 20 1", left.Last());
+            Assert.Equal(10.0, Convert.ToDouble(bandTemperature));
             // January is the coldest month (before May): display order from 7.
             Assert.Equal(new[] { "1 -2 10 7", "7 20 20 8" }, right);
             Assert.Equal(right, shownAgain);

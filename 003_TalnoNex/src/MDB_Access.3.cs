@@ -664,9 +664,9 @@ namespace TalnoNex
                 ret = executeQuery("UPDATE T_Ave_Temp SET AddHour = AddHour + ? WHERE Month = ? AND Hour = ? AND RndTemp = ?",
                     dr["Nos_Temp"], dr["Month"], dr["Hour"], ld_Rnd);
                 if (ret == 0)
-                    ret = executeQuery("INSERT INTO T_Ave_Temp (Month, Hour, subHour, AveTemp, RndTemp, AddHour) " +
-                        "SELECT ?, ?, COUNT(*) + 1, ?, ?, ? FROM T_Ave_Temp WHERE Month = ? AND Hour = ?",
-                        dr["Month"], dr["Hour"], ld_Ave, ld_Rnd, dr["Nos_Temp"], dr["Month"], dr["Hour"]);
+                    ret = executeQuery("INSERT INTO T_Ave_Temp (Month, Hour, subHour, AveTemp, RndTemp, Temperature, AddHour) " +
+                        "SELECT ?, ?, COUNT(*) + 1, ?, ?, ?, ? FROM T_Ave_Temp WHERE Month = ? AND Hour = ?",
+                        dr["Month"], dr["Hour"], ld_Ave, ld_Rnd, ld_Rnd, dr["Nos_Temp"], dr["Month"], dr["Hour"]);
                 if (ret < 0) break;
             }
             return ret;

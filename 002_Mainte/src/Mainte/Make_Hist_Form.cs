@@ -38,7 +38,7 @@ namespace Mainte {
 		//定数：機能コンボ
 		private string[] gs_Function = {"言語ファイルDLL","ATWプログラムDLL","HelpファイルDLL","LicenceファイルDLL","OthersファイルDLL","履歴の削除"};
 		//ATWプログラムファイルの固定フォルダ
-		private string[] gs_LORVEVEXProgram = {"WATERSTAGEproposer.exe","TORDADOR.exe","TORDADOR_FinalFunction.exe"};
+		private string[] gs_LORVEVEXProgram = {"TalnoNex.exe","TORDADOR.exe","TORDADOR_FinalFunction.exe"};
 
 		//変数定義
 		private bool gb_Init = false;
@@ -761,6 +761,8 @@ namespace Mainte {
 				string f = Utils.PathCombine(new string[] { BaseFolder,gs_LORVEVEXProgram[i] });
 				files[i] = f;
 			}
+			// The listed files that this installation has (TORDADOR_FinalFunction.exe is optional).
+			files = Array.FindAll(files, File.Exists);
 			//圧縮処理
 			string localFile = Utils.PathCombine(new string[] { BaseFolder,file });
 			// Only when packing succeeds are the program files moved and registered, unlike the
