@@ -74,12 +74,15 @@ public class SolutionTests
     {
         using (new ProgramFolder())
         {
-            string[] ok = null, ng = null;
+            string[] ok = null, ng = null, okByDefault = null;
             string cap = null, hur = null;
             double[] load = null, capa = null;
             int[] status = null;
             RunSolution(form =>
             {
+                // Munich's own defaults (130 m², 7.8 kW) lead to a unit that covers them.
+                UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
+                okByDefault = Grid(form, "dataGridViewEx1").Cast<DataRowView>().Select(r => r["OutDR_Name"].ToString()).ToArray();
                 UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "8";
                 UiRunner.Press(UiRunner.Field<Button>(form, "button2"));
                 ok = Grid(form, "dataGridViewEx1").Cast<DataRowView>().Select(r => r["OutDR_Name"].ToString()).ToArray();
@@ -95,6 +98,7 @@ public class SolutionTests
             });
 
             // At -10 °C the load is 8 kW and the flow 55 °C: OU-9 gives 5.6 kW (>= 60 % of 8), OU-6 3.4 kW.
+            Assert.Equal(new[] { "OU-9" }, okByDefault);
             Assert.Equal(new[] { "OU-9" }, ok);
             Assert.Equal(new[] { "OU-6" }, ng);
             Assert.Equal("8 kW / 5.60 kW", cap);

@@ -94,7 +94,7 @@ INSERT INTO M_Country VALUES ('GB', 'United Kingdom', 2, 1), ('DE', 'Germany', 1
 CREATE TABLE M_Town (Country_Code TEXT, Town_Code TEXT, Town_Name TEXT, CO2Emission REAL, PE_fuctor REAL, Surface REAL, ReqHC REAL,
   DispOrder INTEGER, PRIMARY KEY (Country_Code, Town_Code));
 INSERT INTO M_Town VALUES ('GB', 'LON', 'London', 0.233, 2.5, 120, 8, 1), ('GB', 'EDI', 'Edinburgh', 0.233, 2.5, 120, 9, 2),
-  ('DE', 'BER', 'Berlin', 0.366, 1.8, 130, 10, 1), ('DE', 'MUC', 'Munich', 0.366, 1.8, 130, 11, 2);
+  ('DE', 'BER', 'Berlin', 0.366, 1.8, 130, 7.8, 1), ('DE', 'MUC', 'Munich', 0.366, 1.8, 130, 7.8, 2);
 INSERT INTO M_Temp_MinMax (Country_Code, Town_Code, Month, dspMonth, Temp_Min, Temp_Max, DispOrder) VALUES
   ('GB', 'LON', 1, '1', 2.4, 8.1, 7), ('GB', 'LON', 2, '2', 2.2, 8.6, 8), ('GB', 'LON', 3, '3', 3.8, 11.6, 9),
   ('GB', 'LON', 4, '4', 5.6, 14.8, 10), ('GB', 'LON', 5, '5', 8.6, 18.4, 11), ('GB', 'LON', 6, '6', 11.6, 21.6, 12),

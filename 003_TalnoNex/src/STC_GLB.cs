@@ -83,7 +83,6 @@ namespace ClsSTC_GLB
         {
             if (p_stsStrip.Items.Count == 0) return;
             p_stsStrip.Items[0].Text = "";
-            Application.DoEvents();
         }
 
         public static void StsStrp_NG(StatusStrip p_stsStrip, string ps_msg)
@@ -91,7 +90,6 @@ namespace ClsSTC_GLB
             if (p_stsStrip.Items.Count == 0) return;
             p_stsStrip.Items[0].ForeColor = Color.Red;
             p_stsStrip.Items[0].Text = ps_msg;
-            Application.DoEvents();
         }
     }
 

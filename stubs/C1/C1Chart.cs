@@ -149,7 +149,9 @@ namespace C1.Win.C1Chart
         public Area ChartArea { get; } = new Area();
         public Legend Legend { get; } = new Legend();
         public Interaction Interaction { get; } = new Interaction();
-        public object DataSource { get; set; }
+        private object m_dataSource;
+        /// <summary>The bound table; setting it repaints the chart, as the real control does.</summary>
+        public object DataSource { get { return m_dataSource; } set { m_dataSource = value; Invalidate(); } }
 
         /// <summary>The chart's layout; each ChartGroup's DataSeries elements become its starting series.</summary>
         public string PropBag
