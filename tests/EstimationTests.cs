@@ -12,7 +12,10 @@ using Xunit;
 /// </summary>
 public class EstimationTests
 {
-    /// <summary>Munich, 8 kW, OU-9 chosen; then the estimation side from the menu, each visit of its unit-price screen handed to onPrices.</summary>
+    /// <summary>
+    /// A new project (the menu's New), Munich, 8 kW, OU-9 chosen; then the estimation side from the menu, each visit of
+    /// its unit-price screen handed to onPrices.
+    /// </summary>
     public static UiRunner RunEstimation(Action<Form, int> onPrices, Action<Form> onOther = null, Func<string, DialogResult> answer = null)
     {
         int menu = 0, prices = 0;
@@ -22,6 +25,7 @@ public class EstimationTests
         {
             if (form is LORVEVEX_Menu_Form)
             {
+                if (menu == 0) UiRunner.Press(UiRunner.Field<Button>(form, "btn_New"));
                 menu++;
                 UiRunner.Click(form, new[] { "", "btn_Screen1", "btn_Screen2" }.ElementAtOrDefault(menu) ?? (prices < 2 ? "btn_Estimate" : "btn_Exit"));
             }
@@ -228,6 +232,7 @@ public class EstimationTests
         using (ProgramFolder folder = new ProgramFolder())
         {
             double[] before = null, after = null;
+            string[] shown = null;
             string file = folder.File("quote.pdf");
             RunEstimate(estimate =>
             {
@@ -238,6 +243,8 @@ public class EstimationTests
                 UiRunner.Field<NmTextBox>(estimate, "nmTextBox1").Text = "10";
                 typeof(Estm_Form).GetMethod("Calc_Total", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(estimate, null);
                 after = Totals(estimate);
+                shown = UiRunner.Field<DataGridView>(estimate, "dataGridViewEx2").Rows.Cast<DataGridViewRow>()
+                    .Select(r => r.Cells["Item"].FormattedValue + " " + r.Cells["price"].FormattedValue).ToArray();
                 UiRunner.Click(estimate, "button1");
             }, form =>
             {
@@ -259,11 +266,15 @@ public class EstimationTests
             Assert.Equal(new double[] { 1400, 0, 1400, 0, 1400 }, before);
             // Two at 900 and one at 500 = 2300, less 10 % = 2070.
             Assert.Equal(new double[] { 2300, 230, 2070, 0, 2070 }, after);
+            Assert.Equal(new[] { "Subtotal 2300", "Discount 230", "Net 2070", "Tax 0", "Total 2070" }, shown);
             string text = File.ReadAllText(file);
             Assert.Contains("OU-9", text);
             Assert.Contains("1800", text);
             Assert.Contains("2070", text);
             Assert.Contains("Thank you for your enquiry.", text);
+            // The header rows after New: the quotation's number and its terms.
+            Assert.Contains("Q-0001", text);
+            Assert.Contains("Free delivery", text);
         }
     }
 
@@ -278,7 +289,7 @@ public class EstimationTests
                 Estm_Form form = (Estm_Form)estimate;
                 System.Reflection.MethodInfo calc = typeof(Estm_Form).GetMethod("Calc_Total", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 UiRunner.Field<NmTextBox>(estimate, "nmTextBox1").Text = "10.25";
-                foreach (object[] basic in new[] { new object[] { 1, 20.0, 0 }, new object[] { 2, 20.0, 0 }, new object[] { 0, 0.0, 1 }, new object[] { 0, 0.0, 2 } })
+                foreach (object[] basic in new[] { new object[] { 1, 20.0, 0 }, new object[] { 0, 0.0, 2 } })
                 {
                     form.g_dtRBasic_data["Tax_Div"] = basic[0];
                     form.g_dtRBasic_data["Tax_rate"] = basic[1];
@@ -286,16 +297,28 @@ public class EstimationTests
                     calc.Invoke(form, null);
                     totals.Add(Totals(estimate));
                 }
-                UiRunner.Click(estimate, "Mnubtn_Mnyu");
-            }, form => { });
+                // Tax included at 20 % and rounding down, chosen in Basic information from the estimate screen.
+                Menu(estimate, "SettingMenuItem3");
+                UiRunner.WhenReady(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1 && Totals(estimate)[1] == 143, () =>
+                {
+                    totals.Add(Totals(estimate));
+                    UiRunner.Click(estimate, "Mnubtn_Mnyu");
+                });
+            }, form =>
+            {
+                if (!(form is Basic_Information_Form)) return;
+                UiRunner.Field<ComboBox>(form, "combTax").SelectedValue = 2;
+                UiRunner.Field<NmTextBox>(form, "nmTextBox1").Text = "20";
+                UiRunner.Field<ComboBox>(form, "combRound").SelectedValue = 1;
+                UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+            });
 
             // 10.25 % of 1400 = 143.5, rounded to 144; tax added: 20 % of 1256 = 251.2 -> 251, total 1507.
             Assert.Equal(new double[] { 1400, 144, 1256, 251, 1507 }, totals[0]);
-            // Tax contained: 1256 x 20 / 120 = 209.3 -> 209, the total stays the net.
-            Assert.Equal(new double[] { 1400, 144, 1256, 209, 1256 }, totals[1]);
-            // Rounding down and up of the 143.5 discount.
-            Assert.Equal(143, totals[2][1]);
-            Assert.Equal(144, totals[3][1]);
+            // Rounding up of the 143.5 discount.
+            Assert.Equal(144, totals[1][1]);
+            // Basic information: rounding down gives 143; tax contained: 1257 x 20 / 120 = 209.5 -> 209, the total stays the net.
+            Assert.Equal(new double[] { 1400, 143, 1257, 209, 1257 }, totals[2]);
         }
     }
 }

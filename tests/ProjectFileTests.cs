@@ -58,8 +58,15 @@ public class ProjectFileTests
             string file = folder.File("projects", "munich.lvx");
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             string town = null;
-            UiRunner ui = SaveNewOpen(file, true, file, form => town = Town());
+            int headerLines = 0;
+            UiRunner ui = SaveNewOpen(file, true, file, form =>
+            {
+                town = Town();
+                headerLines = STC_GLB.mgo_Dba.get_D_Est_Header_Footer().Rows.Cast<System.Data.DataRow>().Count(r => r["output_chek"].Equals(true));
+            });
             Assert.Equal("MUC", town);
+            // The quotation's twelve header and footer lines keep their switch on.
+            Assert.Equal(12, headerLines);
             Assert.StartsWith("Prefernce.XML", File.ReadAllText(file));
             Assert.DoesNotContain(Directory.GetFiles(Path.GetDirectoryName(file)), f => f.EndsWith(".XML", StringComparison.OrdinalIgnoreCase));
         }

@@ -30,13 +30,15 @@ INSERT INTO M_CultureInfo VALUES (1033, 2), (2057, 2), (1031, 2), (1036, 2), (10
 CREATE TABLE M_DefaultWBT (HC_Kind TEXT, DBTemp REAL, WBTemp REAL, PRIMARY KEY (HC_Kind, DBTemp));
 CREATE TABLE M_ControllerMS (Kind INTEGER, CntrllrID INTEGER, Message TEXT, Pict_FileName TEXT, PRIMARY KEY (Kind, CntrllrID));
 
--- The open project.
+-- The open project, which starts as a new project's row (M_Project; the menu's New puts it back).
 CREATE TABLE D_Project (xIndex INTEGER PRIMARY KEY, PRJ_Name TEXT, ManageNo TEXT, ClientName TEXT, Address TEXT, Tel TEXT,
   Fax TEXT, e_mail TEXT, Customer TEXT, Installer TEXT, Consultant TEXT, Construct TEXT, instllation_Date TEXT,
   Commission_Start TEXT, Remarks TEXT, Staff TEXT, NewPrjct INTEGER, Company TEXT, your_mail TEXT);
-INSERT INTO D_Project (xIndex, PRJ_Name, ManageNo, ClientName, Address, Tel, Fax, e_mail, Customer, Installer, Consultant,
+CREATE TABLE M_Project AS SELECT * FROM D_Project;
+INSERT INTO M_Project (xIndex, PRJ_Name, ManageNo, ClientName, Address, Tel, Fax, e_mail, Customer, Installer, Consultant,
   Construct, instllation_Date, Commission_Start, Remarks, Staff, NewPrjct, Company, your_mail)
   VALUES (1, '', '', '', '', '', '', '', '', '', '', '', '', '', '', '', 1, '', '');
+INSERT INTO D_Project SELECT * FROM M_Project;
 CREATE TABLE D_LORVEVEXInfo (xIndex INTEGER PRIMARY KEY, Country_Code TEXT, Town_Code TEXT, CO2Emission REAL, PE_fuctor REAL,
   Climate_Zone INTEGER, Type_ID TEXT, DHW INTEGER, Application INTEGER, ReqHC REAL, ReqTC REAL, Hydraulic_ID TEXT,
   Outdoor_ID TEXT, TankID TEXT, Series_ID TEXT, PS TEXT, Surface REAL, Emitter INTEGER, FTH_Low REAL, FTH_High REAL,
@@ -196,11 +198,14 @@ INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5
   (40, 7, 1, 7, 1359), (40, 61, 10, 1, 1360), (40, 61, 10, 2, 1361), (40, 61, 10, 3, 1362), (40, 61, 10, 4, 1363),
   (40, 61, 11, 1, 1364), (40, 61, 11, 2, 750), (40, 61, 11, 3, 1365), (40, 61, 11, 4, 1308), (40, 61, 12, 1, 752),
   (40, 61, 12, 2, 756), (40, 61, 12, 3, 1366), (40, 8, 2, 1, 1351), (40, 8, 2, 2, 1352), (40, 5, 2, 7, 1307);
--- The quotation's header rows (H1 number, H3-H11 texts and switches, H4 its note in F_Data) and footer (F1), and the
--- estimate screen's captions (its lines' columns, the totals, the quotation button).
-INSERT INTO D_Est_Header_Footer VALUES ('H', 1, 1, 'Q-0001', ''), ('H', 2, 1, '', ''), ('H', 3, 1, '', ''), ('H', 4, 1, '', 'Prices valid for 30 days'),
-  ('H', 5, 1, '', ''), ('H', 6, 1, '', ''), ('H', 7, 1, '', ''), ('H', 8, 1, 'Free delivery', ''), ('H', 9, 1, 'Two weeks', ''),
-  ('H', 10, 1, '30 days net', ''), ('H', 11, 1, '', ''), ('F', 1, 1, '', 'Thank you for your enquiry.');
+-- The quotation's header rows (H1 number, H3-H11 texts and switches, H4 its note in F_Data) and footer (F1) as shipped
+-- (M_Est_Header_Footer, which a new project starts from), and the estimate screen's captions (its lines' columns, the
+-- totals, the quotation button).
+CREATE TABLE M_Est_Header_Footer AS SELECT * FROM D_Est_Header_Footer;
+INSERT INTO M_Est_Header_Footer VALUES ('H', 1, 1, 'Q-0001', ''), ('H', 2, 1, '', ''), ('H', 3, 1, '', ''), ('H', 4, 1, '', 'Prices valid for 30 days'),
+  ('H', 5, 1, '', ''), ('H', 6, 1, '', ''), ('H', 7, 1, '', ''), ('H', 8, 1, 'Free delivery', ''), ('H', 9, 1, '30 days net', ''),
+  ('H', 10, 1, 'Two weeks', ''), ('H', 11, 1, '', ''), ('F', 1, 1, '', 'Thank you for your enquiry.');
+INSERT INTO D_Est_Header_Footer SELECT * FROM M_Est_Header_Footer;
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (41, 7, 1, 1, 1354), (41, 7, 1, 2, 1353), (41, 7, 1, 3, 1367),
   (41, 7, 1, 4, 1358), (41, 7, 1, 5, 1368), (41, 7, 2, 1, 1370), (41, 7, 2, 2, 1371), (41, 7, 2, 3, 1372), (41, 7, 2, 4, 1373),
   (41, 7, 2, 5, 1374), (41, 5, 1, 1, 1369);

@@ -78,6 +78,14 @@ namespace TalnoNex
             dataGridViewEx2.SetBounds(8, panel1.Height - 170, 400, 160);
             dataGridViewEx2.ReadOnly = true;
             dataGridViewEx2.AllowUserToAddRows = false;
+            // The totals' item and amount, headed as the lines' item and amount columns.
+            foreach (string ls_Col in new[] { "Item", "price" })
+            {
+                DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
+                col.Name = col.DataPropertyName = ls_Col;
+                col.HeaderText = STC_GLB.mgo_Dba.Get_Language(DisplayNo, 7, 1, ls_Col == "Item" ? 2 : 5);
+                dataGridViewEx2.Columns.Add(col);
+            }
             panel1.Controls.AddRange(new Control[] { nmTextBox1, button1, dataGridViewEx1, dataGridViewEx2 });
             Calc_Total();
         }
@@ -100,6 +108,17 @@ namespace TalnoNex
             gdt_Total.Columns.Add("price", typeof(double));
             for (int i = 0; i < ld_Vals.Length; i++) gdt_Total.Rows.Add(i + 1, STC_GLB.mgo_Dba.Get_Language(DisplayNo, 7, 2, i + 1), ld_Vals[i]);
             dataGridViewEx2.DataSource = gdt_Total;
+        }
+
+        /// <summary>
+        /// After Basic information: its tax and rounding (row 1) become the estimate's own (row 2), which is
+        /// stored, and the totals are worked out again.
+        /// </summary>
+        public void Take_BasicInfo()
+        {
+            foreach (string ls_Col in new[] { "Tax_Div", "Tax_rate", "Rounding", "Decimal_PointNumber" }) g_dtRBasic_data[ls_Col] = g_dtRBasic[ls_Col];
+            STC_GLB.mgo_Dba.UpInsert_D_BasicInfo(g_dtRBasic_data);
+            Calc_Total();
         }
 
         /// <summary>Previews the quotation of the lines (their amounts as the price) and the totals.</summary>

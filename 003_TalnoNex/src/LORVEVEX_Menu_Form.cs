@@ -124,10 +124,11 @@ namespace TalnoNex
             this.Close();
         }
 
-        /// <summary>A new project: the project's tables are cleared and the screens locked again.</summary>
+        /// <summary>A new project: the project's tables are cleared (the project row, header and footer as shipped) and the screens locked again.</summary>
         private void btn_New_Click(object sender, EventArgs e)
         {
             STC_GLB.mgo_Dba.Delete_AllDataTable();
+            STC_GLB.mgo_Dba.Init_NewProject();
             XML.initStaticValue(true);
             LORVEVEX_Menu_Form_VisibleChanged(this, EventArgs.Empty);
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Data.OleDb;
 using System.Windows.Forms;
@@ -80,7 +81,11 @@ namespace TalnoNex
             {
                 if (!p_Row.Table.Columns.Contains(col.ColumnName)) continue;
                 ll_Cols.Add("[" + col.ColumnName + "]");
-                ll_Vals.Add(p_Row[col.ColumnName]);
+                // A project file's values come as text: each is stored as its column's type.
+                object lo_Val = p_Row[col.ColumnName];
+                if (lo_Val is string && col.DataType != typeof(string))
+                    lo_Val = (string)lo_Val == "" ? DBNull.Value : Convert.ChangeType(lo_Val, col.DataType, CultureInfo.InvariantCulture);
+                ll_Vals.Add(lo_Val);
             }
             string ls_Query = "INSERT INTO " + ps_Table + " (" + string.Join(", ", ll_Cols) + ") VALUES (" +
                 string.Join(", ", ll_Cols.Select(c => "?")) + ")";
@@ -272,6 +277,13 @@ namespace TalnoNex
         public int Ins_D_Est_Header_Footer(DataTable pdt_Tbl)
         {
             return ReplaceRows("D_Est_Header_Footer", pdt_Tbl);
+        }
+
+        /// <summary>A new project's rows as shipped: the project row (M_Project), the quotation's header and footer (M_Est_Header_Footer).</summary>
+        public int Init_NewProject()
+        {
+            executeQuery("INSERT INTO D_Project SELECT * FROM M_Project");
+            return executeQuery("INSERT INTO D_Est_Header_Footer SELECT * FROM M_Est_Header_Footer");
         }
 
         public DataTable get_D_Estination()

@@ -62,12 +62,22 @@ namespace TalnoNex
             choice_Brbox_enable();
         }
 
-        /// <summary>The cost table: the stored prices, and a row for each of the project's units that has none.</summary>
+        /// <summary>
+        /// The cost table of the project's units (the material list, numbered as Material_Kind): a unit's stored
+        /// prices, or a new row for a unit that has none; the rows of units no longer in the project go.
+        /// </summary>
         public void make_UnitList()
         {
             g_dtbCost = STC_GLB.mgo_Dba.get_D_Est_UnitPrice();
+            DataTable ldt_Units = CM.Make_Layout_MaterialList();
+            foreach (DataRow ldr in g_dtbCost.Select())
+            {
+                int li_Row = STC_GLB.Cnvrt_int(0, ldr["Material_Kind"].ToString()) - 1;
+                if (li_Row < 0 || li_Row >= ldt_Units.Rows.Count || ldt_Units.Rows[li_Row]["ModelCD"].ToString() != ldr["Unit_ID"].ToString())
+                    g_dtbCost.Rows.Remove(ldr);
+            }
             int li_Kind = 0;
-            foreach (DataRow ldr in CM.Make_Layout_MaterialList().Rows)
+            foreach (DataRow ldr in ldt_Units.Rows)
             {
                 li_Kind++;
                 if (g_dtbCost.Rows.Find(new object[] { li_Kind, ldr["ModelCD"].ToString() }) != null) continue;
@@ -160,7 +170,7 @@ namespace TalnoNex
             }
         }
 
-        /// <summary>Stores the prices and the estimate's lines at the chosen price list.</summary>
+        /// <summary>Stores the prices and the estimate's lines at the chosen price list, one line for each listed unit.</summary>
         public void FormClosingProsess()
         {
             if (dataGridViewEx1 != null && dataGridViewEx1.DataSource != null)
@@ -182,6 +192,12 @@ namespace TalnoNex
                     ldr_Line["Quantity"] = 1;
                     ldt_Est.Rows.Add(ldr_Line);
                 }
+            }
+            foreach (DataRow ldr_Line in ldt_Est.Select())
+            {
+                if (g_dtbCost.Rows.Find(new object[] { ldr_Line["Material_Kind"], ldr_Line["Unit_ID"] }) != null) continue;
+                STC_GLB.mgo_Dba.Delete_D_Estination(ldr_Line);
+                ldt_Est.Rows.Remove(ldr_Line);
             }
             STC_GLB.mgo_Dba.UpInsert_D_Estination(0, 0, ldt_Est);
         }
