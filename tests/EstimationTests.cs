@@ -275,6 +275,10 @@ public class EstimationTests
             // The header rows after New: the quotation's number and its terms.
             Assert.Contains("Q-0001", text);
             Assert.Contains("Free delivery", text);
+            // Its title and column headers; each term by its label.
+            Assert.Contains("Quotation\n", text.Replace("\r", ""));
+            Assert.Contains("Model\tItem\tCustomer code\tRemarks\tQuantity\tPrice", text);
+            Assert.Contains("Payment\t30 days net", text);
         }
     }
 

@@ -83,6 +83,9 @@ public class ReportTests
             // The outdoor unit's data (item 40) is the one place of its refrigerant's name.
             Assert.Contains(all, t => t.Contains("R32"));
             Assert.DoesNotContain(without, t => t.Contains("R32"));
+            // Every section has its title and every value its label, and the disclaimer closes the report.
+            Assert.DoesNotContain(all, t => System.Text.RegularExpressions.Regex.IsMatch(t, @"^\d+\.( \d+)? *$|^ *: |Text\d"));
+            Assert.Contains(all, t => t.StartsWith("The values in this report"));
         }
     }
 

@@ -26,11 +26,13 @@ public class TalnoNexStartTests
         {
             MethodInfo main = typeof(LORVEVEX_Menu_Form).Assembly.GetType("TalnoNex.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             string exitCaption = null;
+            string[] emptyCaptions = null;
             UiRunner ui = new UiRunner();
             ui.OnForm = form =>
             {
                 if (!(form is LORVEVEX_Menu_Form)) return;
                 exitCaption = UiRunner.Field<Button>(form, "btn_Exit").Text;
+                emptyCaptions = UiRunner.Field<FlowLayoutPanel>(form, "flp_Buttons").Controls.Cast<Control>().Where(b => b.Text == "").Select(b => b.Name).ToArray();
                 UiRunner.Click(form, "btn_Exit");
             };
             ui.Run(() => main.Invoke(null, new object[] { new string[0] }));
@@ -40,6 +42,7 @@ public class TalnoNexStartTests
             ui.Run(() => main.Invoke(null, new object[] { new string[0] }));
 
             Assert.Equal("Exit", exitCaption);
+            Assert.Empty(emptyCaptions);
             Assert.Equal(new[] { "A multiple running is not possible." }, ui.Messages);
             // The language file was loaded into the database's language table; the preferences were read.
             using (LORVEVEX_Menu_Form menu = StartMenu())

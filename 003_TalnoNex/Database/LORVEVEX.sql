@@ -208,4 +208,10 @@ INSERT INTO M_Est_Header_Footer VALUES ('H', 1, 1, 'Q-0001', ''), ('H', 2, 1, ''
 INSERT INTO D_Est_Header_Footer SELECT * FROM M_Est_Header_Footer;
 INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (41, 7, 1, 1, 1354), (41, 7, 1, 2, 1353), (41, 7, 1, 3, 1367),
   (41, 7, 1, 4, 1358), (41, 7, 1, 5, 1368), (41, 7, 2, 1, 1370), (41, 7, 2, 2, 1371), (41, 7, 2, 3, 1372), (41, 7, 2, 4, 1373),
-  (41, 7, 2, 5, 1374), (41, 5, 1, 1, 1369);
+  (41, 7, 2, 5, 1374), (41, 5, 1, 1, 1369), (41, 1, 1, 1, 1356);
+-- The menu's Report button; Basic information (display 40, group 2): its labels (kind 1: tax kind, delivery, delivery
+-- date, payment, validity, remarks, tax rate, rounding, currency, decimal places) and group boxes (kind 6).
+INSERT INTO M_LanguageMap (Disp_No, Kind, GroupNO, xIndex, Msg_No) VALUES (10, 5, 3, 6, 1306),
+  (40, 1, 2, 1, 1373), (40, 1, 2, 2, 677), (40, 1, 2, 3, 678), (40, 1, 2, 4, 679), (40, 1, 2, 5, 680), (40, 1, 2, 6, 268),
+  (40, 1, 2, 7, 1375), (40, 1, 2, 8, 1376), (40, 1, 2, 9, 1377), (40, 1, 2, 10, 1378),
+  (40, 6, 2, 1, 1379), (40, 6, 2, 2, 1380), (40, 6, 2, 4, 1381), (40, 6, 2, 5, 1382);

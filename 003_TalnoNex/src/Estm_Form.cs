@@ -16,6 +16,7 @@ namespace TalnoNex
     {
         private DataGridViewEx dataGridViewEx1 = new DataGridViewEx();
         private DataGridViewEx dataGridViewEx2 = new DataGridViewEx();
+        private Label label1 = new Label();
         private NmTextBox nmTextBox1 = new NmTextBox();
         private Button button1 = new Button();
         private DataTable gdt_Lines;
@@ -26,19 +27,20 @@ namespace TalnoNex
             this.Name = "Estm_Form";
             this.DisplayNo = STC_GLB.ENUM_DispNo.NO_DISP_41;
             this.Load += Estm_Form_Load;
+            label1.Name = "label1";
+            label1.SetBounds(8, 9, 120, 20);
             nmTextBox1.Name = "nmTextBox1";
-            nmTextBox1.SetBounds(8, 6, 80, 22);
+            nmTextBox1.SetBounds(130, 6, 80, 22);
             nmTextBox1.Text = "0";
             nmTextBox1.Validated += delegate { Calc_Total(); };
             button1.Name = "button1";
-            button1.SetBounds(100, 4, 160, 26);
+            button1.SetBounds(222, 4, 160, 26);
             button1.Click += button1_Click;
         }
 
         private void Estm_Form_Load(object sender, EventArgs e)
         {
             Disp_MenuCntrol();
-            disp_Controls_Caption(1);
             ChangeMenuBtnBackColor(DisplayNo);
             DataTable ldt_Basic = STC_GLB.mgo_Dba.get_D_BasicInfo(1);
             if (ldt_Basic.Rows.Count == 0) new XMLFileAccess().make_initBasicInfo(ref ldt_Basic);
@@ -86,7 +88,8 @@ namespace TalnoNex
                 col.HeaderText = STC_GLB.mgo_Dba.Get_Language(DisplayNo, 7, 1, ls_Col == "Item" ? 2 : 5);
                 dataGridViewEx2.Columns.Add(col);
             }
-            panel1.Controls.AddRange(new Control[] { nmTextBox1, button1, dataGridViewEx1, dataGridViewEx2 });
+            panel1.Controls.AddRange(new Control[] { label1, nmTextBox1, button1, dataGridViewEx1, dataGridViewEx2 });
+            disp_Controls_Caption(1);
             Calc_Total();
         }
 
