@@ -20,7 +20,7 @@ public class ProjectFileTests
     private static UiRunner SaveNewOpen(string file, bool save, string open, Action<Form> afterOpen)
     {
         int visits = 0;
-        bool opening = false, chosen = false;
+        bool opening = false, chosen = false, opened = false;
         return LocationTests.RunMenu(form =>
         {
             if (form.GetType().Name == "DialogForm")
@@ -43,8 +43,10 @@ public class ProjectFileTests
                     UiRunner.Press(UiRunner.Field<Button>(form, "btn_New"));
                     Assert.Equal("", Town());
                     opening = true;
+                    // Runs after the program's own Open handler has returned (its messages answered).
+                    UiRunner.Field<Button>(form, "btn_Open").Click += delegate { opened = true; };
                     UiRunner.Click(form, "btn_Open");
-                    UiRunner.WhenReady(() => chosen && OnlyMenuOpen(), () => { afterOpen(form); form.Close(); });
+                    UiRunner.WhenReady(() => chosen && opened && OnlyMenuOpen(), () => { afterOpen(form); form.Close(); });
                 });
             }
         });
