@@ -27,7 +27,8 @@ public class TordadorTests
         for (int i = 0; i < Packages.Length; i++)
         {
             string folder = Packages[i] == "Help1" ? "HELP" : "DLL";
-            history.Rows.Add((i + 1).ToString(), "true", Packages[i] + ".zzz", "/PRG/" + folder + "/" + Packages[i] + ".zzz", (i + 1).ToString());
+            string extension = Packages[i] == "Others" ? ".DLL" : ".zzz"; // Mainte names its packages *.DLL
+            history.Rows.Add((i + 1).ToString(), "true", Packages[i] + extension, "/PRG/" + folder + "/" + Packages[i] + extension, (i + 1).ToString());
         }
         history.WriteXml(server.Local("/PRG/DLL/History.XML"));
 
@@ -35,7 +36,7 @@ public class TordadorTests
         Zip(server.Local("/PRG/DLL/LORVEVEXPrgm.zzz"), "Prg_Test.txt", "program", "TORDADOR.EXE", "updater");
         Zip(server.Local("/PRG/HELP/Help1.zzz"), "Help1/help1.htm", "help");
         Zip(server.Local("/PRG/DLL/Licence.zzz"), "Licence/licence.txt", "licence");
-        Zip(server.Local("/PRG/DLL/Others.zzz"), "sub/others.txt", "others");
+        Zip(server.Local("/PRG/DLL/Others.DLL"), "sub/others.txt", "others");
         Zip(server.Local("/PRG/Image/Image.zzz"), "Image/img.txt", "image");
         Zip(server.Local("/PRG/MDB/Data.mmm"), "Data.mdb", "database");
         Directory.CreateDirectory(server.Local("/MlAddress2/AutoUpdate/x"));

@@ -899,7 +899,7 @@ namespace TORDADOR
                             MoveAndConnectMDB(wls_files[i]);
                             wb_chk = false;
                         }
-                        else if (lsV_ext.ToLower() == "." + enm_Extension.zzz.ToString())
+                        else if (lsV_ext.ToLower() == "." + enm_Extension.zzz.ToString() || lsV_ext.ToLower() == "." + enm_Extension.DLL.ToString().ToLower())
                         {
                             if (lsV_OrgFName == gs_pathImage)
                             {
