@@ -207,12 +207,12 @@ public class EstimationTests
         return ((DataTable)UiRunner.Field<DataGridView>(estimate, "dataGridViewEx2").DataSource).Rows.Cast<DataRow>().Select(r => (double)r["price"]).ToArray();
     }
 
-    /// <summary>Prices OU-9 at 1000 less 10 % and HU-1 at 500, then hands the estimate screen to onEstimate.</summary>
-    private static UiRunner RunEstimate(Action<Form> onEstimate, Action<Form> onOther)
+    /// <summary>Prices OU-9 at 1000 less 10 % and HU-1 at 500, then hands the estimate screen to onEstimate (and a second visit of the unit-price screen to onPrices2).</summary>
+    private static UiRunner RunEstimate(Action<Form> onEstimate, Action<Form> onOther, Action<Form> onPrices2 = null)
     {
         return RunEstimation((form, visit) =>
         {
-            if (visit == 2) { UiRunner.Click(form, "Mnubtn_Mnyu"); return; }
+            if (visit == 2) { if (onPrices2 != null) onPrices2(form); else UiRunner.Click(form, "Mnubtn_Mnyu"); return; }
             DataGridView grid = UiRunner.Field<DataGridView>(form, "dataGridViewEx1");
             Edit(grid, 0, "Unit_Price0", "1000");
             Edit(grid, 0, "Discount_Rate0", "10");
@@ -233,6 +233,7 @@ public class EstimationTests
         {
             double[] before = null, after = null;
             string[] shown = null;
+            bool termsSet = false;
             string file = folder.File("quote.pdf");
             RunEstimate(estimate =>
             {
@@ -245,10 +246,20 @@ public class EstimationTests
                 after = Totals(estimate);
                 shown = UiRunner.Field<DataGridView>(estimate, "dataGridViewEx2").Rows.Cast<DataGridViewRow>()
                     .Select(r => r.Cells["Item"].FormattedValue + " " + r.Cells["price"].FormattedValue).ToArray();
-                UiRunner.Click(estimate, "button1");
+                Menu(estimate, "SettingMenuItem3");
+                UiRunner.WhenReady(() => termsSet && Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1, () => UiRunner.Click(estimate, "button1"));
             }, form =>
             {
-                if (form is Quotation_Peview_Form)
+                if (form is Basic_Information_Form)
+                {
+                    UiRunner.Field<TextBox>(form, "textBox2").Text = "Three weeks";
+                    UiRunner.Field<TextBox>(form, "textBox3").Text = "60 days net";
+                    UiRunner.Field<TextBox>(form, "textBox4").Text = "31 January";
+                    UiRunner.Field<RichTextBox>(form, "richTextBox1").Text = "Installed by us.";
+                    UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+                    termsSet = true;
+                }
+                else if (form is Quotation_Peview_Form)
                 {
                     C1.Win.C1Preview.C1PrintPreviewControl preview = UiRunner.Field<C1.Win.C1Preview.C1PrintPreviewControl>(form, "c1PrintPreviewControl1");
                     ToolStripItem pdf = preview.ToolBars.File.ToolStrip.Items.Cast<ToolStripItem>().First(i => i.ToolTipText == "PDF output");
@@ -271,14 +282,15 @@ public class EstimationTests
             Assert.Contains("OU-9", text);
             Assert.Contains("1800", text);
             Assert.Contains("2070", text);
-            Assert.Contains("Thank you for your enquiry.", text);
-            // The header rows after New: the quotation's number and its terms.
+            // The header rows after New: the quotation's number; its terms and remarks as Basic information holds them.
             Assert.Contains("Q-0001", text);
-            Assert.Contains("Free delivery", text);
+            Assert.Contains("Installed by us.", text);
             // Its title and column headers; each term by its label.
             Assert.Contains("Quotation\n", text.Replace("\r", ""));
             Assert.Contains("Model\tItem\tCustomer code\tRemarks\tQuantity\tPrice", text);
-            Assert.Contains("Payment\t30 days net", text);
+            Assert.Contains("Payment\t60 days net", text);
+            Assert.Contains("Delivery date\tThree weeks", text);
+            Assert.Contains("Valid until\t31 January", text);
         }
     }
 
@@ -288,8 +300,16 @@ public class EstimationTests
         using (new ProgramFolder())
         {
             System.Collections.Generic.List<double[]> totals = new System.Collections.Generic.List<double[]>();
+            int estimates = 0, basics = 0;
+            double cappedRate = -1;
             RunEstimate(estimate =>
             {
+                if (++estimates == 2)
+                {
+                    totals.Add(Totals(estimate));
+                    UiRunner.Click(estimate, "Mnubtn_Mnyu");
+                    return;
+                }
                 Estm_Form form = (Estm_Form)estimate;
                 System.Reflection.MethodInfo calc = typeof(Estm_Form).GetMethod("Calc_Total", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
                 UiRunner.Field<NmTextBox>(estimate, "nmTextBox1").Text = "10.25";
@@ -301,28 +321,39 @@ public class EstimationTests
                     calc.Invoke(form, null);
                     totals.Add(Totals(estimate));
                 }
-                // Tax included at 20 % and rounding down, chosen in Basic information from the estimate screen.
+                // Tax included at 20 %, rounding down and a discount limit of 5 %, chosen in Basic information from the estimate screen.
                 Menu(estimate, "SettingMenuItem3");
-                UiRunner.WhenReady(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1 && Totals(estimate)[1] == 143, () =>
+                UiRunner.WhenReady(() => Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1 && Totals(estimate)[1] == 148, () =>
                 {
                     totals.Add(Totals(estimate));
-                    UiRunner.Click(estimate, "Mnubtn_Mnyu");
+                    UiRunner.Click(estimate, "mnuBtnEx1");
                 });
             }, form =>
             {
                 if (!(form is Basic_Information_Form)) return;
-                UiRunner.Field<ComboBox>(form, "combTax").SelectedValue = 2;
-                UiRunner.Field<NmTextBox>(form, "nmTextBox1").Text = "20";
+                UiRunner.Field<ComboBox>(form, "combTax").SelectedValue = ++basics == 1 ? 2 : 1;
+                UiRunner.Field<NmTextBox>(form, "nmTextBox1").Text = basics == 1 ? "20" : "10";
                 UiRunner.Field<ComboBox>(form, "combRound").SelectedValue = 1;
+                if (basics == 1) UiRunner.Field<NmTextBox>(form, "nmTextBox2").Text = "5";
                 UiRunner.Press(UiRunner.Field<Button>(form, "button1"));
+            }, prices =>
+            {
+                // Back on the unit-price screen: tax added at 10 % from here, then the estimate again.
+                cappedRate = Convert.ToDouble(Row(prices, 0)["Discount_Rate0"]);
+                Menu(prices, "SettingMenuItem3");
+                UiRunner.WhenReady(() => basics == 2 && Application.OpenForms.Cast<Form>().Count(f => f.Visible) == 1, () => UiRunner.Click(prices, "mnuBtnEx2"));
             });
 
             // 10.25 % of 1400 = 143.5, rounded to 144; tax added: 20 % of 1256 = 251.2 -> 251, total 1507.
             Assert.Equal(new double[] { 1400, 144, 1256, 251, 1507 }, totals[0]);
             // Rounding up of the 143.5 discount.
             Assert.Equal(144, totals[1][1]);
-            // Basic information: rounding down gives 143; tax contained: 1257 x 20 / 120 = 209.5 -> 209, the total stays the net.
-            Assert.Equal(new double[] { 1400, 143, 1257, 209, 1257 }, totals[2]);
+            // Basic information: the limit caps OU-9's 10 % to 5 % (950), in the estimate and on the unit-price screen;
+            // 10.25 % of 950 + 500 rounded down is 148; tax contained: 1302 x 20 / 120 = 217, the total stays the net.
+            Assert.Equal(new double[] { 1450, 148, 1302, 217, 1302 }, totals[2]);
+            Assert.Equal(5, cappedRate);
+            // Tax added at 10 % set from the unit-price screen reaches the estimate shown next (no discount): 1450 + 145.
+            Assert.Equal(new double[] { 1450, 0, 1450, 145, 1595 }, totals[3]);
         }
     }
 }

@@ -51,9 +51,9 @@ namespace TalnoNex
             {
                 ldt_Data.Rows.Add(g_dtRBasic.ItemArray);
                 ldt_Data.Rows[0]["xIndex"] = 2;
-                STC_GLB.mgo_Dba.UpInsert_D_BasicInfo(ldt_Data);
             }
             g_dtRBasic_data = ldt_Data.Rows[0];
+            g_dtbCost = STC_GLB.mgo_Dba.get_D_Est_UnitPrice();
 
             gdt_Lines = STC_GLB.mgo_Dba.get_D_Estination();
             gdt_Lines.Columns.Add("Amount", typeof(double), "Quantity * Price");
@@ -90,7 +90,7 @@ namespace TalnoNex
             }
             panel1.Controls.AddRange(new Control[] { label1, nmTextBox1, button1, dataGridViewEx1, dataGridViewEx2 });
             disp_Controls_Caption(1);
-            Calc_Total();
+            Take_BasicInfo();
         }
 
         /// <summary>The totals (ItemNo, Item, price) of the lines, the discount and the tax.</summary>
@@ -114,13 +114,28 @@ namespace TalnoNex
         }
 
         /// <summary>
-        /// After Basic information: its tax and rounding (row 1) become the estimate's own (row 2), which is
-        /// stored, and the totals are worked out again.
+        /// When shown and after Basic information: its tax and rounding (row 1) become the estimate's own (row 2),
+        /// its terms the quotation's (header rows H8-H11, footer F1); the lines take their price list's price
+        /// from the cost table (which Basic information may have capped), which is stored; the totals are worked out again.
         /// </summary>
         public void Take_BasicInfo()
         {
             foreach (string ls_Col in new[] { "Tax_Div", "Tax_rate", "Rounding", "Decimal_PointNumber" }) g_dtRBasic_data[ls_Col] = g_dtRBasic[ls_Col];
             STC_GLB.mgo_Dba.UpInsert_D_BasicInfo(g_dtRBasic_data);
+            DataTable ldt_HF = STC_GLB.mgo_Dba.get_D_Est_Header_Footer();
+            string[] ls_Terms = { "Delivery_Pos", "Payment_Condition", "Delivery_date", "Expiry_Date" };
+            for (int i = 0; i < ls_Terms.Length; i++) ldt_HF.Rows.Find(new object[] { "H", 8 + i })["item_Data"] = g_dtRBasic[ls_Terms[i]];
+            ldt_HF.Rows.Find(new object[] { "F", 1 })["F_Data"] = g_dtRBasic["Remarks"];
+            STC_GLB.mgo_Dba.Ins_D_Est_Header_Footer(ldt_HF);
+            DataTable ldt_Stored = STC_GLB.mgo_Dba.get_D_Est_UnitPrice();
+            foreach (DataRow ldr in gdt_Lines.Rows)
+            {
+                object[] lo_Key = { ldr["Material_Kind"], ldr["Unit_ID"] };
+                DataRow ldr_Old = ldt_Stored.Rows.Find(lo_Key), ldr_New = g_dtbCost.Rows.Find(lo_Key);
+                for (int i = 0; ldr_Old != null && ldr_New != null && i <= 5; i++)
+                    if (ldr_Old["Price" + i].Equals(ldr["Price"])) { ldr["Price"] = ldr_New["Price" + i]; break; }
+            }
+            STC_GLB.mgo_Dba.UpInsert_D_Est_UnitPrice(g_dtbCost);
             Calc_Total();
         }
 
