@@ -200,7 +200,7 @@ namespace TalnoNex
                     {
                         // 単価表の画面表示
                         UnitPrice_Instance.display_Costtable();
-                        if (this is Estm_Form) ((Estm_Form)this).Take_BasicInfo();
+                        if (this is Estm_Form) ((Estm_Form)this).Take_BasicInfo_CostTable();
                     }
                     return;
 

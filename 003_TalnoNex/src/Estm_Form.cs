@@ -115,10 +115,9 @@ namespace TalnoNex
 
         /// <summary>
         /// When shown and after Basic information: its tax and rounding (row 1) become the estimate's own (row 2),
-        /// its terms the quotation's (header rows H8-H11, footer F1); the lines take their price list's price
-        /// from the cost table (which Basic information may have capped), which is stored; the totals are worked out again.
+        /// which is stored, its terms the quotation's (header rows H8-H11, footer F1); the totals are worked out again.
         /// </summary>
-        public void Take_BasicInfo()
+        private void Take_BasicInfo()
         {
             foreach (string ls_Col in new[] { "Tax_Div", "Tax_rate", "Rounding", "Decimal_PointNumber" }) g_dtRBasic_data[ls_Col] = g_dtRBasic[ls_Col];
             STC_GLB.mgo_Dba.UpInsert_D_BasicInfo(g_dtRBasic_data);
@@ -127,6 +126,15 @@ namespace TalnoNex
             for (int i = 0; i < ls_Terms.Length; i++) ldt_HF.Rows.Find(new object[] { "H", 8 + i })["item_Data"] = g_dtRBasic[ls_Terms[i]];
             ldt_HF.Rows.Find(new object[] { "F", 1 })["F_Data"] = g_dtRBasic["Remarks"];
             STC_GLB.mgo_Dba.Ins_D_Est_Header_Footer(ldt_HF);
+            Calc_Total();
+        }
+
+        /// <summary>
+        /// After Basic information from this screen: the lines take their price list's price from the cost table
+        /// it may have capped, which is stored; then the basic information is taken.
+        /// </summary>
+        public void Take_BasicInfo_CostTable()
+        {
             DataTable ldt_Stored = STC_GLB.mgo_Dba.get_D_Est_UnitPrice();
             foreach (DataRow ldr in gdt_Lines.Rows)
             {
@@ -136,7 +144,7 @@ namespace TalnoNex
                     if (ldr_Old["Price" + i].Equals(ldr["Price"])) { ldr["Price"] = ldr_New["Price" + i]; break; }
             }
             STC_GLB.mgo_Dba.UpInsert_D_Est_UnitPrice(g_dtbCost);
-            Calc_Total();
+            Take_BasicInfo();
         }
 
         /// <summary>Previews the quotation of the lines (their amounts as the price) and the totals.</summary>
