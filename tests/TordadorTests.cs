@@ -125,6 +125,15 @@ public class TordadorTests
             Assert.Equal("5", local.Tables[0].Rows[0]["Hist_No"].ToString());
             string report = Directory.GetFiles(server.Local("/MlAddress2/AutoUpdate/x").Replace("x", "")).Single();
             Assert.Contains("OS: Unix", File.ReadAllText(report));
+
+            // With history 2 installed, only the entries after it are fetched again (3: Help1, not 2: the program).
+            new DataTable("LocalHistory") { Columns = { "Hist_No" }, Rows = { { "2" } } }.WriteXml(folder.File("LocalHistory.XML"));
+            File.Delete(folder.File("Prg_Test.txt"));
+            File.Delete(folder.File("Help", "help1.htm"));
+            ui = RunUpdater(folder);
+            Assert.Equal(new[] { "The update has finished." }, ui.Messages);
+            Assert.True(File.Exists(folder.File("Help", "help1.htm")));
+            Assert.False(File.Exists(folder.File("Prg_Test.txt")));
         }
     }
 
@@ -140,6 +149,14 @@ public class TordadorTests
             UiRunner ui = RunUpdater(folder, text => DialogResult.No);
             Assert.Equal(new[] { "The program is up to date. Do you want to update the database and the images?" }, ui.Messages);
             Assert.False(File.Exists(folder.File("Data.mdb")));
+
+            // A package that does not unpack stops the update: it is reported and nothing is recorded as installed.
+            File.Delete(folder.File("LocalHistory.XML"));
+            File.WriteAllText(server.Local("/PRG/DLL/Licence.zzz"), "not a zip");
+            WriteManifests(server);
+            ui = RunUpdater(folder);
+            Assert.StartsWith(ErrorText(), ui.Messages.Single());
+            Assert.False(File.Exists(folder.File("LocalHistory.XML")));
 
             // A file that does not match its check list stops the update.
             File.Delete(folder.File("LocalHistory.XML"));

@@ -522,8 +522,8 @@ namespace TORDADOR
                                             {
                                                 break;
                                             }
+                                            gi_LocalHistNo = wi_hstNo;
                                         }
-                                        gi_LocalHistNo = wi_hstNo;
                                     }
                                 }
                             }
@@ -569,7 +569,7 @@ namespace TORDADOR
             string ls_ServerPath = Get_ServerPath(ls_path) + ls_ImageFolder;
             string ls_Local = PathCombine(new string[] { Application.StartupPath, gs_TmpMdb, ls_ImageFolder });
 
-            bool wb_Recv = ReceiveFile(ls_ServerPath, ls_Local);
+            wb_chkDld = ReceiveFile(ls_ServerPath, ls_Local);
             return (wb_chkDld);
         }
 
@@ -868,72 +868,80 @@ namespace TORDADOR
         {
             bool wb_Rtn = true;
             #region
-            string lsV_FldrPath = PathCombine(new string[] { Application.StartupPath, gs_TmpMdb });
-            if (Directory.Exists(lsV_FldrPath))
+            try
             {
-
-                IncreasePGB();
-                string[] wls_files = Directory.GetFiles(lsV_FldrPath, "*.*", SearchOption.AllDirectories);
-                if (wls_files.Length > 0)
+                string lsV_FldrPath = PathCombine(new string[] { Application.StartupPath, gs_TmpMdb });
+                if (Directory.Exists(lsV_FldrPath))
                 {
-                    for (int i = 0; i < wls_files.Length; i++)
+
+                    IncreasePGB();
+                    string[] wls_files = Directory.GetFiles(lsV_FldrPath, "*.*", SearchOption.AllDirectories);
+                    if (wls_files.Length > 0)
                     {
-                        string lsV_ext = Path.GetExtension(wls_files[i]);
-                        if (lsV_ext.ToLower() == "." + enm_Extension.xxx.ToString())
+                        for (int i = 0; i < wls_files.Length; i++)
                         {
-                            File.Delete(wls_files[i]);
-                            wls_files[i] = "";
+                            string lsV_ext = Path.GetExtension(wls_files[i]);
+                            if (lsV_ext.ToLower() == "." + enm_Extension.xxx.ToString())
+                            {
+                                File.Delete(wls_files[i]);
+                                wls_files[i] = "";
+                            }
+                            IncreasePGB();
                         }
-                        IncreasePGB();
+                        for (int i = 0; i < wls_files.Length; i++)
+                        {
+                            IncreasePGB();
+                            bool wb_chk = true;
+                            string lsV_FName = Path.GetFileName(wls_files[i]);
+                            string lsV_OrgFName = Path.GetFileNameWithoutExtension(wls_files[i]);
+                            string lsV_ext = Path.GetExtension(wls_files[i]);
+                            string lsV_OrgFile = wls_files[i].Replace(lsV_FldrPath, Application.StartupPath);
+                            if (lsV_ext.ToLower() == "." + enm_Extension.mmm.ToString())
+                            {
+                                MoveAndConnectMDB(wls_files[i]);
+                                wb_chk = false;
+                            }
+                            else if (lsV_ext.ToLower() == "." + enm_Extension.zzz.ToString() || lsV_ext.ToLower() == "." + enm_Extension.DLL.ToString().ToLower())
+                            {
+                                if (lsV_OrgFName == gs_pathImage)
+                                {
+                                    Unzip_ImageFD2Move(wls_files[i]);
+                                }
+                                else if(lsV_OrgFName.IndexOf(enm_Function.Help.ToString())>=0){
+                                    Unzip_NoFolderFile(3, wls_files[i]);
+                                }
+                                else if(lsV_OrgFName.IndexOf(enm_Function.Language.ToString())>=0){
+                                    Unzip_FolderFile(wls_files[i]);
+                                }
+                                else if(lsV_OrgFName.IndexOf(enm_Function.Licence.ToString())>=0){
+                                    Unzip_FolderFile(wls_files[i]);
+                                }
+                                else if (lsV_OrgFName.IndexOf(enm_Function.LORVEVEXPrgm.ToString()) >= 0)
+                                {
+                                    Unzip_NoFolderFile(2, wls_files[i]);
+                                }
+                                else if (lsV_OrgFName.IndexOf(enm_Function.Others.ToString()) >= 0)
+                                {
+                                    Unzip_NoFolderFile(5, wls_files[i]);
+                                }
+                            }
+                        }
                     }
-                    for (int i = 0; i < wls_files.Length; i++)
+                    else
                     {
-                        IncreasePGB();
-                        bool wb_chk = true;
-                        string lsV_FName = Path.GetFileName(wls_files[i]);
-                        string lsV_OrgFName = Path.GetFileNameWithoutExtension(wls_files[i]);
-                        string lsV_ext = Path.GetExtension(wls_files[i]);
-                        string lsV_OrgFile = wls_files[i].Replace(lsV_FldrPath, Application.StartupPath);
-                        if (lsV_ext.ToLower() == "." + enm_Extension.mmm.ToString())
-                        {
-                            MoveAndConnectMDB(wls_files[i]);
-                            wb_chk = false;
-                        }
-                        else if (lsV_ext.ToLower() == "." + enm_Extension.zzz.ToString() || lsV_ext.ToLower() == "." + enm_Extension.DLL.ToString().ToLower())
-                        {
-                            if (lsV_OrgFName == gs_pathImage)
-                            {
-                                Unzip_ImageFD2Move(wls_files[i]);
-                            }
-                            else if(lsV_OrgFName.IndexOf(enm_Function.Help.ToString())>=0){
-                                Unzip_NoFolderFile(3, wls_files[i]);
-                            }
-                            else if(lsV_OrgFName.IndexOf(enm_Function.Language.ToString())>=0){
-                                Unzip_FolderFile(wls_files[i]);
-                            }
-                            else if(lsV_OrgFName.IndexOf(enm_Function.Licence.ToString())>=0){
-                                Unzip_FolderFile(wls_files[i]);
-                            }
-                            else if (lsV_OrgFName.IndexOf(enm_Function.LORVEVEXPrgm.ToString()) >= 0)
-                            {
-                                Unzip_NoFolderFile(2, wls_files[i]);
-                            }
-                            else if (lsV_OrgFName.IndexOf(enm_Function.Others.ToString()) >= 0)
-                            {
-                                Unzip_NoFolderFile(5, wls_files[i]);
-                            }
-                        }
+                         wb_Rtn = false;
                     }
+                    Directory.Delete(lsV_FldrPath, true);
+
                 }
                 else
                 {
-                     wb_Rtn = false;
+                    wb_Rtn = false;
                 }
-                Directory.Delete(lsV_FldrPath, true);
-
             }
-            else
+            catch
             {
+                // A package that does not unpack or copy fails the update; the caller removes the work folders.
                 wb_Rtn = false;
             }
             #endregion
@@ -956,7 +964,7 @@ namespace TORDADOR
                 ls_FileName = new System.IO.FileInfo(cs_CpFile).Name;
                 ls_FilePath = PathCombine(new string[] { ls_fldrPath, ls_FileName });
                 // 一旦コピー
-                fileCopydll(ps_BsFile, ls_FilePath);
+                File.Copy(ps_BsFile, ls_FilePath, true);
             }
         }
         private void MoveAndConnectMDB(string ps_mmmFile)
@@ -1075,7 +1083,8 @@ namespace TORDADOR
                         }
                         else
                         {
-                            File.Delete(Path.Combine(ps_FilePath, zipEntry.FileName));
+                            if (File.Exists(Path.Combine(ps_FilePath, zipEntry.FileName)))
+                                File.Delete(Path.Combine(ps_FilePath, zipEntry.FileName));
                         }
                         zipEntry.Extract(ps_FilePath);
                         ls_files.Add(zipEntry.FileName);
@@ -1085,6 +1094,7 @@ namespace TORDADOR
             catch (System.Exception)
             {
                 ls_files.Clear();
+                throw;
             }
             return (ls_files);
         }
@@ -1422,7 +1432,7 @@ namespace TORDADOR
 
             writer.Write("Date : " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ws_tabdlm);
             string[] ls_val = get_OSVersion();
-            for (int i = 0; i < ls_val.Length - 1; i++)
+            for (int i = 0; i < ls_val.Length; i++)
             {
                 writer.Write(ls_val[i] + ws_tabdlm);
             }
