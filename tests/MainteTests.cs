@@ -87,14 +87,17 @@ public class MainteTests
     }
 
     [Fact]
-    public void Packages_OthersLeaveOutTheExclusionList()
+    public void Packages_OthersLeaveOutTheExclusionList_AndAbsentFoldersAreNotRegistered()
     {
         using (ProgramFolder folder = new ProgramFolder())
         {
             File.WriteAllText(folder.File("superviser.txt"), "x");
             File.WriteAllText(folder.File("readme.txt"), "x");
+            Directory.Delete(folder.File("Language"), true);
             RunMainte("btn_Hist", form =>
             {
+                RunFunction(form, 1);
+                RunFunction(form, 4);
                 RunFunction(form, 5);
                 UiRunner.Press(UiRunner.Field<Button>(form, "button3"));
             });
@@ -105,7 +108,11 @@ public class MainteTests
             Assert.DoesNotContain("superviser.txt", others);
             Assert.DoesNotContain("Mainte.exe", others);
             Assert.DoesNotContain(ClsSTC_GLB.ClsIniFile.MDBName, others);
-            Assert.Contains("Others.DLL", ReadTable(folder.File("History.XML")).Rows.Cast<DataRow>().Select(r => r["File_Name"].ToString()));
+            List<string> registered = ReadTable(folder.File("History.XML")).Rows.Cast<DataRow>().Select(r => r["File_Name"].ToString()).ToList();
+            Assert.Contains("Others.DLL", registered);
+            // Without a Language or Licence folder there is no package, so no row.
+            Assert.DoesNotContain("Language.DLL", registered);
+            Assert.DoesNotContain("Licence.DLL", registered);
         }
     }
 
@@ -118,10 +125,20 @@ public class MainteTests
             Directory.CreateDirectory(diffFolder);
             string tooLong = new string('あ', 84);
             string status = null, afterTooLong = null;
-            int added = 0;
+            int added = 0, dialogs = 0;
+            bool openAfterCancel = false;
+            Form editor = null;
             UiRunner ui = RunMainte("btn_StdLang", form =>
             {
-                if (form.GetType().Name == "DialogForm") { UiRunner.Choose(form, diffFolder); return; }
+                if (form.GetType().Name == "DialogForm")
+                {
+                    // The first folder dialog is cancelled: the editor stays open with its edits, and Create is pressed again.
+                    if (dialogs++ > 0) { UiRunner.Choose(form, diffFolder); return; }
+                    form.DialogResult = DialogResult.Cancel;
+                    UiRunner.WhenReady(() => !form.Visible, () => { openAfterCancel = editor.Visible; UiRunner.Click(editor, "btn_Pref2"); });
+                    return;
+                }
+                editor = form;
                 DataGridView grid = UiRunner.Field<DataGridView>(form, "dGViewEx");
                 int row = grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Msg_No"].Value.ToString() == "29").Index;
                 Edit(grid, row, tooLong);
@@ -137,6 +154,7 @@ public class MainteTests
                 UiRunner.Click(form, "btn_Pref2");
             });
 
+            Assert.True(openAfterCancel);
             Assert.NotEqual("", status);
             Assert.NotEqual(tooLong, afterTooLong);
             // The first number the standard file does not use.
@@ -146,6 +164,18 @@ public class MainteTests
             DataTable std = ReadTable(folder.File("Language", "English.XML"));
             Assert.Equal("Changed text", std.Rows.Cast<DataRow>().First(r => r["Msg_No"].ToString() == "29")["Message"]);
             Assert.Equal("1", std.Rows[0]["Msg_No"].ToString());
+
+            // Without a standard file the editor shows no rows, and Add and the blank-row search do nothing.
+            File.Delete(folder.File("Language", "English.XML"));
+            int rows = -1;
+            RunMainte("btn_StdLang", form =>
+            {
+                UiRunner.Press(UiRunner.Field<Button>(form, "btn_Pref3"));
+                UiRunner.Press(UiRunner.Field<Button>(form, "btn_Pref4"));
+                rows = UiRunner.Field<DataGridView>(form, "dGViewEx").Rows.Count;
+                form.Close();
+            });
+            Assert.Equal(0, rows);
         }
     }
 

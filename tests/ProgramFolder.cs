@@ -61,7 +61,7 @@ public sealed class ProgramFolder : IDisposable
         {
             if (Directory.Exists(entry)) Directory.Delete(entry, true); else System.IO.File.Delete(entry);
         }
-        Directory.Delete(File("Language"), true);
+        if (Directory.Exists(File("Language"))) Directory.Delete(File("Language"), true);
         CopyFolder(m_languageBackup, File("Language"));
         Directory.Delete(m_languageBackup, true);
     }

@@ -61,8 +61,8 @@ namespace Mainte
                     break;
                 //作成
                 case ((int)ClsSTC_GLB.de_BUTNUM.BUT_DECIDE):
-                    // The form closes only when Make_DiffXML returns true. That includes the case
-                    // where the folder dialog is cancelled, because its result starts as true.
+                    // The form closes only when Make_DiffXML returns true: not when the folder dialog
+                    // is cancelled, because its result starts as false.
                     if (Make_DiffXML())
                     {
                         //正常に作成した場合フォームを閉じる。
@@ -106,7 +106,7 @@ namespace Mainte
         /// </summary>
         private void serch_vacantLine()
         {
-            if (gdt_Std.Rows.Count < 0) return;
+            if (gdt_Std == null || gdt_Std.Rows.Count < 0) return;
             // The search follows the grid's display order and stops at the first row whose new
             // message is blank after trimming. It then opens that cell for editing.
             for (int ii = 0; ii < dGViewEx.Rows.Count; ii++)
@@ -124,7 +124,9 @@ namespace Mainte
         /// </summary>
         private bool Make_DiffXML()
         {
-            bool bl_chk = true;
+            bool bl_chk = false;
+            // Without a standard file there is nothing to write.
+            if (gdt_Std == null) return bl_chk;
 
             //フォルダの指定を促す。
             FolderBrowserDialog dialog = new FolderBrowserDialog();
@@ -278,6 +280,8 @@ namespace Mainte
         /// </summary>
         private void Add_Datatable()
         {
+            // Without a standard file the grid is not built, so there is no table to add to.
+            if (gdt_Std == null) return;
             DataRow dw = gdt_Std.NewRow();
 
             // The new number fills the first gap, so every row before it is numbered 1 to

@@ -261,7 +261,8 @@ namespace Mainte
 
                 string[] sbufs = sbuf.Split('\t');
 
-                if (sbufs.Length <= 0) continue;
+                // A line without a tab (a title or a note) holds no reading.
+                if (sbufs.Length <= 1) continue;
                 if (sbufs[0] == "") continue;
 
                 int para = 0;
@@ -290,6 +291,8 @@ namespace Mainte
                     // string, not just the hour.
                     sbufs[0] = sbufs[0].Replace("12", "00");
                 }
+                // Afternoon hours from 1:00 PM are twelve hours on; 12:00 PM is noon as written.
+                else if (!sbufs[0].StartsWith("12")) sbufs[0] = (STC_GLB.Cnvrt_int(0, sbufs[0]) + 1200).ToString();
 
                 DataRow dr = dt.NewRow();
                     // Every row from this file is stored under the same fixed date, so the file is

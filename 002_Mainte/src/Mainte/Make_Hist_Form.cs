@@ -732,15 +732,15 @@ namespace Mainte {
 			if (Directory.Exists(PackFolder)) {
 				string[] files = { PackFolder };
 				string localFile = PackFolder + "." + enm_Extension.DLL.ToString();
-				// The Language folder itself is packed; if it is missing, nothing is packed but a
-				// history row is still added.
+				// The Language folder itself is packed; if it is missing, nothing is packed and no
+				// history row is added.
 				bool flag = XML.make_ZipFile(localFile,files,"","Language");
 
 				//フォルダの移動
 				Move_DLLFolder(localFile,file);
+				//履歴XMLファイルにデータを登録
+				Add_HistryFile(file);
 			}
-			//履歴XMLファイルにデータを登録
-			Add_HistryFile(file);
 		}
 
 
@@ -874,9 +874,9 @@ namespace Mainte {
 
 				//フォルダの移動
 				Move_DLLFolder(localFile,file);
+				//履歴XMLファイルにデータを登録
+				Add_HistryFile(file);
 			}
-			//履歴XMLファイルにデータを登録
-			Add_HistryFile(file);
 		}
 
 		/// <summary>
@@ -942,6 +942,9 @@ namespace Mainte {
 		private void Move_DLLFolder(string ps_ZipPath,string ps_DllFile) {
 			///「ＤＬＬ」フォルダのファイル名
 			string newFile = Utils.PathCombine(new string[] { gs_DLLPath,ps_DllFile });
+			// When the DLL folder is the startup folder the package is already in place, and
+			// deleting the target would delete it.
+			if (newFile == ps_ZipPath) return;
 			// File.Copy does not overwrite, so an old package in the DLL folder is removed first.
 			if (File.Exists(newFile)) File.Delete(newFile);
 

@@ -11,15 +11,25 @@ namespace mshtml
     public interface IHTMLElement
     {
         /// <summary>
+        /// setAttribute, getAttribute, removeAttribute and className (put, get) come before id, whose
+        /// put precedes its get; the gap keeps the vtable slots in the type library's order.
+        /// </summary>
+        void _VtblGap1_5();
+        /// <summary>
         /// The dispatch IDs must match the MSHTML type library, because calls are routed by ID and
         /// not by name.
         /// </summary>
-        string id { [DispId(-2147417110)] [return: MarshalAs(UnmanagedType.BStr)] get; [DispId(-2147417110)] [param: In, MarshalAs(UnmanagedType.BStr)] set; }
+        string id { [DispId(-2147417110)] [param: In, MarshalAs(UnmanagedType.BStr)] set; [DispId(-2147417110)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [ComImport, Guid("332C4425-26CB-11D0-B483-00C04FD90119"), TypeIdentifier]
     public interface IHTMLDocument2 : IHTMLDocument
     {
+        /// <summary>
+        /// Script (from IHTMLDocument), all, body, activeElement, images, applets, links, forms,
+        /// anchors, title (put, get), scripts and designMode (put, get) come before selection.
+        /// </summary>
+        void _VtblGap1_14();
         /// <summary>
         /// The selection object is reached through IHTMLDocument2. createRange returns an
         /// IDispatch, which callers cast to the text range interface.
@@ -43,6 +53,12 @@ namespace mshtml
     public interface IHTMLTxtRange
     {
         string htmlText { [DispId(0x3eb)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        /// <summary>
+        /// text (put, get), parentElement, duplicate, inRange, isEqual, scrollIntoView, collapse,
+        /// expand, move, moveStart, moveEnd, select and pasteHTML come before moveToElementText.
+        /// </summary>
+        void _VtblGap1_14();
 
         [DispId(0x3e9)]
         void moveToElementText([In, MarshalAs(UnmanagedType.Interface)] IHTMLElement element);
