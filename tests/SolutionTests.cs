@@ -75,7 +75,7 @@ public class SolutionTests
         using (new ProgramFolder())
         {
             string[] ok = null, ng = null, okByDefault = null;
-            string cap = null, hur = null;
+            string cap = null, hur = null, point = null, flowUnit = null;
             double[] load = null, capa = null;
             int[] status = null;
             RunSolution(form =>
@@ -90,6 +90,8 @@ public class SolutionTests
                 DataGridView grid = UiRunner.Field<DataGridView>(form, "dataGridViewEx1");
                 grid.Rows[0].Selected = true;
                 cap = UiRunner.Field<Label>(form, "lbl_CAP").Text;
+                point = UiRunner.Field<Label>(form, "lbl_point").Text;
+                flowUnit = UiRunner.Field<Label>(form, "unitLabel4").Text;
                 hur = UiRunner.Field<Label>(form, "lbl_Hur").Text;
                 C1Chart chart = UiRunner.Field<C1Chart>(form, "c1Chart1");
                 load = chart.ChartGroups[0].ChartData.SeriesList[0].PointData.Select(p => Convert.ToDouble(p.Y)).ToArray();
@@ -102,6 +104,9 @@ public class SolutionTests
             Assert.Equal(new[] { "OU-9" }, ok);
             Assert.Equal(new[] { "OU-6" }, ng);
             Assert.Equal("8 kW / 5.60 kW", cap);
+            // The balance point's capacity in the capacity unit's digits; the low flow temperature in °C.
+            Assert.Equal("-5.9 °C(6.70 kW) /-10.0 °C", point);
+            Assert.Equal("°C", flowUnit);
             Assert.Equal(26, load.Length);
             Assert.Equal(8, load[0], 3);
             // At 2 °C: load 8 x 13 / 25 = 4.16 kW; flow 35 + 20 x 13 / 25 = 45.4 °C, so 8.6 - 0.8 x 10.4 / 20 = 8.184 kW.

@@ -79,6 +79,8 @@ namespace TalnoNex
             {
                 label1.Text = g_dtRow["Message"].ToString();
                 string sPath = Application.StartupPath;
+                // The previous picture is released, with the file it holds open.
+                if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
                 pictureBox1.Image = get_ControllerPictureImage(g_dtRow["Pict_FileName"].ToString());
                 if (pictureBox1.Image != null)
                 {

@@ -27,9 +27,11 @@ namespace TalnoNex
 
             if (_column._btmap != null)
             {
-                Bitmap bm2 = new Bitmap((Image)_column._btmap, _imgHeight, _imgHeight);
-                Point imgLocation = new Point(cellBounds.X, cellBounds.Y);
-                graphics.DrawImage(bm2, imgLocation);
+                using (Bitmap bm2 = new Bitmap((Image)_column._btmap, _imgHeight, _imgHeight))
+                {
+                    Point imgLocation = new Point(cellBounds.X, cellBounds.Y);
+                    graphics.DrawImage(bm2, imgLocation);
+                }
             }
 
             string _text = formattedValue.ToString();

@@ -21,6 +21,8 @@ namespace TalnoNex
             if (ColumnName != "")
             {
                 DataGridViewRow row = this.DataGridView.Rows[_rowIdx];
+                // A row without an image shows none, not the previous row's.
+                _btmap = null;
                 if (!Convert.IsDBNull(row.Cells[ColumnName].Value))
                 {                
                     _btmap = (Bitmap)row.Cells[ColumnName].Value;

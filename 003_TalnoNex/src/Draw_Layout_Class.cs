@@ -437,7 +437,13 @@ namespace TalnoNex
             li_Y1 = li_Y1 + 30;
             li_Y2 = li_Y2 + 30;
             _g.DrawLine(pen_Elec, li_X1, li_Y1, li_X2, li_Y2);
-            
+
+            // The bitmap keeps the drawing; the drawing tools are released.
+            _g.Dispose();
+            brush.Dispose();
+            pen_Water.Dispose();
+            pen_Freon.Dispose();
+            pen_Elec.Dispose();
         }
         
     }

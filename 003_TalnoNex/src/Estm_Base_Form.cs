@@ -187,11 +187,13 @@ namespace TalnoNex
                             // 単価表の設定
                             UnitPrice_Instance.Price_list_setting(mbrc == DialogResult.Yes);
                         }
+                        frm.Dispose();
                     }
                     return;
                 case "SettingMenuItem2":
                     Company_Information_Form frm1 = new Company_Information_Form();
                     frm1.ShowDialog(this);
+                    frm1.Dispose();
                     return;
 
                 case "SettingMenuItem3":
@@ -202,6 +204,7 @@ namespace TalnoNex
                         UnitPrice_Instance.display_Costtable();
                         if (this is Estm_Form) ((Estm_Form)this).Take_BasicInfo_CostTable();
                     }
+                    frm3.Dispose();
                     return;
 
                 case "Menu_price":
@@ -214,6 +217,7 @@ namespace TalnoNex
                             UnitPrice_Instance.choice_Brbox_enable();
                             UnitPrice_Instance.display_Costtable();
                         }
+                        frm2.Dispose();
                     }
                     return;
                 case "Menu_Help":
@@ -472,6 +476,7 @@ namespace TalnoNex
                         File.Delete(Path.Combine(Utils.UserAppDataTempPath(), gs_ExptFiles[1]));
                         File.Delete(Path.Combine(Utils.UserAppDataTempPath(), sfName));
                     }
+                    frmpwd.Dispose();
                 }
             }
             return bError;

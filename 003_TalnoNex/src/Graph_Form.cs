@@ -102,6 +102,7 @@ namespace TalnoNex
             graphDetail_Form.GraphSourceData = dt;                                      //그래프 출력 Data
             // Modal; this form waits until the detail view is closed.
             graphDetail_Form.ShowDialog();
+            graphDetail_Form.Dispose();
         }
 
         /// <summary>

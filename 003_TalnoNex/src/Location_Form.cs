@@ -291,6 +291,7 @@ namespace TalnoNex
                 {
                     lbl_COE.Text = frm.InputVal;
                 }
+                frm.Dispose();
             }
          }
 

@@ -63,6 +63,7 @@ namespace TalnoNex
             if (disposing && components != null)
             {
                 components.Dispose();
+                _imgLst.Dispose();
             }
             base.Dispose(disposing);
         }

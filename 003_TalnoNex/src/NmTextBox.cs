@@ -143,13 +143,15 @@ namespace TalnoNex
         {
             if (this.CheckedKind == NmTextBox.InputCheckedKind.Currency)
             {
-                if (this.Text.Length != 0)
+                int value;
+                if (this.Text.Length != 0 && Int32.TryParse(this.Text, out value))
                 {
-                    // An empty box is skipped so Convert.ToInt32 never sees an empty string; the
+                    // An empty box, or text that is not a whole number in Int32's range (pasted
+                    // letters, too many digits), is left as it is for InputCheck to report; the
                     // value is redisplayed with the current culture's currency symbol and group
                     // separators, e.g. 1234 becomes a symbol plus "1,234" in a culture that uses
                     // commas.
-                    this.Text = Convert.ToInt32(this.Text).ToString("C");
+                    this.Text = value.ToString("C");
                 }
             }
 
@@ -160,13 +162,17 @@ namespace TalnoNex
         {
             if (this.CheckedKind == NmTextBox.InputCheckedKind.Currency)
             {
-                // Strips only the first backslash and every comma so the user edits bare digits
-                // again; text without a backslash keeps its commas, which the KeyPress filter
-                // would not have let in anyway.
+                // Strips the first backslash and every comma, or reads the text as the current
+                // culture's currency, so the user edits bare digits again.
                 int index = this.Text.IndexOf(@"\");
+                int value;
                 if (index >= 0)
                 {
                     this.Text = this.Text.Remove(index, 1).Replace(",", string.Empty);
+                }
+                else if (Int32.TryParse(this.Text, NumberStyles.Currency, CultureInfo.CurrentCulture, out value))
+                {
+                    this.Text = value.ToString();
                 }
             }
 
@@ -463,9 +469,9 @@ namespace TalnoNex
                     {
                         value = this.Text;
                     }
-                    // Int32.Parse throws if the text is not plain digits after stripping, or
-                    // exceeds Int32 range.
-                    return Int32.Parse(value);
+                    // The current culture's currency symbol and separators are read as such;
+                    // Int32.Parse throws if the text is no whole number, or exceeds Int32 range.
+                    return Int32.Parse(value, NumberStyles.Currency);
                 }
                 return 0;
             }
@@ -675,7 +681,10 @@ namespace TalnoNex
                         }
                         else
                         {
-                            targetStr = this.Text;
+                            // Text that OnLeave formatted with the current culture's currency
+                            // symbol is checked as the whole number it shows.
+                            int value;
+                            targetStr = Int32.TryParse(this.Text, NumberStyles.Currency, CultureInfo.CurrentCulture, out value) ? value.ToString() : this.Text;
                         }
                         regex = new System.Text.RegularExpressions.Regex("^[0-9]+$");
                         if (!regex.IsMatch(targetStr))

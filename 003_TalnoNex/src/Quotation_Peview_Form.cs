@@ -293,8 +293,8 @@ namespace TalnoNex
             // The form is disabled while Export writes the file, so no other toolbar button can
             // start a second export until it finishes.
             this.Enabled = false;
-            ld_out.Export(ps_FlName);
-            this.Enabled = true;
+            try { ld_out.Export(ps_FlName); }
+            finally { this.Enabled = true; }
         }
         #endregion
 
@@ -310,8 +310,8 @@ namespace TalnoNex
             ld_out.Document = p_doc;
 
             this.Enabled = false;
-            ld_out.Export(ps_FlName);
-            this.Enabled = true ;
+            try { ld_out.Export(ps_FlName); }
+            finally { this.Enabled = true; }
 
         }
         #endregion
@@ -326,8 +326,8 @@ namespace TalnoNex
 
             ld_out.Document = p_doc;
             this.Enabled = false;
-            ld_out.Export(ps_FlName);
-            this.Enabled = true;
+            try { ld_out.Export(ps_FlName); }
+            finally { this.Enabled = true; }
 
         }
         #endregion
@@ -341,8 +341,8 @@ namespace TalnoNex
 
             ld_out.Document = p_doc;
             this.Enabled = false;
-            ld_out.Export(ps_FlName);
-            this.Enabled = true;
+            try { ld_out.Export(ps_FlName); }
+            finally { this.Enabled = true; }
 
         }
 
@@ -466,8 +466,11 @@ namespace TalnoNex
             {
                 // ロゴファイルが存在する場合
                 FileStream fs = new FileStream(pathFormFile, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-
-                lrend_Img.Image = Image.FromStream(fs);
+                // The image keeps reading its stream, so it is made from a copy in memory that
+                // stays open with it; the file itself is closed.
+                MemoryStream ms = new MemoryStream();
+                fs.CopyTo(ms);
+                lrend_Img.Image = Image.FromStream(ms);
                 fs.Close();
                 lrend_Img.Style.ImageAlign.KeepAspectRatio = true;
 

@@ -264,9 +264,9 @@ namespace TalnoNex
             // The form is disabled during the export so the user can't start another export or
             // change the preview while the file is being written.
             this.Enabled = false;
-            // If Export throws, the line below never runs and the form stays disabled.
-            ex.Export(ps_FlName);
-            this.Enabled = true;
+            // If Export throws, the form is enabled again before the error goes on.
+            try { ex.Export(ps_FlName); }
+            finally { this.Enabled = true; }
         }
 
         private void print_PDF(string ps_FlName, C1PrintDocument p_doc)
@@ -276,8 +276,8 @@ namespace TalnoNex
             ex.Document = p_doc;
 
             this.Enabled = false;
-            ex.Export(ps_FlName);
-            this.Enabled = true;
+            try { ex.Export(ps_FlName); }
+            finally { this.Enabled = true; }
         }
 
         private void print_Excel(string ps_FlName, C1PrintDocument p_doc)
@@ -287,8 +287,8 @@ namespace TalnoNex
             ex.Document = p_doc;
 
             this.Enabled = false;
-            ex.Export(ps_FlName);
-            this.Enabled = true;
+            try { ex.Export(ps_FlName); }
+            finally { this.Enabled = true; }
         }
 
         private void print_Png(string ps_FlName, C1PrintDocument p_doc)
@@ -300,8 +300,8 @@ namespace TalnoNex
             ex.ShowOptions = false;
             ex.Document = p_doc;
             this.Enabled = false;
-            ex.Export(ps_FlName);
-            this.Enabled = true;
+            try { ex.Export(ps_FlName); }
+            finally { this.Enabled = true; }
         }
 
         //---------------------------------------------------------------------------------------------------------------------
@@ -424,10 +424,13 @@ namespace TalnoNex
 
             if (System.IO.File.Exists(fstr1))
             {
-                // The stream is opened read-only and closed after the image is made from it.
+                // The stream is opened read-only and closed once copied: the image is made from
+                // the copy in memory, which it keeps reading and which stays open with it.
                 System.IO.FileStream fs = new FileStream(fstr1, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 C1.C1Preview.RenderImage img2 = new C1.C1Preview.RenderImage();
-                img2.Image = System.Drawing.Image.FromStream(fs);
+                MemoryStream ms = new MemoryStream();
+                fs.CopyTo(ms);
+                img2.Image = System.Drawing.Image.FromStream(ms);
                 fs.Close();
 
                 img2.Style.ImageAlign.KeepAspectRatio = true;

@@ -241,6 +241,7 @@ namespace TalnoNex
 					{
 						nmTextBox2.Text = lfm_RequreCapa.Req_Capa;
 					}
+					lfm_RequreCapa.Dispose();
 					break;
 				case "button2":
 					// The solution is recalculated and the settings are then written back to the
@@ -875,7 +876,7 @@ namespace TalnoNex
 			lbl_CAP.Text = NumericTextBox(2).Text + " " + UC.get_dspUnitCapa() + " / " + dataGridViewEx1.SelectedRows[0].Cells["xSpCap_H"].Value.ToString() + " " + UC.get_dspUnitCapa();
 			double[] lda_BalancePoint = get_ReqCapaVsHPCapa();
 			// Shown as balance temperature (capacity there) / design minimum outdoor temperature.
-			lbl_point.Text = UC.CnvertActTemperature(lda_BalancePoint[0]) + " " + UC.get_dspUnitTemp() + "(" + UC.CnvertActEnergy(lda_BalancePoint[1]) + " " + UC.get_dspUnitCapa() + ") /" + UC.CnvertActTemperature(ClsSTC_GLB.STC_GLB.Cnvrt_Double(gs_Outside_TempMin)) + " " + UC.get_dspUnitTemp();
+			lbl_point.Text = UC.CnvertActTemperature(lda_BalancePoint[0]) + " " + UC.get_dspUnitTemp() + "(" + UC.CnvertActCapacity(lda_BalancePoint[1]) + " " + UC.get_dspUnitCapa() + ") /" + UC.CnvertActTemperature(ClsSTC_GLB.STC_GLB.Cnvrt_Double(gs_Outside_TempMin)) + " " + UC.get_dspUnitTemp();
 			Utils._BalanceVal[0] = lda_BalancePoint[0];
 			Utils._BalanceVal[1] = lda_BalancePoint[1];
 		}
@@ -1434,7 +1435,7 @@ namespace TalnoNex
 							li_subindx = 0;
 							break;
 						case 4:
-							e_Pref = enm_Preference.enm_Volume;
+							e_Pref = enm_Preference.enm_Temperature;
 							li_subindx = 0;
 							break;
 					}

@@ -73,10 +73,10 @@ namespace TalnoNex
         {
             string str_Degit = "#";
             if (pb_sepa == true)
-                str_Degit = "#" + Utils.GroupSeparator() + "###";  
+                str_Degit = "#,###";
             if (pi_dmDn > 0)
             {
-                str_Degit = str_Degit + Utils.DecimalSeparator() + new string('0', pi_dmDn);
+                str_Degit = str_Degit + "." + new string('0', pi_dmDn);
             }
             return str_Degit;
         }
@@ -1342,9 +1342,7 @@ namespace TalnoNex
         {
             string strValue = "";
             int iStdUnit = STC_GLB.Cnvrt_int(0, Utils._dtStdUnit.Rows[0][Utils._strPref[(int)enm_Preference.enm_Volume]].ToString());
-            // This reads the preference column by enum position, not through _strPref like the
-            // standard unit row above it.
-            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][(int)enm_Preference.enm_Volume].ToString());
+            int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.enm_Volume]].ToString());
             if (iStdUnit == iPref)
             {
                 // 同じ単位なら書式のみ適用
@@ -2013,13 +2011,15 @@ namespace TalnoNex
                 // ３－２．最終コピー日付を上書きする。
                 if (XMLDay != ConfDay)
                 {
-                    // Reloads first and records the date afterwards; the date is saved even when
-                    // ChangeLangage returns false.
-                    ChangeLangage();
-                    Utils._dtPrefernce.Rows[0]["LangUpdate"] = XMLDay;
-                    // Persists the new LangUpdate date so the next start does not reload the same
-                    // file again.
-                    Utils.WriteConfig();
+                    // Reloads first and records the date afterwards, only when the reload worked, so
+                    // that a failed one is tried again at the next start.
+                    if (ChangeLangage())
+                    {
+                        Utils._dtPrefernce.Rows[0]["LangUpdate"] = XMLDay;
+                        // Persists the new LangUpdate date so the next start does not reload the same
+                        // file again.
+                        Utils.WriteConfig();
+                    }
                 }
 
 

@@ -250,6 +250,7 @@ namespace TalnoNex
                 string ls_LocalFile = System.IO.Path.Combine(Application.StartupPath, ClsSTC_GLB.Utils._MenteFile);
                 lo_fuaMainte.MainteFile = ls_LocalFile;
                 lo_fuaMainte.ShowDialog();
+                lo_fuaMainte.Dispose();
 
             }
             else
