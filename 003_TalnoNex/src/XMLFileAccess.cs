@@ -913,7 +913,8 @@ namespace TalnoNex
                         }
                         else
                         {
-                            File.Delete(Path.Combine(ps_FilePath, e.FileName));
+                            if (File.Exists(Path.Combine(ps_FilePath, e.FileName)))
+                                File.Delete(Path.Combine(ps_FilePath, e.FileName));
                         }
                         e.Extract(ps_FilePath);
                         ls_ret.Add(e.FileName);

@@ -287,9 +287,9 @@ namespace Mainte
                 sbufs[0] = sbufs[0].PadLeft(4, '0'); 
                 if (para == 0)
             {
-                    // Midnight "12:00 AM" becomes "0000". The replace acts on every "12" in the
-                    // string, not just the hour.
-                    sbufs[0] = sbufs[0].Replace("12", "00");
+                    // Midnight "12:00 AM" becomes "0000"; only the hour is replaced, so "1:12 AM"
+                    // stays "0112".
+                    if (sbufs[0].StartsWith("12")) sbufs[0] = "00" + sbufs[0].Substring(2);
                 }
                 // Afternoon hours from 1:00 PM are twelve hours on; 12:00 PM is noon as written.
                 else if (!sbufs[0].StartsWith("12")) sbufs[0] = (STC_GLB.Cnvrt_int(0, sbufs[0]) + 1200).ToString();
