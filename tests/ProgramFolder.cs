@@ -28,7 +28,7 @@ public sealed class ProgramFolder : IDisposable
     /// <summary>The program's settings (file and table in memory), so that each test starts from the database's.</summary>
     private static void DeleteSettings()
     {
-        System.IO.File.Delete(TalnoNex.Utils.getConfigPass());
+        System.IO.File.Delete(TalnoNex.Utils.getConfigPath());
         TalnoNex.Utils._dtPrefernce = new System.Data.DataTable("Prefernce");
     }
 

@@ -7,7 +7,6 @@ using TKFP.IO;
 using TORDADOR;
 using DirectoryInfo = TKFP.IO.DirectoryInfo;
 using FileInfo = TKFP.IO.FileInfo;
-using FileSystemInfo = TKFP.IO.FileSystemInfo;
 
 namespace TalnoNex
 {
@@ -225,9 +224,9 @@ namespace TalnoNex
             try
             {
                 System.IO.FileInfo uploadFile = new System.IO.FileInfo(localPath);
-                TKFP.IO.FileInfo newFile = new TKFP.IO.FileInfo(((FileSystemInfo)g_CurrentDirectory).FtpClient, ServerFile);
+                TKFP.IO.FileInfo newFile = new TKFP.IO.FileInfo(g_CurrentDirectory.FtpClient, ServerFile);
                 newFile.ReadFrom(uploadFile.FullName);
-                ((FileSystemInfo)g_CurrentDirectory).Refresh();
+                g_CurrentDirectory.Refresh();
             }
             catch (Exception ex)
             {

@@ -16,9 +16,7 @@ using TKFP.IO;
 using Ionic.Zip;
 using DirectoryInfo = TKFP.IO.DirectoryInfo;
 using FileInfo = TKFP.IO.FileInfo;
-using FileSystemInfo = TKFP.IO.FileSystemInfo;
 using TalnoNex;
-using UnderConstruction_Form = TalnoNex.UnderMaintenance_Form;
 
 
 namespace TORDADOR
@@ -127,7 +125,7 @@ namespace TORDADOR
 
             gi_LocalHistNo = 0;
             ps_UpdDay = DateTime.Now.ToString("yyyyMMdd");
-            Read_FTLAegXml();
+            Read_FTPArgXml();
             Format_Datatable();
 
             Read_LanguageXML();
@@ -271,7 +269,7 @@ namespace TORDADOR
                 if (wi_Retry == 1)
                 {
                     string ls_Local = Path.Combine(Application.StartupPath, ps_MenteFile);
-                    UnderConstruction_Form wfrm_mainte = new UnderConstruction_Form();
+                    UnderMaintenance_Form wfrm_mainte = new UnderMaintenance_Form();
                     wfrm_mainte.MainteFile = ls_Local;
                     wfrm_mainte.ShowDialog();
                     ws_Message = "";
@@ -423,7 +421,7 @@ namespace TORDADOR
             bool wb_chkDld = true;
             string ws_filePath = "";
             string wsV_OrgFile = "";
-            int wi_dispOrder = 0;
+            int wi_FuncKind = 0;
             try
             {
                 // MDBのMD5情報を取得
@@ -487,9 +485,9 @@ namespace TORDADOR
                                         {
                                             wsV_OrgFile = gdtHistory.Rows[i]["File_Name"].ToString();
                                             ls_ServerPath = gdtHistory.Rows[i]["LC_Holder2"].ToString();
-                                            wi_dispOrder = Cnvrt_int(0, gdtHistory.Rows[i]["Func_Kind"].ToString());
+                                            wi_FuncKind = Cnvrt_int(0, gdtHistory.Rows[i]["Func_Kind"].ToString());
                                             wi_Kind = 0;
-                                            if (wi_dispOrder == 3) wi_Kind = 1;
+                                            if (wi_FuncKind == (int)enm_Function.Help) wi_Kind = 1;
                                             if (wvl_flag[wi_Kind] == 0)
                                             {
                                                 int wi_MD5Kind = 4;
@@ -582,8 +580,7 @@ namespace TORDADOR
             bool wb_Return = true;
             try
             {
-                string ls_HostPath = ps_Path;
-                g_CurrentDirectory = new DirectoryInfo(g_ftp, ls_HostPath);
+                g_CurrentDirectory = new DirectoryInfo(g_ftp, ps_Path);
                 Set_Datatable();
             }
             catch
@@ -632,8 +629,7 @@ namespace TORDADOR
             bool wb_Return = true;
             try
             {
-                string ls_HostPath = ps_Path;
-                g_CurrentDirectory = new DirectoryInfo(g_ftp, ls_HostPath);
+                g_CurrentDirectory = new DirectoryInfo(g_ftp, ps_Path);
                 Set_Datatable();
             }
             catch
@@ -716,8 +712,8 @@ namespace TORDADOR
                 IncreasePGB();
                 fileInfo = fis[i];
                 w_Info = new Ftp_FileInfo();
-                w_Info.fileName = ((FileSystemInfo)fileInfo).FullName;
-                w_Info.createDay = ((FileSystemInfo)fileInfo).LastWriteTime.ToString("yyyyMMddHHmmss");
+                w_Info.fileName = fileInfo.FullName;
+                w_Info.createDay = fileInfo.LastWriteTime.ToString("yyyyMMddHHmmss");
                 w_Info.fileSize = fileInfo.Length.ToString();
                 pl_FileList.Add(w_Info);
             }
@@ -726,14 +722,14 @@ namespace TORDADOR
         /// 履歴データによるファンクション
         /// </summary>
         /// <returns></returns>
-        private bool Histry_Function()
+        private bool History_Function()
         {
             bool wb_chk = true;
             #region "try"
             try
             {
                 // 履歴データの表示
-                string ws_MD5 = "";
+                string ws_FileName = "";
                 string[] ls_Array = new string[4]{"","","",""};
                 int wi_Kind = 0;
                 int wi_locNo = 0;
@@ -748,7 +744,7 @@ namespace TORDADOR
                             wi_Kind = Cnvrt_int(0, gdtHistory.Rows[i]["Trt_Kind"].ToString());
                             if(wi_Kind > 1)
                             {
-                                ws_MD5 = gdtHistory.Rows[i]["File_Name"].ToString();
+                                ws_FileName = gdtHistory.Rows[i]["File_Name"].ToString();
                                 ls_Array[0] = gdtHistory.Rows[i]["LC_Holder1"].ToString();
                                 ls_Array[1] = gdtHistory.Rows[i]["LC_Holder2"].ToString();
                                 ls_Array[2] = gdtHistory.Rows[i]["LC_Holder3"].ToString();
@@ -756,10 +752,10 @@ namespace TORDADOR
                                 switch (wi_Kind)
                                 {
                                     case 2:
-                                        Delete_Function(ws_MD5, ls_Array);
+                                        Delete_Function(ws_FileName, ls_Array);
                                         break;
                                     case 3:
-                                        string ws_Program = PathCombine(new string[] { Application.StartupPath, ws_MD5 });
+                                        string ws_Program = PathCombine(new string[] { Application.StartupPath, ws_FileName });
                                         Start_Program(ws_Program, ls_Array);
                                         break;
                                 }
@@ -908,7 +904,7 @@ namespace TORDADOR
                                     Unzip_ImageFD2Move(wls_files[i]);
                                 }
                                 else if(lsV_OrgFName.IndexOf(enm_Function.Help.ToString())>=0){
-                                    Unzip_NoFolderFile(3, wls_files[i]);
+                                    Unzip_NoFolderFile((int)enm_Function.Help, wls_files[i]);
                                 }
                                 else if(lsV_OrgFName.IndexOf(enm_Function.Language.ToString())>=0){
                                     Unzip_FolderFile(wls_files[i]);
@@ -918,11 +914,11 @@ namespace TORDADOR
                                 }
                                 else if (lsV_OrgFName.IndexOf(enm_Function.LORVEVEXPrgm.ToString()) >= 0)
                                 {
-                                    Unzip_NoFolderFile(2, wls_files[i]);
+                                    Unzip_NoFolderFile((int)enm_Function.LORVEVEXPrgm, wls_files[i]);
                                 }
                                 else if (lsV_OrgFName.IndexOf(enm_Function.Others.ToString()) >= 0)
                                 {
-                                    Unzip_NoFolderFile(5, wls_files[i]);
+                                    Unzip_NoFolderFile((int)enm_Function.Others, wls_files[i]);
                                 }
                             }
                         }
@@ -1232,7 +1228,7 @@ namespace TORDADOR
         /// <returns></returns>
         private string Make_MD5SourceID(Ftp_FileInfo w_Info)
         {
-            string ls_MD5, ls_Src;
+            string ls_Src;
             ls_Src = w_Info.createDay.Substring(12, 2) + w_Info.fileName + "F" + w_Info.createDay.Substring(2, 4) + "M" + w_Info.createDay.Substring(10, 2)
                    + "G" + w_Info.fileSize + "A" + w_Info.createDay.Substring(6, 2) + "G<" + Path.GetFileName(w_Info.fileName) + ">" + w_Info.createDay.Substring(8, 2) + "C";
             return (ls_Src);
@@ -1426,8 +1422,8 @@ namespace TORDADOR
         {
             string ws_tabdlm = "\t";
 
-            string ws_Xls = get_Calture(3) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt";
-            string ws_localPath = Path.Combine(Application.StartupPath, ws_Xls);
+            string ws_TxtFile = get_Culture(3) + "_" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".txt";
+            string ws_localPath = Path.Combine(Application.StartupPath, ws_TxtFile);
             System.IO.StreamWriter writer = new System.IO.StreamWriter(ws_localPath, false, Encoding.GetEncoding("utf-8"));
 
             writer.Write("Date : " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + ws_tabdlm);
@@ -1438,7 +1434,7 @@ namespace TORDADOR
             }
             writer.Close();
             writer.Dispose();
-            string ws_ServerPath = FTP_Util._HostPath + gs_MlAddress + gs_DirSepa + gs_pathAutoUpdate + gs_DirSepa + ws_Xls;
+            string ws_ServerPath = FTP_Util._HostPath + gs_MlAddress + gs_DirSepa + gs_pathAutoUpdate + gs_DirSepa + ws_TxtFile;
             bool wb_Ret = SendFile(ws_ServerPath, ws_localPath);
             if (wb_Ret)
             {
@@ -1608,7 +1604,7 @@ namespace TORDADOR
             }
             return (ws_flname);
         }
-        private void Read_FTLAegXml()
+        private void Read_FTPArgXml()
         {
             FTP_Class.Read_FTPSetting(FTP_Util._XmlFile);
             File.Delete(FTP_Util._XmlFile);
@@ -1782,7 +1778,7 @@ namespace TORDADOR
             ls_Val[3] = ("Number: 123" + ls_Sep + "456" + ls_Dec + "00");
             return (ls_Val);
         }
-        private static string get_Calture(int pi_kind)
+        private static string get_Culture(int pi_kind)
         {
             string ls_swRtn = "";
             System.Globalization.CultureInfo stg_CI = System.Threading.Thread.CurrentThread.CurrentCulture;

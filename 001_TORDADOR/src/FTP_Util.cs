@@ -178,7 +178,7 @@ namespace TORDADOR {
         /// </summary>
         public static void ReadConfig() {
 
-            String configPath = getConfigPass();
+            String configPath = getConfigPath();
 
             // A missing or unreadable file leaves the previous preference table untouched rather
             // than failing.
@@ -202,7 +202,7 @@ namespace TORDADOR {
         /// <summary>
         /// ユーザ個別設定XMLファイルを取得する
         /// </summary>
-        public static String getConfigPass() {
+        public static String getConfigPath() {
             // The file lives in the per-user roaming data folder, which is created by this call if
             // absent.
             return Path.Combine(UserAppDataPath, "LORVEVEX_Conf.config");

@@ -6,7 +6,7 @@ namespace TalnoNex
 {
     /// <summary>
     /// Shows the server's maintenance notice (an RTF file downloaded beside the program) as a dialog.
-    /// TORDADOR opens the same form under the name UnderConstruction_Form.
+    /// TORDADOR opens it too.
     /// </summary>
     public class UnderMaintenance_Form : Form
     {

@@ -95,7 +95,7 @@ namespace TalnoNex
         public static void WriteConfig()
         {
             _dtPrefernce.TableName = "Prefernce";
-            _dtPrefernce.WriteXml(getConfigPass(), XmlWriteMode.WriteSchema);
+            _dtPrefernce.WriteXml(getConfigPath(), XmlWriteMode.WriteSchema);
         }
 
         public static string UserAppDataTempPath()
