@@ -112,9 +112,6 @@ namespace ClsSTC_GLB
     /// <summary>The digit that ends the name of a dialog button (btn_Pref1 cancel, 2 decide, 3 add).</summary>
     public enum de_BUTNUM { BUT_CANCEL = 1, BUT_DECIDE, BUT_ADD }
 
-    /// <summary>Update_Form names TalnoNex.Utils under this namespace.</summary>
-    class Utils : TalnoNex.Utils { }
-
     /// <summary>Message numbers of the estimation screens.</summary>
     public static class ENUM_Lang
     {

@@ -188,7 +188,7 @@ namespace TalnoNex
             ls_LocalHistDate = CM.Read_LatestDateFromHistoryXML(ref li_HistNo);
             if (ls_LocalHistDate != "")
             {
-                ls_LocalHistDate = ClsSTC_GLB.Utils.Cnvrt_DateType(ls_LocalHistDate, "yyyy/MM/dd").ToShortDateString();
+                ls_LocalHistDate = Utils.Cnvrt_DateType(ls_LocalHistDate, "yyyy/MM/dd").ToShortDateString();
             }
 
             //Master Data
@@ -196,7 +196,7 @@ namespace TalnoNex
             string Master_lsLocalHistDate = CM.Read_LatestDate(out Master_liHistID);
             if (Master_lsLocalHistDate != "")
             {
-                Master_lsLocalHistDate = ClsSTC_GLB.Utils.Cnvrt_DateType(Master_lsLocalHistDate, "yyyy/MM/dd").ToShortDateString();
+                Master_lsLocalHistDate = Utils.Cnvrt_DateType(Master_lsLocalHistDate, "yyyy/MM/dd").ToShortDateString();
             }
 
             this.label1.Text = string.Concat(ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(423), " ", ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(345), " : ", ls_LocalHistDate, " (", li_HistNo.ToString(), ")");
@@ -227,8 +227,8 @@ namespace TalnoNex
 
                 StsStrp_OK("Connect succeeded");
 
-                string ls_ServerFile = lo_ftp.ServerPath_DLL + ClsSTC_GLB.Utils._LatestHistoryXML;
-                string ls_LocalFile = System.IO.Path.Combine(Application.StartupPath, ClsSTC_GLB.Utils._LatestHistoryXML);
+                string ls_ServerFile = lo_ftp.ServerPath_DLL + Utils._LatestHistoryXML;
+                string ls_LocalFile = System.IO.Path.Combine(Application.StartupPath, Utils._LatestHistoryXML);
                 // Downloads the latest-history file into the application folder, overwriting any
                 // earlier copy there.
                 bool bFtp = lo_ftp.ReceiveFile(ls_ServerFile, ls_LocalFile);
@@ -247,7 +247,7 @@ namespace TalnoNex
                 ws_msg = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(791);
 
                 TalnoNex.UnderMaintenance_Form lo_fuaMainte = new UnderMaintenance_Form();
-                string ls_LocalFile = System.IO.Path.Combine(Application.StartupPath, ClsSTC_GLB.Utils._MenteFile);
+                string ls_LocalFile = System.IO.Path.Combine(Application.StartupPath, Utils._MenteFile);
                 lo_fuaMainte.MainteFile = ls_LocalFile;
                 lo_fuaMainte.ShowDialog();
                 lo_fuaMainte.Dispose();
