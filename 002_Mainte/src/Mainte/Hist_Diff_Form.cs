@@ -53,7 +53,7 @@ namespace Mainte
             // The button number comes from the digits in the button name, so renaming a button
             // changes which case it hits. The fourth button has no constant of its own and uses
             // BUT_ADD + 1.
-            switch (TalnoNex.ClsSTC_GLB.STC_GLB.Cnvrt_int(0, Utils.getNumeric(b.Name)))
+            switch (ClsSTC_GLB.STC_GLB.Cnvrt_int(0, Utils.getNumeric(b.Name)))
             {
                 //キャンセル
                 case ((int)ClsSTC_GLB.de_BUTNUM.BUT_CANCEL):
@@ -294,14 +294,13 @@ namespace Mainte
             dw1.Sort = "int_MsgNo";
 
             // The grid is rebound to a view sorted by number so that the new row appears in order,
-            // not at the end. Rows[li_rno - 1] depends on this sort.
+            // not at the end. Rows[li_MsgNo - 1] depends on this sort.
             dGViewEx.DataSource = dw1;
-            int li_rno = li_MsgNo;
-            if (li_rno > 0)
+            if (li_MsgNo > 0)
             {
                 // The grid scrolls to the new row and opens its Lng_Message cell for editing.
-                dGViewEx.FirstDisplayedScrollingRowIndex = li_rno - 1;
-                dGViewEx.CurrentCell = dGViewEx.Rows[li_rno - 1].Cells["Lng_Message"];
+                dGViewEx.FirstDisplayedScrollingRowIndex = li_MsgNo - 1;
+                dGViewEx.CurrentCell = dGViewEx.Rows[li_MsgNo - 1].Cells["Lng_Message"];
                 dGViewEx.BeginEdit(false);
             }
         }
@@ -312,8 +311,7 @@ namespace Mainte
         private void Get_StdLanguage()
         {
             //異言語対応標準メッセージのファイル指定を取得
-            string wsFileName =System.Windows.Forms.Application.StartupPath;
-            string stdlng_messages = Utils.PathCombine(wsFileName, "Language", Utils._StdLanguageXml);
+            string stdlng_messages = Utils.PathCombine(System.Windows.Forms.Application.StartupPath, "Language", Utils._StdLanguageXml);
 
             //Xmlファイルを読み込んで標準表示データを取得する。
             if (File.Exists(stdlng_messages))

@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using TalnoNex;
-using TalnoNex.ClsSTC_GLB;
+using ClsSTC_GLB;
 
 namespace Mainte
 {
@@ -55,7 +55,7 @@ namespace Mainte
         /// <summary>
         /// パッケージとXMLの写しを置くローカルのDLLフォルダを作り、そのパスを返す
         /// </summary>
-        public string Make_DLL_Directiry()
+        public string Make_DLL_Directory()
         {
             string ls_Path = Path.Combine(Application.StartupPath, new FTP_Class().pathDLL);
             Directory.CreateDirectory(ls_Path);

@@ -5,7 +5,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using TalnoNex;
-using TalnoNex.ClsSTC_GLB;
+using ClsSTC_GLB;
 
 namespace Mainte
 {

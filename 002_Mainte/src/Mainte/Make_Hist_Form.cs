@@ -6,7 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TalnoNex;
-using TalnoNex.ClsSTC_GLB;
+using ClsSTC_GLB;
 
 namespace Mainte {
 	/// <summary>
@@ -71,7 +71,7 @@ namespace Mainte {
 			Format_DGV_MaterialList();
 
 			//DLLフォルダの取得
-			gs_DLLPath = Mnufrm.Make_DLL_Directiry();
+			gs_DLLPath = Mnufrm.Make_DLL_Directory();
 
 			//Othersの除外ファイルのリスト
 			Make_ExceptFiles_List();
@@ -493,7 +493,7 @@ namespace Mainte {
 					break;
 				//参照
 				case 2:
-					Select_ectFile(-1);
+					Select_etcFile(-1);
 					break;
 				//履歴書込
 				case 3:
@@ -547,24 +547,24 @@ namespace Mainte {
 				button2.Visible = false;
 
 				switch (fVM) {
-					case 1:
+					case (int)enm_Function.Language:
 						txt_File_Name.ReadOnly = true;
 						// Functions 1 to 4 return here while 5 and 6 break; the code after the
 						// switch is the same either way.
 						return; //部分的に元へ戻る
-					case 2:
+					case (int)enm_Function.LORVEVEXPrgm:
 						txt_File_Name.ReadOnly = true;
 						return; //部分的に元へ戻る
-					case 3:
+					case (int)enm_Function.Help:
 						txt_File_Name.ReadOnly = true;
 						return; //部分的に元へ戻る
-					case 4:
+					case (int)enm_Function.Licence:
 						txt_File_Name.ReadOnly = true;
 						return; //部分的に元へ戻る
-					case 5:
+					case (int)enm_Function.Others:
 						txt_File_Name.ReadOnly = true;
 						break;
-					case 6:
+					case (int)enm_Function.DeleteHist:
 						//データグリッドビューを非選択に
 						if (dtGridEx.SelectedRows.Count > 0) {
 							// Selection is cleared and g_dtgrvRow reset so the user must click a
@@ -658,7 +658,7 @@ namespace Mainte {
 		/// ファイルの参照
 		/// </summary>
 		/// <param name="pi_itemNo"></param>
-		private void Select_ectFile(int pi_itemNo) {
+		private void Select_etcFile(int pi_itemNo) {
 			string fFilter = "全ファイル(*.*)|*.*";
 			// Nothing calls this with 3; the only caller passes -1, so the filter is always all
 			// files.
@@ -688,27 +688,27 @@ namespace Mainte {
 			int fVM_Cmb2 = STC_GLB.Cnvrt_int(0,((DataRowView)comboBox2.SelectedItem)["ValueMember"].ToString());
 			switch (fVM_Cmb2) {
 				//言語ファイル
-				case 1:
+				case (int)enm_Function.Language:
 					Do_Language();
 					break;
 				//ATWプログラム
-				case 2:
+				case (int)enm_Function.LORVEVEXPrgm:
 					Do_LORVEVEXProgram();
 					break;
 				//HELP
-				case 3:
+				case (int)enm_Function.Help:
 					Do_Help();
 					break;
 				//Licence
-				case 4:
+				case (int)enm_Function.Licence:
 					Do_Licence();
 					break;
 				//Others
-				case 5:
+				case (int)enm_Function.Others:
 					Do_Others();
 					break;
 				//履歴削除
-				case 6:
+				case (int)enm_Function.DeleteHist:
 					Delete_History();
 					break;
 			}
@@ -739,7 +739,7 @@ namespace Mainte {
 				//フォルダの移動
 				Move_DLLFolder(localFile,file);
 				//履歴XMLファイルにデータを登録
-				Add_HistryFile(file);
+				Add_HistoryFile(file);
 			}
 		}
 
@@ -772,7 +772,7 @@ namespace Mainte {
 			if (flag) {
 				Move_DLLFolder(localFile,file);
 				//履歴XMLファイルにデータを登録
-				Add_HistryFile(file);
+				Add_HistoryFile(file);
 			}
 		}
 
@@ -786,20 +786,20 @@ namespace Mainte {
 
 			///基本フォルダ
 			string BaseFolder = Application.StartupPath;
-			string SaceFolder = Utils.PathCombine(new string[] { BaseFolder,"HELP" }); //基本フォルダより下にある（ソースフォルダ）
-			CM.Get_AllFileName(SaceFolder,ref files);
+			string SourceFolder = Utils.PathCombine(new string[] { BaseFolder,"HELP" }); //基本フォルダより下にある（ソースフォルダ）
+			CM.Get_AllFileName(SourceFolder,ref files);
 			//ファイルが少ない場合
 			if (files.Count < iMax_Fldr) iMax_Fldr = 1;
-			string saceFolderTmp = Utils.PathCombine(new string[] { BaseFolder,"tmpHelp" }); //基本フォルダより下にある（テンポラリフォルダ）
+			string tmpFolder = Utils.PathCombine(new string[] { BaseFolder,"tmpHelp" }); //基本フォルダより下にある（テンポラリフォルダ）
 
 			//テンポラリフォルダが有ったら消す
-			if (Directory.Exists(saceFolderTmp)) {
-				Directory.Delete(saceFolderTmp,true);
+			if (Directory.Exists(tmpFolder)) {
+				Directory.Delete(tmpFolder,true);
 			}
 
 			//フォルダを5コ作る
 			for (int i = 0;i < iMax_Fldr;i++) {
-				string NewFolder = Utils.PathCombine(new string[] { saceFolderTmp,"Help" + (i + 1).ToString() });
+				string NewFolder = Utils.PathCombine(new string[] { tmpFolder,"Help" + (i + 1).ToString() });
 				//無ければ、テンポラリフォルダと分散させたフォルダを作る。
 				if (!Directory.Exists(NewFolder)) {
 					Directory.CreateDirectory(NewFolder);
@@ -822,7 +822,7 @@ namespace Mainte {
 				// receives one more file than the chunk size before switching to the next.
 				if (iCntFl > iHlpFls) {
 					iHlpFl++;
-					newFolder = Utils.PathCombine(new string[] { saceFolderTmp,"Help" + iHlpFl.ToString() });
+					newFolder = Utils.PathCombine(new string[] { tmpFolder,"Help" + iHlpFl.ToString() });
 					iCntFl = 0;
 				}
 				//Helpファイルを移動
@@ -836,7 +836,7 @@ namespace Mainte {
 			//------------------------------------------	
 			//フォルダ数分、圧縮して、
 			for (int i = 0;i < iMax_Fldr;i++) {
-				string folder = Utils.PathCombine(new string[] { saceFolderTmp,"Help" + (i + 1).ToString() });
+				string folder = Utils.PathCombine(new string[] { tmpFolder,"Help" + (i + 1).ToString() });
 				string[] folders = { folder };
 				string localFile = folder + "." + enm_Extension.DLL.ToString();
 				bool flag = XML.make_ZipFile(localFile,folders,"","Help" + (i + 1).ToString());
@@ -845,14 +845,14 @@ namespace Mainte {
 				//フォルダの移動
 				Move_DLLFolder(localFile,tmpFile);
 				//履歴XMLファイルにデータを登録(圧縮するたび実行)
-				Add_HistryFile(tmpFile);
+				Add_HistoryFile(tmpFile);
 
 				// Lets the form repaint between packages during a long run.
 				Application.DoEvents();
 			}
 
 			//テンポラリフォルダが有ったら消す
-			Directory.Delete(saceFolderTmp,true);
+			Directory.Delete(tmpFolder,true);
 		}
 
 		/// <summary>
@@ -875,7 +875,7 @@ namespace Mainte {
 				//フォルダの移動
 				Move_DLLFolder(localFile,file);
 				//履歴XMLファイルにデータを登録
-				Add_HistryFile(file);
+				Add_HistoryFile(file);
 			}
 		}
 
@@ -910,7 +910,7 @@ namespace Mainte {
 			//フォルダの移動
 			Move_DLLFolder(localFile,file);
 			//履歴XMLファイルにデータを登録
-			Add_HistryFile(file);
+			Add_HistoryFile(file);
 		}
 
 		/// <summary>
@@ -973,7 +973,7 @@ namespace Mainte {
 		/// <summary>
 		/// 履歴XMLファイルにデータを登録
 		/// </summary>
-		private void Add_HistryFile(string ps_FileName) {
+		private void Add_HistoryFile(string ps_FileName) {
 			///同一ファイルは無効にする
 			Check_DittoData();
 
@@ -1013,17 +1013,17 @@ namespace Mainte {
 		/// <returns></returns>
 		private string Get_Server_Path(string localPath) {
 			string afterPath = p_FTP.pathDLL;
-			string wolp = Path.GetFileName(localPath);
+			string fileName = Path.GetFileName(localPath);
 			//ファイル名に対して、フォルダー名をつける
-			if (wolp.Substring(0,4) == enm_Function.Help.ToString()) {
+			if (fileName.Substring(0,4) == enm_Function.Help.ToString()) {
 				//Help
 				afterPath = p_FTP.pathHELP;
-			} else if (Path.GetExtension(wolp) == "." + enm_Extension.MDB.ToString()) {
+			} else if (Path.GetExtension(fileName) == "." + enm_Extension.MDB.ToString()) {
 				//mdb
 				afterPath = p_FTP.pathMDB;
-			} else if (Path.GetExtension(wolp) == "." + enm_Extension.DLL.ToString()){
+			} else if (Path.GetExtension(fileName) == "." + enm_Extension.DLL.ToString()){
 				//*.DLL
-				if (Path.GetFileNameWithoutExtension(wolp) == p_FTP.pathImage) {
+				if (Path.GetFileNameWithoutExtension(fileName) == p_FTP.pathImage) {
 					//Image
 					afterPath = p_FTP.pathImage;
 				} else {
@@ -1033,7 +1033,7 @@ namespace Mainte {
 			}
 
 			///ホストＰＣの設定機能を使う
-			string retPath = Utils._HostPath + p_FTP.pathPRG + p_FTP.DirSepa + afterPath + p_FTP.DirSepa + wolp;
+			string retPath = Utils._HostPath + p_FTP.pathPRG + p_FTP.DirSepa + afterPath + p_FTP.DirSepa + fileName;
 
 			return retPath;
 		}
@@ -1126,7 +1126,7 @@ namespace Mainte {
 				int fVM_Cmb2 = STC_GLB.Cnvrt_int(0,((DataRowView)comboBox2.SelectedItem)["ValueMember"].ToString());
 				// Function 6 is the history delete; only in that mode does a grid click load the
 				// row into the text boxes.
-				if (fVM_Cmb2 == STC_GLB.Cnvrt_int(0,"6")) { //履歴削除
+				if (fVM_Cmb2 == (int)enm_Function.DeleteHist) { //履歴削除
 					Display_txtHistory();
 				}
 			}
