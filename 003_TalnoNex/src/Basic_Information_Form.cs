@@ -134,7 +134,7 @@ namespace TalnoNex
             rw["ValueMember"] = 0;
             dt.Rows.Add(rw);
 
-            ClsSTC_GLB.STC_GLB.mgo_Dba.ConbBoxData(combTax, dt);
+            Utils.cmb_AddItemID(combTax, dt);
 
         }
 
@@ -160,7 +160,7 @@ namespace TalnoNex
             rw["ValueMember"] = 2;
             dt.Rows.Add(rw);
 
-            ClsSTC_GLB.STC_GLB.mgo_Dba.ConbBoxData(combRound, dt);
+            Utils.cmb_AddItemID(combRound, dt);
 
         }
 
@@ -181,7 +181,7 @@ namespace TalnoNex
                 dt.Rows.Add(rw);
             }
 
-            ClsSTC_GLB.STC_GLB.mgo_Dba.ConbBoxData(combDecimal, dt);
+            Utils.cmb_AddItemID(combDecimal, dt);
         }
 
         #endregion Combination설정 하는 루틴

@@ -17,13 +17,13 @@ namespace TalnoNex
         /// <summary>Opens the database file that STC_GLB.mgo_Ini names.</summary>
         public MDB_Access()
         {
-            cnnect = new OleDbConnection(STC_GLB.mgo_Ini.mgs_Access);
-            cnnect.Open();
+            connection = new OleDbConnection(STC_GLB.mgo_Ini.mgs_Access);
+            connection.Open();
         }
 
         public void Close()
         {
-            cnnect.Close();
+            connection.Close();
         }
 
         /// <summary>Runs an action query; the rows it touched, below 0 on error.</summary>
@@ -347,7 +347,7 @@ namespace TalnoNex
 
         private OleDbCommand MakeCommand(string ps_Query, object[] po_Params)
         {
-            OleDbCommand cmd = new OleDbCommand(ps_Query, cnnect);
+            OleDbCommand cmd = new OleDbCommand(ps_Query, connection);
             foreach (object lo_Param in po_Params) cmd.Parameters.AddWithValue("?", lo_Param);
             return cmd;
         }
@@ -373,12 +373,6 @@ namespace TalnoNex
         }
 
         #region combo boxes
-        /// <summary>Binds a {ValueMember, DisplayMember} table to a combo box.</summary>
-        public void ConbBoxData(ComboBox p_Combo, DataTable pdt_Tbl)
-        {
-            Utils.cmb_AddItemID(p_Combo, pdt_Tbl);
-        }
-
         /// <summary>
         /// Fills a combo box from a master: 1 countries; 2 the towns of country ps_Params[0].
         /// </summary>
@@ -424,7 +418,7 @@ namespace TalnoNex
                 default:
                     return;
             }
-            ConbBoxData(p_Combo, dt);
+            Utils.cmb_AddItemID(p_Combo, dt);
         }
         #endregion
 

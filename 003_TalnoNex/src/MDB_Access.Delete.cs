@@ -10,7 +10,7 @@ namespace TalnoNex
 {
     public partial class MDB_Access
     {
-        public OleDbConnection cnnect  = null;
+        public OleDbConnection connection = null;
 
         public int Ins_M_Temp_MinMax(string ps_Country_Code, string ps_Town_Code, DataTable pdtTbl)
         {
