@@ -6,11 +6,11 @@ namespace TalnoNex
      class Language
     {
         DataTable wdt_Language;
-        int gi_dinplayNo = 0;
+        int gi_displayNo = 0;
         public Language(int DisplayNo)
         {
-            gi_dinplayNo = DisplayNo;
-            wdt_Language = STC_GLB.mgo_Dba.Get_LanguageDataTable( gi_dinplayNo);
+            gi_displayNo = DisplayNo;
+            wdt_Language = STC_GLB.mgo_Dba.Get_LanguageDataTable( gi_displayNo);
             // Rows.Find in get_LanguageWord needs this three-column key; setting it throws if two
             // rows share Kind, GroupNO and xIndex.
             wdt_Language.PrimaryKey = new DataColumn[] { wdt_Language.Columns["Kind"],wdt_Language.Columns["GroupNO"],

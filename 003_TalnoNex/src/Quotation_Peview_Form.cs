@@ -228,7 +228,7 @@ namespace TalnoNex
                         print_PDF(gs_OutputFlName, p_doc);
                         break;
                     case ".rtf":
-                        print_RFT(gs_OutputFlName, p_doc);
+                        print_RTF(gs_OutputFlName, p_doc);
                         break;
                     case ".png":
                         print_Png(gs_OutputFlName, p_doc);
@@ -271,9 +271,9 @@ namespace TalnoNex
         }
         #endregion
 
-        #region Prop set002.12.11 ---- print_RFT ----
+        #region Prop set002.12.11 ---- print_RTF ----
 
-        private void print_RFT(string ps_FlName, C1PrintDocument  p_doc) 
+        private void print_RTF(string ps_FlName, C1PrintDocument  p_doc) 
         {
 
             C1.C1Preview.Export.RtfExporter ld_out = new C1.C1Preview.Export.RtfExporter();

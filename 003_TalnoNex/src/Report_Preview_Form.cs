@@ -183,7 +183,7 @@ namespace TalnoNex
                     print_PDF(ls_FlName + ".pdf", pd);
                     break;
                 case 1:
-                    print_RFT(ls_FlName + ".rtf", pd);
+                    print_RTF(ls_FlName + ".rtf", pd);
                     break;
                 case 2:
                     print_Png(ls_FlName + ".png", pd);
@@ -245,7 +245,7 @@ namespace TalnoNex
             return file_name;
         }
 
-        private void print_RFT(string ps_FlName, C1PrintDocument p_doc)
+        private void print_RTF(string ps_FlName, C1PrintDocument p_doc)
         {
             C1.C1Preview.Export.RtfExporter ex = new C1.C1Preview.Export.RtfExporter();
 

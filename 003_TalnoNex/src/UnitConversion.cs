@@ -408,7 +408,7 @@ namespace TalnoNex
         }
 
         // 指定された温度を表示単位の桁数にする
-        public string doundDegDispUnit(double pd_deg)
+        public string roundDegDispUnit(double pd_deg)
         {
             int iPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[(int)enm_Preference.enm_Temperature]].ToString());
             string strFormat = formatDegit(enm_Preference.enm_Temperature, iPref);
