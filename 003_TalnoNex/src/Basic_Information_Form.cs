@@ -72,7 +72,7 @@ namespace TalnoNex
             make_CombRound();
             make_CombDecimal();
 
-            CM.disp_Controls_Caption_Common(this, 40, 2, true);
+            CM.disp_Controls_Caption_Common(this, (int)enm_DispNo.UnitPrice_Form, 2, true);
             NumericTextBoxFormat();
             // Stored settings are read after the captions and numeric formats are applied, so the
             // loaded values display in the final format.

@@ -527,19 +527,19 @@ namespace TalnoNex
             series[1].SymbolStyle.Size = 3;
 
             //ラベル
-            c1Chart1.ChartArea.AxisX.Text = STC_GLB.mgo_Dba.Get_Language(1, 91, 1, 3);
+            c1Chart1.ChartArea.AxisX.Text = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Location_Form, 91, 1, 3);
             // Preference slot 3 selects the temperature unit; the Y-axis title shows the unit that
             // matches the converted data.
             int strPref = STC_GLB.Cnvrt_int(0, Utils._dtPrefernce.Rows[0][Utils._strPref[3]].ToString());
-            c1Chart1.ChartArea.AxisY.Text = STC_GLB.mgo_Dba.Get_Language(1, 91, 1, 4) +
+            c1Chart1.ChartArea.AxisY.Text = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Location_Form, 91, 1, 4) +
                 "(" + Utils.Get_stringUnit(3, strPref) + ")";
 
             //凡例
             c1Chart1.Legend.Visible = true;
             c1Chart1.Legend.Compass = CompassEnum.East;
             //凡例の名前はtempとdewとする
-            series[0].Label = STC_GLB.mgo_Dba.Get_Language(1, 91, 1, 1);
-            series[1].Label = STC_GLB.mgo_Dba.Get_Language(1, 91, 1, 2);
+            series[0].Label = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Location_Form, 91, 1, 1);
+            series[1].Label = STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Location_Form, 91, 1, 2);
         }
         /// <summary>
         /// データバインド

@@ -171,9 +171,9 @@ namespace TalnoNex
         protected void disp_Controls_Caption()
         {
 
-            this.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(90, 0, 2, 1);
-            button1.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(90, 5, 2, 1);
-            button2.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language(90, 5, 2, 2);
+            this.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Common, 0, 2, 1);
+            button1.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Common, 5, 2, 1);
+            button2.Text = ClsSTC_GLB.STC_GLB.mgo_Dba.Get_Language((int)enm_DispNo.Common, 5, 2, 2);
 
         }
         private void UnitLabel()
